@@ -1,0 +1,10 @@
+namespace WelviTia
+{
+    /// <summary>
+    /// This class is not implemented.
+    /// </summary>
+    public class oFilters
+    {
+    }
+
+}
