@@ -360,7 +360,7 @@ namespace WelviTia
             conn.Close();
             // Clearing the pool drops the pooled connections used for the checks so later
             // connections start fresh after any schema change.
-            conn.ClearPool();
+            NpgsqlConnection.ClearPool(conn);
 
             #region Main Form Updates
             // Settings are read after the database checks so the form state is restored only once

@@ -17,10 +17,6 @@ namespace WelviTia
 
 		#region Import Management
 
-		struct ImportObject {
-			public string FileName;
-			public string Network;
-		}
 
 		private void bgwImport1_DoWork(object sender, DoWorkEventArgs e)
 		{

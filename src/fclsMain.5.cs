@@ -8,13 +8,8 @@ using SSLibrary;
 
 namespace WelviTia
 {
-    public class fclsMain : Form
+    public partial class fclsMain : Form
     {
-        private DateTimePicker dtpMainEnd;
-        private DateTimePicker dtpMainStart;
-        private ComboBox cbxMainView;
-        private DataGridView dgvTStats;
-        
         /// <summary>
         /// Builds one grouped SQL query for the view chosen in cbxMainView, fills dgvStats with one
         /// row per group, then appends a "Total:" row. Columns must already be empty, since this

@@ -13,31 +13,6 @@ namespace WelviTia
 {
     public partial class fclsMain : Form
     {
-        private System.Windows.Forms.DateTimePicker dtpMainEnd;
-        private System.Windows.Forms.DateTimePicker dtpMainStart;
-        private System.Windows.Forms.ComboBox cbxMainView;
-        public System.Windows.Forms.CheckBox cbMainFolded;
-        private System.Windows.Forms.CheckBox cbFilterOn;
-        
-        private System.Windows.Forms.DataGridView dgvTStats;
-        private System.Windows.Forms.DataGridView dgvTHands;
-        private System.Windows.Forms.DataGridView dgvTRHands;
-        
-        
-        private System.Windows.Forms.TextBox txtITM;
-        private System.Windows.Forms.TextBox txtROI;
-        private System.Windows.Forms.TextBox txtTRProfit;
-        private System.Windows.Forms.TextBox txtGCProfit;
-        private System.Windows.Forms.TextBox txtGCUsed;
-        private System.Windows.Forms.TextBox txtVig;
-        private System.Windows.Forms.DataGridView dgvTRMain;
-        private System.Windows.Forms.TextBox txtChipVal;
-        
-        
-        private System.Windows.Forms.TextBox txtHH;
-        private System.Windows.Forms.TextBox txtHID;
-        
-        static fclsFilter fFE;
         // **********************************************************************************
         // construct a query, display hand stats
         private void RefreshHands(ref DataGridView dgvStats, ref DataGridView dgvHands, int iTourney)

@@ -11,8 +11,6 @@ namespace WelviTia
 {
     public partial class fclsMain : Form
     {
-        //variable declarations
-        public System.Windows.Forms.TextBox txtExpectSets;
 
         //functions
         private void btnEdit_Click(object sender, EventArgs e)

@@ -5,6 +5,7 @@ using SSLibrary;
 using Npgsql;
 using NpgsqlTypes;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 namespace WelviTia
 {
