@@ -171,4 +171,99 @@ namespace WelviTia.Tests
             }
         }
     }
+
+    [Collection("WorkDir")]
+    public class TourneyTests
+    {
+        // The editor's load statement (src/fclsTEdit.cs:756).
+        private const string EditorSelect = "SELECT   site_description,   tourney_description, game_number,   tourney_game, tourney_format,   tourney_start, tourney_end,   bi_style, buyin,   vig, rebuy_cost, rebuys_bought,   addon_cost, addon_bought::text,   num_players, place,   win_style, bounty_value, bountys_won, amount_won FROM tourney_master JOIN site_master USING (site_id) WHERE tourney_id=@tid;";
+
+        private static object[] ReadBack(NpgsqlConnection conn, long tid)
+        {
+            using (NpgsqlCommand cmd = new NpgsqlCommand(EditorSelect, conn))
+            {
+                cmd.Parameters.AddWithValue("@tid", tid);
+                using (NpgsqlDataReader dr = cmd.ExecuteReader())
+                {
+                    Assert.True(dr.Read());
+                    object[] row = new object[dr.FieldCount];
+                    dr.GetValues(row);
+                    return row;
+                }
+            }
+        }
+
+        [Fact]
+        public void GetInsert_ThenUpdateTourney_StoresTheEditorsValues()
+        {
+            string db = TestDb.Create();
+            try
+            {
+                using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
+                {
+                    conn.Open();
+                    new NpgsqlCommand("INSERT INTO site_master VALUES ( nextval('sq_site'), 'Stars', 'PSN', '/hh/', 1::bit, 27, 0::bit);", conn).ExecuteNonQuery();
+                    int sid = Convert.ToInt32(new NpgsqlCommand("SELECT site_id FROM site_master WHERE site_description='Stars';", conn).ExecuteScalar());
+
+                    // As fclsTEdit.btnSubmit_Click fills it, quote doubled in the description.
+                    oTourney t = new oTourney();
+                    t.site_id = sid;
+                    t.tourney_start = new DateTime(2009, 3, 1, 20, 0, 0);
+                    t.tourney_end = new DateTime(2009, 3, 1, 23, 15, 0);
+                    t.tourney_description = "Sunday''s Million";
+                    t.gamenum = "T123456";
+                    t.tourney_game = "HE";
+                    t.tourney_format = "Rebuy";
+                    t.bi_style = "Cash";
+                    t.buyin = 1000;
+                    t.vig = 100;
+                    t.rebuy_cost = 1000;
+                    t.rebuys_bought = 2;
+                    t.addon_cost = 1000;
+                    t.addon_bought = 1;
+                    t.num_players = 180;
+                    t.place = 3;
+                    t.win_style = "Cash";
+                    t.amount_won = 45000;
+                    t.bounty_value = 0;
+                    t.bountys_won = 0;
+                    NpgsqlCommand ins = t.GetInsert();
+                    ins.Connection = conn;
+                    ins.ExecuteNonQuery();
+
+                    // The results list sees it as an active tournament (src/fclsMain.6.cs:529-550).
+                    long tid = (long)new NpgsqlCommand("SELECT tourney_id FROM tourney_master JOIN site_master USING (site_id) WHERE deleted_tourney=0::bit;", conn).ExecuteScalar();
+                    object[] row = ReadBack(conn, tid);
+                    Assert.Equal(new object[] { "Stars", "Sunday's Million", "T123456", "HE", "Rebuy",
+                        new DateTime(2009, 3, 1, 20, 0, 0), new DateTime(2009, 3, 1, 23, 15, 0), "Cash", 1000, 100, 1000, 2,
+                        1000, "1", 180, 3, "Cash", 0, 0, 45000 }, row);
+
+                    t.tourney_description = "Sunday Warm-Up";
+                    t.bi_style = "Chip";
+                    t.buyin = 500;
+                    t.addon_bought = 0;
+                    t.place = 1;
+                    t.win_style = "Chip";
+                    t.amount_won = 90000;
+                    NpgsqlCommand upd = t.UpdateTourney(tid.ToString());
+                    upd.Connection = conn;
+                    upd.ExecuteNonQuery();
+
+                    row = ReadBack(conn, tid);
+                    Assert.Equal("Sunday Warm-Up", row[1]);
+                    Assert.Equal("Chip", row[7]);
+                    Assert.Equal(500, row[8]);
+                    Assert.Equal("0", row[13]);
+                    Assert.Equal(1, row[15]);
+                    Assert.Equal("Chip", row[16]);
+                    Assert.Equal(90000, row[19]);
+                    Assert.Equal(1L, new NpgsqlCommand("SELECT count(*) FROM tourney_master;", conn).ExecuteScalar());
+                }
+            }
+            finally
+            {
+                TestDb.Drop(db);
+            }
+        }
+    }
 }

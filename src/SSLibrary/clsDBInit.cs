@@ -68,7 +68,7 @@ namespace SSLibrary
 
             sb.Append("CREATE TABLE tourney_master ( " +
                 "tourney_id bigint PRIMARY KEY DEFAULT nextval('sq_tourney'), " +
-                "site_id integer NOT NULL REFERENCES site_master (site_id), " +
+                "site_id integer NOT NULL, " +
                 "tourney_description text NOT NULL DEFAULT '', " +
                 "game_number text NOT NULL DEFAULT '', " +
                 "tourney_game varchar(2) NOT NULL DEFAULT 'HE', " +
@@ -107,7 +107,7 @@ namespace SSLibrary
             sb.Append("ALTER TABLE hand_archive ALTER COLUMN raw_hand SET STORAGE EXTENDED; ");
 
             sb.Append("CREATE TABLE hand_gen ( " + sHandKey +
-                "site_id integer NOT NULL REFERENCES site_master (site_id), " +
+                "site_id integer NOT NULL, " +
                 "hand_game varchar(2) NOT NULL, " +
                 "betting_type char(1) NOT NULL, " +
                 "hand_seating char(1) NOT NULL, " +
