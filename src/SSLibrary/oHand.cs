@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
+using System.Text.RegularExpressions;
 
 namespace SSLibrary
 {
@@ -184,16 +187,280 @@ namespace SSLibrary
         public oHand(string raw, string converted)
         {
             raw_hand = raw;
-            IsError = true;
-            error_description = "Converted hand history not readable";
+            try
+            {
+                ReadMarkup(converted);
+            }
+            catch (FormatException e)
+            {
+                IsError = true;
+                error_description = e.Message;
+            }
+            catch (OverflowException)
+            {
+                IsError = true;
+                error_description = "Number out of range in converted hand history";
+            }
+        }
+
+        // One element a line: <Tag name="value" ... />
+        private static readonly Regex rxLine = new Regex("^<(\\w+)((?:\\s+\\w+=\"[^\"]*\")*)\\s*/?>$");
+        private static readonly Regex rxAttr = new Regex("(\\w+)=\"([^\"]*)\"");
+        private const string DateFormat = "yyyy-MM-dd HH:mm:ss";
+
+        private void ReadMarkup(string converted)
+        {
+            bool blnInfo = false;
+            foreach (string strRaw in converted.Split('\n'))
+            {
+                string strLine = strRaw.Trim();
+                if (strLine == "")
+                {
+                    continue;
+                }
+                Match m = rxLine.Match(strLine);
+                if (!m.Success)
+                {
+                    throw new FormatException("Unreadable line in converted hand history: " + strLine);
+                }
+                Dictionary<string, string> a = new Dictionary<string, string>();
+                foreach (Match ma in rxAttr.Matches(m.Groups[2].Value))
+                {
+                    a[ma.Groups[1].Value] = Unescape(ma.Groups[2].Value);
+                }
+                switch (m.Groups[1].Value)
+                {
+                    case "Info":
+                        blnInfo = true;
+                        hand_info.hand_date = DateTime.ParseExact(Get(a, "date"), DateFormat, CultureInfo.InvariantCulture);
+                        hand_info.game = Get(a, "game");
+                        hand_info.betting_type = Get(a, "betting");
+                        hand_info.small_blind = Dec(Get(a, "sb"));
+                        hand_info.big_blind = Dec(Get(a, "bb"));
+                        hand_info.ante = Dec(Get(a, "ante"));
+                        hand_info.rake = Dec(Get(a, "rake"));
+                        hand_info.IsTourney = Get(a, "tourney") == "1";
+                        hand_info.site = Get(a, "site");
+                        hand_info.hand_number = Get(a, "hand");
+                        hand_info.game_number = Get(a, "gamenum");
+                        hand_info.table_name = Get(a, "table");
+                        hand_info.max_seats = Int32.Parse(Get(a, "seats"), CultureInfo.InvariantCulture);
+                        break;
+                    case "Seat":
+                        oPlayer p = new oPlayer();
+                        p.name = Get(a, "name");
+                        p.dStack = Dec(Get(a, "stack"));
+                        p.iPos = Int32.Parse(Get(a, "pos"), CultureInfo.InvariantCulture);
+                        p.IsHero = Get(a, "hero") == "1";
+                        p.IsSittingOut = Get(a, "out") == "1";
+                        p.cards = Get(a, "cards");
+                        Players[Seat(Get(a, "seat"))] = p;
+                        break;
+                    case "Blind":
+                        Blinds.Add(new oBlind(Seat(Get(a, "seat")), Get(a, "type"), Dec(Get(a, "amount"))));
+                        break;
+                    case "Preflop":
+                    case "PostFlop":
+                    case "PostTurn":
+                    case "PostRiver":
+                    case "PostShowdown":
+                        ActionList(m.Groups[1].Value).Add(new oAction(Seat(Get(a, "seat")), Get(a, "act"), Dec(Get(a, "amount"))));
+                        break;
+                    case "Flop":
+                        Flop.cards = Get(a, "cards");
+                        break;
+                    case "Turn":
+                        Turn.cards = Get(a, "cards");
+                        break;
+                    case "River":
+                        River.cards = Get(a, "cards");
+                        break;
+                    case "Error":
+                        IsError = true;
+                        error_description = Get(a, "text");
+                        break;
+                    default:
+                        throw new FormatException("Unknown line in converted hand history: " + strLine);
+                }
+            }
+            if (!blnInfo)
+            {
+                throw new FormatException("No <Info line in converted hand history");
+            }
+            // Entries for an empty seat are dropped, since every reader looks the player up.
+            int iDropped = Blinds.RemoveAll(delegate(oBlind b) { return Players[b.iNum] == null; });
+            foreach (List<oAction> l in new List<oAction>[] { Preflop, PostFlop, PostTurn, PostRiver, PostShowdown })
+            {
+                iDropped = iDropped + l.RemoveAll(delegate(oAction ac) { return Players[ac.p_num] == null; });
+            }
+            if (iDropped > 0)
+            {
+                throw new FormatException("Action for an empty seat in converted hand history");
+            }
+        }
+
+        private List<oAction> ActionList(string strTag)
+        {
+            switch (strTag)
+            {
+                case "Preflop":
+                    return Preflop;
+                case "PostFlop":
+                    return PostFlop;
+                case "PostTurn":
+                    return PostTurn;
+                case "PostRiver":
+                    return PostRiver;
+                default:
+                    return PostShowdown;
+            }
+        }
+
+        // A missing attribute reads as "".
+        private static string Get(Dictionary<string, string> a, string strName)
+        {
+            string s;
+            if (a.TryGetValue(strName, out s))
+            {
+                return s;
+            }
+            return "";
+        }
+
+        // Seat number 1 to 10 in the markup, index 0 to 9 in Players.
+        private static int Seat(string s)
+        {
+            int i = Int32.Parse(s, CultureInfo.InvariantCulture);
+            if (i < 1 || i > 10)
+            {
+                throw new FormatException("Seat " + s + " out of range in converted hand history");
+            }
+            return i - 1;
+        }
+
+        private static decimal Dec(string s)
+        {
+            return Decimal.Parse(s, NumberStyles.Number, CultureInfo.InvariantCulture);
+        }
+
+        private static string Escape(string s)
+        {
+            if (s == null)
+            {
+                return "";
+            }
+            return s.Replace("&", "&amp;").Replace("\"", "&quot;").Replace("<", "&lt;").Replace(">", "&gt;")
+                    .Replace("\r", "&#13;").Replace("\n", "&#10;");
+        }
+
+        private static string Unescape(string s)
+        {
+            return s.Replace("&#10;", "\n").Replace("&#13;", "\r").Replace("&gt;", ">").Replace("&lt;", "<")
+                    .Replace("&quot;", "\"").Replace("&amp;", "&");
+        }
+
+        private static void Attr(StringBuilder sb, string strName, string strValue)
+        {
+            sb.Append(" " + strName + "=\"" + Escape(strValue) + "\"");
+        }
+
+        private static string D(decimal d)
+        {
+            return d.ToString(CultureInfo.InvariantCulture);
+        }
+
+        private static string N(int i)
+        {
+            return i.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
-        /// The hand as converted markup, for hand_archive.hand_history.
+        /// The hand as converted markup, for hand_archive.hand_history. One element a line:
+        /// Info, a Seat per player, the Blinds, then each street's board and actions, and an
+        /// Error line while IsError is set (deleting it in the editor clears the error). Seats
+        /// are numbered 1 to 10 (index + 1). The hand is not changed, so it may be called twice.
         /// </summary>
         public string ConvertedHandHistory()
         {
-            return "<Info/>";
+            StringBuilder sb = new StringBuilder();
+            sb.Append("<Info");
+            Attr(sb, "date", hand_info.hand_date.ToString(DateFormat, CultureInfo.InvariantCulture));
+            Attr(sb, "game", hand_info.game);
+            Attr(sb, "betting", hand_info.betting_type);
+            Attr(sb, "sb", D(hand_info.small_blind));
+            Attr(sb, "bb", D(hand_info.big_blind));
+            Attr(sb, "ante", D(hand_info.ante));
+            Attr(sb, "rake", D(hand_info.rake));
+            Attr(sb, "tourney", hand_info.IsTourney ? "1" : "0");
+            Attr(sb, "site", hand_info.site);
+            Attr(sb, "hand", hand_info.hand_number);
+            Attr(sb, "gamenum", hand_info.game_number);
+            Attr(sb, "table", hand_info.table_name);
+            Attr(sb, "seats", N(hand_info.max_seats));
+            sb.Append(" />\r\n");
+            for (int i = 0; i < 10; i++)
+            {
+                oPlayer p = Players[i];
+                if (p == null)
+                {
+                    continue;
+                }
+                sb.Append("<Seat");
+                Attr(sb, "seat", N(i + 1));
+                Attr(sb, "name", p.name);
+                Attr(sb, "stack", D(p.dStack));
+                Attr(sb, "pos", N(p.iPos));
+                Attr(sb, "hero", p.IsHero ? "1" : "0");
+                Attr(sb, "out", p.IsSittingOut ? "1" : "0");
+                Attr(sb, "cards", p.cards);
+                sb.Append(" />\r\n");
+            }
+            foreach (oBlind b in Blinds)
+            {
+                sb.Append("<Blind");
+                Attr(sb, "seat", N(b.iNum + 1));
+                Attr(sb, "type", b.b_type);
+                Attr(sb, "amount", D(b.amount));
+                sb.Append(" />\r\n");
+            }
+            WriteActions(sb, "Preflop", Preflop);
+            WriteBoard(sb, "Flop", Flop);
+            WriteActions(sb, "PostFlop", PostFlop);
+            WriteBoard(sb, "Turn", Turn);
+            WriteActions(sb, "PostTurn", PostTurn);
+            WriteBoard(sb, "River", River);
+            WriteActions(sb, "PostRiver", PostRiver);
+            WriteActions(sb, "PostShowdown", PostShowdown);
+            if (IsError)
+            {
+                sb.Append("<Error");
+                Attr(sb, "text", error_description);
+                sb.Append(" />\r\n");
+            }
+            return sb.ToString();
+        }
+
+        private static void WriteActions(StringBuilder sb, string strTag, List<oAction> l)
+        {
+            foreach (oAction ac in l)
+            {
+                sb.Append("<" + strTag);
+                Attr(sb, "seat", N(ac.p_num + 1));
+                Attr(sb, "act", ac.action);
+                Attr(sb, "amount", D(ac.amount));
+                sb.Append(" />\r\n");
+            }
+        }
+
+        private static void WriteBoard(StringBuilder sb, string strTag, oStreet st)
+        {
+            if (st.cards == null || st.cards == "")
+            {
+                return;
+            }
+            sb.Append("<" + strTag);
+            Attr(sb, "cards", st.cards);
+            sb.Append(" />\r\n");
         }
 
         /// <summary>
