@@ -46,8 +46,8 @@ namespace SSLibrary
     //   "w"  wins: amount collected from the pot, PostShowdown only. Every pot collected needs
     //        one, uncontested pots too; a player's winnings are the sum of his "w" entries.
     //   An all-in has no code of its own: it is a "b", "r" or "c".
-    //   Actions after the last dealt street go to PostShowdown; a hand that ends preflop has
-    //   empty PostFlop, PostTurn and PostRiver lists.
+    //   Shows, mucks and wins after the betting go to PostShowdown; a hand that ends preflop
+    //   has empty PostFlop, PostTurn and PostRiver lists.
     //
     // hand_info.game is "HE" (hold'em), "OH" (omaha high) or "O8" (omaha hi/lo);
     // hand_info.betting_type is "N" (no limit), "P" (pot limit) or "F" (fixed limit).
@@ -55,7 +55,8 @@ namespace SSLibrary
     // IsError marks a hand that could not be converted or checked completely; error_description
     // then says why. raw_hand is the hand's own raw site text, alone, as its single-hand
     // converter accepts it again. ConvertedHandHistory() returns the converted markup stored in
-    // hand_archive.hand_history, and new oHand(raw, converted) reads it back.
+    // hand_archive.hand_history (the import path never calls it, so the parser does), and
+    // new oHand(raw, converted) reads it back. The markup carries IsError as an Error line.
 
     /// <summary>
     /// The per-hand header of an oHand.
