@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml.XPath;
 using SSLibrary;
 using Npgsql;
-using ZedGraph;
 
 namespace WelviTia
 {
