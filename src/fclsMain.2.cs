@@ -724,6 +724,8 @@ namespace WelviTia
                 fImpDir.cbRake.Checked = (this.dgvImpFold.SelectedRows[0].Cells[3].Value.ToString() == "True");
                 fImpDir.cbInclude.Checked = (this.dgvImpFold.SelectedRows[0].Cells[4].Value.ToString() == "True");
                 fImpDir.txtPercentage.Text = this.dgvImpFold.SelectedRows[0].Cells[5].Value.ToString();
+                // The editor is not modal, so the grid is reloaded when it closes.
+                fImpDir.FormClosed += (s, a) => Import_Refresh();
                 fImpDir.Show();
             }
             catch (System.Exception Excep)
