@@ -237,8 +237,8 @@ namespace WelviTia
             if (dgvCStats.SelectedRows.Count < 1)
                 return;
             // The summary row whose first cell reads "Total:" has no hands behind it, so selecting
-            // it leaves the hand grid as it was.
-            if (dgvCStats.SelectedRows[0].Cells[0].Value.ToString() == "Total:")
+            // it leaves the hand grid as it was; so does a row whose values are not set yet.
+            if (dgvCStats.SelectedRows[0].Cells[0].Value == null || dgvCStats.SelectedRows[0].Cells[0].Value.ToString() == "Total:")
                 return;
 
             // Only the hand grid is reset here. The stats grid must keep its binding, because

@@ -390,7 +390,7 @@ namespace WelviTia
             {
                 return;
             }
-            if (dgvTStats.SelectedRows[0].Cells[0].Value.ToString() == "Total:")
+            if (dgvTStats.SelectedRows[0].Cells[0].Value == null || dgvTStats.SelectedRows[0].Cells[0].Value.ToString() == "Total:")
             {
                 return;
             }

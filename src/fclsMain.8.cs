@@ -385,7 +385,7 @@ namespace WelviTia
 
 		private void dgvHHList_SelectionChanged(object sender, System.EventArgs e)
 		{
-			if (this.dgvHHList.SelectedRows.Count<1)
+			if (this.dgvHHList.SelectedRows.Count<1 || this.dgvHHList.SelectedRows[0].Cells["hid"].Value==null)
 				return;
 			this.txtHID.Text=this.dgvHHList.SelectedRows[0].Cells["hid"].Value.ToString();
 			string strHID=this.dgvHHList.SelectedRows[0].Cells["hid"].Value.ToString();

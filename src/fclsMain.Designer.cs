@@ -629,13 +629,13 @@ namespace WelviTia
             "All"});
             this.cbxMainDateFilter.Location = new System.Drawing.Point(6, 19);
             this.cbxMainDateFilter.Name = "cbxMainDateFilter";
-            this.cbxMainDateFilter.Size = new System.Drawing.Size(100, 21);
+            this.cbxMainDateFilter.Size = new System.Drawing.Size(90, 21);
             this.cbxMainDateFilter.TabIndex = 0;
             this.cbxMainDateFilter.SelectedIndexChanged += new System.EventHandler(this.cbxMainDateFilter_SelectedIndexChanged);
             // 
             // nudMainDate
             // 
-            this.nudMainDate.Location = new System.Drawing.Point(112, 20);
+            this.nudMainDate.Location = new System.Drawing.Point(100, 20);
             this.nudMainDate.Minimum = new decimal(new int[] {
             1,
             0,
@@ -647,7 +647,7 @@ namespace WelviTia
             0,
             0});
             this.nudMainDate.Name = "nudMainDate";
-            this.nudMainDate.Size = new System.Drawing.Size(50, 20);
+            this.nudMainDate.Size = new System.Drawing.Size(45, 20);
             this.nudMainDate.TabIndex = 1;
             this.nudMainDate.Value = new decimal(new int[] {
             1,
@@ -660,7 +660,7 @@ namespace WelviTia
             // lblMainStart
             // 
             this.lblMainStart.AutoSize = true;
-            this.lblMainStart.Location = new System.Drawing.Point(168, 23);
+            this.lblMainStart.Location = new System.Drawing.Point(149, 23);
             this.lblMainStart.Name = "lblMainStart";
             this.lblMainStart.Size = new System.Drawing.Size(33, 13);
             this.lblMainStart.TabIndex = 2;
@@ -669,7 +669,7 @@ namespace WelviTia
             // dtpMainStart
             // 
             this.dtpMainStart.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.dtpMainStart.Location = new System.Drawing.Point(202, 19);
+            this.dtpMainStart.Location = new System.Drawing.Point(184, 19);
             this.dtpMainStart.Name = "dtpMainStart";
             this.dtpMainStart.Size = new System.Drawing.Size(85, 20);
             this.dtpMainStart.TabIndex = 3;
@@ -678,7 +678,7 @@ namespace WelviTia
             // lblMainEnd
             // 
             this.lblMainEnd.AutoSize = true;
-            this.lblMainEnd.Location = new System.Drawing.Point(291, 23);
+            this.lblMainEnd.Location = new System.Drawing.Point(272, 23);
             this.lblMainEnd.Name = "lblMainEnd";
             this.lblMainEnd.Size = new System.Drawing.Size(23, 13);
             this.lblMainEnd.TabIndex = 4;
@@ -687,7 +687,7 @@ namespace WelviTia
             // dtpMainEnd
             // 
             this.dtpMainEnd.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-            this.dtpMainEnd.Location = new System.Drawing.Point(315, 19);
+            this.dtpMainEnd.Location = new System.Drawing.Point(298, 19);
             this.dtpMainEnd.Name = "dtpMainEnd";
             this.dtpMainEnd.Size = new System.Drawing.Size(85, 20);
             this.dtpMainEnd.TabIndex = 5;
@@ -2097,7 +2097,7 @@ namespace WelviTia
             "Tournament ROI / ITM"});
             this.cbxGraphView.Location = new System.Drawing.Point(6, 19);
             this.cbxGraphView.Name = "cbxGraphView";
-            this.cbxGraphView.Size = new System.Drawing.Size(182, 21);
+            this.cbxGraphView.Size = new System.Drawing.Size(176, 21);
             this.cbxGraphView.TabIndex = 0;
             this.cbxGraphView.SelectedIndexChanged += new System.EventHandler(this.cbxGraphView_SelectedIndexChanged);
             // 
@@ -2106,7 +2106,7 @@ namespace WelviTia
             this.cbxBlindLevel.FormattingEnabled = true;
             this.cbxBlindLevel.Location = new System.Drawing.Point(6, 46);
             this.cbxBlindLevel.Name = "cbxBlindLevel";
-            this.cbxBlindLevel.Size = new System.Drawing.Size(182, 21);
+            this.cbxBlindLevel.Size = new System.Drawing.Size(176, 21);
             this.cbxBlindLevel.TabIndex = 1;
             this.cbxBlindLevel.Enabled = false;
             this.cbxBlindLevel.Text = "Choose a Blind Level";
@@ -2288,7 +2288,7 @@ namespace WelviTia
             this.gbCurrHH.Controls.Add(this.txtRawHH);
             this.gbCurrHH.Location = new System.Drawing.Point(3, 3);
             this.gbCurrHH.Name = "gbCurrHH";
-            this.gbCurrHH.Size = new System.Drawing.Size(457, 248);
+            this.gbCurrHH.Size = new System.Drawing.Size(457, 298);
             this.gbCurrHH.TabIndex = 1;
             this.gbCurrHH.TabStop = false;
             this.gbCurrHH.Text = "Hand History";
@@ -2334,7 +2334,7 @@ namespace WelviTia
             this.txtHH.Multiline = true;
             this.txtHH.Name = "txtHH";
             this.txtHH.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.txtHH.Size = new System.Drawing.Size(445, 198);
+            this.txtHH.Size = new System.Drawing.Size(445, 248);
             this.txtHH.TabIndex = 3;
             this.txtHH.WordWrap = false;
             // 
@@ -2346,7 +2346,7 @@ namespace WelviTia
             this.txtRawHH.Multiline = true;
             this.txtRawHH.Name = "txtRawHH";
             this.txtRawHH.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.txtRawHH.Size = new System.Drawing.Size(445, 198);
+            this.txtRawHH.Size = new System.Drawing.Size(445, 248);
             this.txtRawHH.TabIndex = 4;
             this.txtRawHH.Visible = false;
             this.txtRawHH.WordWrap = false;
