@@ -135,6 +135,30 @@ namespace WelviTia.Tests
         }
 
         [Fact]
+        public void ClosingSavesTheWindowStateAndTheNextLoadRestoresIt()
+        {
+            Find<ComboBox>("cbxMainDateFilter").SelectedIndex = 9;
+            Find<NumericUpDown>("nudMainDate").Value = 7;
+            Find<ComboBox>("cbxMainView").SelectedIndex = 3;
+            Find<ComboBox>("cbxGraphView").SelectedIndex = 4;
+            Find<RadioButton>("rbMarkedHH").Checked = true;
+            Find<TabControl>("tcMain").SelectedIndex = 4;
+            main.Close();
+
+            typeof(fclsMain).GetField("FullyLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            main = new fclsMain();
+            main.Show();
+            Application.DoEvents();
+            Assert.Equal(new[] { 9, 3, 4, 4 }, new[] { Find<ComboBox>("cbxMainDateFilter").SelectedIndex, Find<ComboBox>("cbxMainView").SelectedIndex,
+                Find<ComboBox>("cbxGraphView").SelectedIndex, Find<TabControl>("tcMain").SelectedIndex });
+            Assert.Equal(7m, Find<NumericUpDown>("nudMainDate").Value);
+            Assert.True(Find<NumericUpDown>("nudMainDate").Visible);
+            Assert.Equal(DateTime.Today.AddDays(-6), Find<DateTimePicker>("dtpMainStart").Value.Date);
+            Assert.True(Find<CheckBox>("cbMainFolded").Visible);
+            Assert.True(Find<RadioButton>("rbMarkedHH").Checked);
+        }
+
+        [Fact]
         public void ImportFolderDialogAddsEditsAndRemovesAFolderShownInTheGrid()
         {
             string dir = TestWork.NewDir();
