@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Npgsql;
 using SSLibrary;
 using Xunit;
 
@@ -211,6 +212,108 @@ namespace WelviTia.Tests
             Find<Button>("btnImpDel").PerformClick();
             Assert.Equal(0, grid.Rows.Count);
             Assert.Empty(vFolders.GetAllFolders());
+        }
+    }
+}
+
+namespace WelviTia.Tests
+{
+    /// <summary>
+    /// The Beta3 update utility, run from its own window against a fresh database.
+    /// </summary>
+    [Collection("WorkDir")]
+    public class UpdateB3Tests : IDisposable
+    {
+        private readonly string oldArchive = vDir.strArchiveDir;
+        private readonly string db = TestDb.Create();
+
+        public void Dispose()
+        {
+            TestDb.Drop(db);
+            vDir.strArchiveDir = oldArchive;
+        }
+
+        private static void Exec(NpgsqlConnection conn, string sql, params object[] values)
+        {
+            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, conn))
+            {
+                for (int i = 0; i < values.Length; i++)
+                {
+                    cmd.Parameters.AddWithValue("p" + i, values[i]);
+                }
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void FillsMissingRawHandsFromTheArchivedFile()
+        {
+            // An archived Full Tilt file, as the import leaves it in Archive/Tilt.
+            vDir.strArchiveDir = TestWork.NewDir();
+            string name = "FT20100314 Aqua (6 max) - NL Holdem.txt";
+            Directory.CreateDirectory(vDir.strArchiveDir + "Tilt");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Tilt", name), Path.Combine(vDir.strArchiveDir + "Tilt", name));
+            oHand[] hands = clsFTPExtract.ExtractFTPHands(Path.Combine(vDir.strArchiveDir + "Tilt", name), "Tilt").ToArray();
+            Assert.True(hands.Length >= 2);
+
+            // Its hands stored without raw_hand (the first one with a hand number the file does
+            // not hold), and one hand that already has it.
+            using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
+            {
+                conn.Open();
+                Exec(conn, "INSERT INTO site_master (site_id, site_description, site_network) VALUES (1, 'Tilt', 'FTP');");
+                for (int i = 0; i <= hands.Length; i++)
+                {
+                    string game = i < hands.Length ? hands[i].hand_info.game_number : hands[0].hand_info.game_number;
+                    long number = i == 0 ? 1 : i < hands.Length ? long.Parse(hands[i].hand_info.hand_number) : long.Parse(hands[0].hand_info.hand_number);
+                    Exec(conn, "INSERT INTO hand_archive (hand_id, hand_date, hand_file, game_number, hand_number, raw_hand) VALUES (:p0, now(), :p1, :p2, :p3, :p4);",
+                        (long)(i + 1), name, game, number, i == hands.Length ? (object)"kept" : DBNull.Value);
+                    Exec(conn, "INSERT INTO hand_gen (hand_id, site_id, hand_game, betting_type, hand_seating, big_blind, num_players) VALUES (:p0, 1, 'HE', 'N', 'S', 10, 6);", (long)(i + 1));
+                }
+            }
+
+            fclsUpdateB3 upd = new fclsUpdateB3();
+            upd.Show();
+            ((Button)upd.Controls.Find("btnStart", false).Single()).PerformClick();
+            // The worker ends with a message box, which runs its own loop; a timer closes it.
+            bool done = false;
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != upd && f.Visible && f.Modal);
+                if (box != null)
+                {
+                    t.Stop();
+                    box.Close();
+                    done = true;
+                }
+            };
+            t.Start();
+            DateTime until = DateTime.Now.AddSeconds(30);
+            while (!done && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            t.Dispose();
+            upd.Dispose();
+            Assert.True(done);
+
+            using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
+            {
+                conn.Open();
+                using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT raw_hand FROM hand_archive ORDER BY hand_id;", conn))
+                using (NpgsqlDataReader dr = cmd.ExecuteReader())
+                {
+                    for (int i = 0; i <= hands.Length; i++)
+                    {
+                        Assert.True(dr.Read());
+                        object expected = i == 0 ? (object)DBNull.Value : i < hands.Length ? hands[i].raw_hand : "kept";
+                        Assert.Equal(expected, dr[0]);
+                    }
+                }
+            }
         }
     }
 }
