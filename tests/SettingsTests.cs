@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using Npgsql;
 using SSLibrary;
 using Xunit;
@@ -82,6 +84,34 @@ namespace WelviTia.Tests
             {
                 Assert.ThrowsAny<Exception>(() => conn.Open());
             }
+        }
+            [Fact]
+        public void LoginDialogStoresAndSavesOnOkOnly()
+        {
+            using (fclsDBLogin dlg = new fclsDBLogin())
+            {
+                dlg.Show();
+                Assert.Equal("127.0.0.1", Control<TextBox>(dlg, "txtServer").Text);
+                Control<TextBox>(dlg, "txtServer").Text = "other.host";
+                Control<Button>(dlg, "btnOK").PerformClick();
+            }
+            Assert.Equal("other.host", vLogin.Server);
+            vLogin.Server = "changed";
+            vLogin.Load();
+            Assert.Equal("other.host", vLogin.Server);
+
+            using (fclsDBLogin dlg = new fclsDBLogin())
+            {
+                dlg.Show();
+                Control<TextBox>(dlg, "txtPort").Text = "not a port";
+                Control<Button>(dlg, "btnCancel").PerformClick();
+            }
+            Assert.Equal(5432, vLogin.Port);
+        }
+
+        private static T Control<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
     }
 }
