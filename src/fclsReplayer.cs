@@ -140,8 +140,8 @@ namespace WelviTia {
             // The card sheet and the seat image are read from files relative to the working
             // directory. Image.FromFile throws if either file is missing, before any data is
             // loaded.
-            ilSeats.Images.Add(Image.FromFile(@"Resources\Seats.bmp"));
-            ilCards.Images.Add(Image.FromFile(@"Resources\BigCards.bmp"));
+            ilSeats.Images.Add(Image.FromFile(@"Resources/Seats.bmp"));
+            ilCards.Images.Add(Image.FromFile(@"Resources/BigCards.bmp"));
             HandAction = new List<oReplayLine>();
             CurrentAction = 0;
 
