@@ -736,6 +736,7 @@ namespace WelviTia
                 npgsqlConnection.Dispose();
                 // The form only closes after the database write succeeds; an exception leaves it
                 // open with the data intact.
+                base.DialogResult = DialogResult.OK;
                 base.Close();
             }
         }

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace SSLibrary
 {
     /// <summary>
-    /// Strength of the 169 hold'em starting hands, keyed by hole_cat (AA, AKs, AKo ... 32o), as
-    /// the percentage of the pot each wins on average against five random hands.
+    /// Strength of the 169 hold'em starting hands, keyed by hole_cat (AA, AKs, AKo ... 32o): the
+    /// hand's equity in percent against five random hands, a fixed table.
     /// </summary>
     public class vHoleStrength
     {
