@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using Npgsql;
 using SSLibrary;
 using Xunit;
 
@@ -174,6 +175,53 @@ namespace WelviTia.Tests
             Assert.Contains(from, raw);
             Exception e = Assert.ThrowsAny<Exception>(() => clsPSExtract.mConvertPokerStars3(raw.Replace(from, to), "Stars"));
             Assert.Contains(reason, e.Message);
+        }
+
+        [Fact]
+        public void SummaryImportsOnceForAPokerStarsSite()
+        {
+            string oldWork = vDir.strWorkDir;
+            string db = TestDb.Create();
+            try
+            {
+                vDir.strWorkDir = TestWork.NewDir();
+                vFolders.Initialize();
+                vFolders.AddFolder("Tilt", "FTP", "/tmp/ft", false, false, 0);
+                vFolders.AddFolder("Stars", "PSN", "/tmp/ps", false, false, 0);
+                vFolders.UpdateSID("Stars", 7);
+                using (fclsStarsTourney frm = new fclsStarsTourney())
+                {
+                    frm.Show();
+                    Assert.Equal(new object[] { "Stars" }, frm.cbxSite.Items.Cast<object>());
+                    string[] files = new[] { StarsData("summary.txt") };
+                    int sid = vFolders.GetDirectory(frm.cbxSite.Text).SID;
+                    Assert.Equal(1, fclsStarsTourney.ImportSummaries(files, sid));
+                    Assert.Equal(0, fclsStarsTourney.ImportSummaries(files, sid));
+                }
+                using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
+                {
+                    conn.Open();
+                    NpgsqlCommand cmd = new NpgsqlCommand("SELECT site_id, game_number, tourney_description, tourney_game, tourney_format, " +
+                        "tourney_start, tourney_end, bi_style, buyin, vig, num_players, place, win_style, amount_won, " +
+                        "deleted_tourney::text FROM tourney_master", conn);
+                    using (NpgsqlDataReader dr = cmd.ExecuteReader())
+                    {
+                        Assert.True(dr.Read());
+                        object[] row = new object[dr.FieldCount];
+                        dr.GetValues(row);
+                        Assert.Equal(new object[] { 7, "176543210", "No Limit Hold'em", "HE", "Freeze-Out",
+                            new DateTime(2009, 5, 20, 21, 30, 0), new DateTime(2009, 5, 20, 23, 2, 11), "Cash", 500, 50, 45, 3,
+                            "Cash", 3375, "0" }, row);
+                        Assert.False(dr.Read());
+                    }
+                }
+            }
+            finally
+            {
+                vDir.strWorkDir = oldWork;
+                vFolders.Initialize();
+                TestDb.Drop(db);
+            }
         }
     }
 }
