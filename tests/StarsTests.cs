@@ -95,15 +95,15 @@ namespace WelviTia.Tests
             Assert.Equal("", Acts(h.PostRiver));
             Assert.Equal("3 w 10.25", Acts(h.PostShowdown));
 
-            // Dead and live posts of a returning player, a showdown, a muck with the cards
+            // Dead and live posts of a returning player, a new player's post, a showdown, a muck with the cards
             // from the summary.
             h = hands[2];
-            Assert.Equal("1 small 0.25 | 2 big 0.50 | 4 post 0.50 | 4 dead 0.25", Posts(h));
+            Assert.Equal("1 small 0.25 | 2 big 0.50 | 4 post 0.50 | 4 dead 0.25 | 5 post 0.50", Posts(h));
             Assert.Equal("3 c 0.50 | 4 k 0 | 5 f 0 | 6 f 0 | 1 c 0.25 | 2 k 0", Acts(h.Preflop));
             Assert.Equal("1 k 0 | 2 k 0 | 3 b 1.50 | 4 f 0 | 1 f 0 | 2 c 1.50", Acts(h.PostFlop));
             Assert.Equal("2 b 4 | 3 c 4", Acts(h.PostRiver));
             Assert.Equal("Qd,8s,3c 8h Js", h.Flop.cards + " " + h.Turn.cards + " " + h.River.cards);
-            Assert.Equal("2 s 0 | 3 m 0 | 2 w 12.60", Acts(h.PostShowdown));
+            Assert.Equal("2 s 0 | 3 m 0 | 2 w 13.10", Acts(h.PostShowdown));
             Assert.Equal("8c 3h", h.Players[1].cards);
             Assert.Equal(new[] { -1, -2, 3, 2, 1, 0 }, h.Players.Take(6).Select(p => p.iPos));
         }
