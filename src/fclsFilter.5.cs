@@ -120,9 +120,9 @@ namespace WelviTia
             {
                 sbPF.Append(" AND ( ");
                 atLeastOne = true;
-                for (int i = 0; i < lbxPFHAct.SelectedItems.Count; i++)
+                for (int i = 0; i < lbxPFOAct.SelectedItems.Count; i++)
                 {
-                    switch (lbxPFHAct.SelectedItems[i].ToString())
+                    switch (lbxPFOAct.SelectedItems[i].ToString())
                     {
                         case "PFR":
                             if (i == 0)
@@ -359,9 +359,9 @@ namespace WelviTia
             {
                 sbFlop.Append(" AND ( ");
                 atLeastOne = true;
-                for (int i = 0; i < lbxFHAct.SelectedItems.Count; i++)
+                for (int i = 0; i < lbxFOAct.SelectedItems.Count; i++)
                 {
-                    switch (lbxFHAct.SelectedItems[i].ToString())
+                    switch (lbxFOAct.SelectedItems[i].ToString())
                     {
                         case "Bet":
                             if (i == 0)
@@ -555,9 +555,9 @@ namespace WelviTia
             {
                 sbTurn.Append(" AND ( ");
                 atLeastOne = true;
-                for (int i = 0; i < lbxTHAct.SelectedItems.Count; i++)
+                for (int i = 0; i < lbxTOAct.SelectedItems.Count; i++)
                 {
-                    switch (lbxTHAct.SelectedItems[i].ToString())
+                    switch (lbxTOAct.SelectedItems[i].ToString())
                     {
                         case "Bet":
                             if (i == 0)
@@ -747,9 +747,9 @@ namespace WelviTia
             {
                 sbRiver.Append(" AND ( ");
                 atLeastOne = true;
-                for (int i = 0; i < lbxRHAct.SelectedItems.Count; i++)
+                for (int i = 0; i < lbxROAct.SelectedItems.Count; i++)
                 {
-                    switch (lbxRHAct.SelectedItems[i].ToString())
+                    switch (lbxROAct.SelectedItems[i].ToString())
                     {
                         case "Bet":
                             if (i == 0)
