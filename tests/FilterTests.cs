@@ -173,6 +173,19 @@ namespace WelviTia.Tests
         }
 
         [Fact]
+        public void NumberDialogTakesAPercentWithOneDecimal()
+        {
+            using (fclsFilterNumberChange f = new fclsFilterNumberChange())
+            {
+                f.lblUnit.Text = "%";
+                f.txtValue.Text = 12.34m.ToString();
+                Call(f, "btnOK_Click");
+                Assert.Equal(12.3m.ToString(), f.txtValue.Text);
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
+        }
+
+        [Fact]
         public void FilterOnOneSiteAndPositionSelectsOnlyThoseHands()
         {
             string db = TestDb.Create();
