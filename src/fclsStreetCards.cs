@@ -129,9 +129,9 @@ namespace WelviTia
             for (iCount = 0; iCount < 13; iCount++)
             {
                 // Each bar gets hundredths of a percent: 150 of 1,300 flop cards is 150/1300*10000
-                // ≈ 1153.85, shown as 11.54%. If no rows were read the total is zero and decimal
-                // division throws DivideByZeroException.
-                dResult = dicFlop[Cards[iCount]] / dTotalFlop * 10000;
+                // ≈ 1153.85, shown as 11.54%. If no rows were read the total is zero and the
+                // share is 0.
+                dResult = (dTotalFlop == 0) ? 0 : dicFlop[Cards[iCount]] / dTotalFlop * 10000;
                 decimal dPerc = dResult / 100;
                 // The bars' designer Maximum is 1200 (12.00%), so larger shares are clamped only
                 // for the bar; the label and tooltip still show the full percentage.
@@ -150,7 +150,7 @@ namespace WelviTia
             }
             for (iCount = 0; iCount < 13; iCount++)
             {
-                dResult = dicTurn[Cards[iCount]] / dTotalTurn * 10000;
+                dResult = (dTotalTurn == 0) ? 0 : dicTurn[Cards[iCount]] / dTotalTurn * 10000;
                 decimal dPerc = dResult / 100;
                 if (dResult > 1200)
                     dResult = 1200;
@@ -162,7 +162,7 @@ namespace WelviTia
             }
             for (iCount = 0; iCount < 13; iCount++)
             {
-                dResult = dicRiver[Cards[iCount]] / dTotalRiver * 10000;
+                dResult = (dTotalRiver == 0) ? 0 : dicRiver[Cards[iCount]] / dTotalRiver * 10000;
                 decimal dPerc = dResult / 100;
                 if (dResult > 1200)
                     dResult = 1200;

@@ -154,13 +154,16 @@ namespace WelviTia.Tests
                     Assert.Equal("33.33%", Field<Label>(f, "lblFlopA").Text);
                     Assert.Equal("100.00%", Field<Label>(f, "lblRiver9").Text);
                 }
-                // A network without hands shows zeros in the hero's report.
-                using (fclsStreetCardsHero f = new fclsStreetCardsHero())
+                // A network without hands shows zeros in both reports.
+                foreach (Form f in new Form[] { new fclsStreetCardsHero(), new fclsStreetCards() })
                 {
-                    f.txtNetwork.Text = "CPN";
-                    f.Show();
-                    Assert.Equal("0 FLOPS", Field<Label>(f, "lblMainFlop").Text);
-                    Assert.Equal("0.00%", Field<Label>(f, "lblFlopA").Text);
+                    using (f)
+                    {
+                        Field<TextBox>(f, "txtNetwork").Text = "CPN";
+                        f.Show();
+                        Assert.Equal("0 FLOPS", Field<Label>(f, "lblMainFlop").Text);
+                        Assert.Equal("0.00%", Field<Label>(f, "lblRiverA").Text);
+                    }
                 }
             }
             finally
