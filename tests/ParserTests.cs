@@ -129,15 +129,16 @@ namespace WelviTia.Tests
             {
                 conn.Open();
                 new NpgsqlCommand("UPDATE hand_archive SET hand_notes='slowplay' WHERE hand_id=" + hid, conn).ExecuteNonQuery();
+                string markup = (string)new NpgsqlCommand("SELECT hand_history FROM hand_archive WHERE hand_id=" + hid, conn).ExecuteScalar();
                 conn.Close();
-                oHand h = ParserHands.WonShowdown("1008");
-                h.PostShowdown[2].amount = 7.00m;
-                h.hand_info.rake = 0.25m;
+                // The editor's path: the stored markup, corrected by hand, read back and re-parsed.
+                oHand h = new oHand("raw", markup.Replace("rake=\"0.35\"", "rake=\"0.25\"").Replace("amount=\"6.90\"", "amount=\"7.00\""));
                 Assert.True(mParser.mReParse(h, conn, hid));
                 Assert.Equal(System.Data.ConnectionState.Closed, conn.State);
                 Dictionary<string, string> r = fx.Row("1008");
                 Assert.Equal(hid, r["hand_id"]);
-                Assert.Equal("0 350 25 slowplay", r["hand_error"] + " " + r["netwin"] + " " + r["rake"] + " " + r["hand_notes"]);
+                Assert.Equal("0 350 25 slowplay raw", r["hand_error"] + " " + r["netwin"] + " " + r["rake"] + " "
+                    + r["hand_notes"] + " " + r["raw_hand"]);
 
                 h.IsError = true;
                 h.error_description = "Hand edited";
