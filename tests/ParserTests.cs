@@ -81,6 +81,21 @@ namespace WelviTia.Tests
         }
 
         [Fact]
+        public void CheckRaiseOfAContinuationBetWithDraws()
+        {
+            // The filter fragments of "Check/Raise" and "Raise Continuation Bet".
+            Dictionary<string, string> r = fx.Row("1009", " AND (flop_check=1::bit AND flop_raise=1::bit) "
+                + " AND (pfAggressor=0::bit AND flop_raise=1::bit AND flop_opp_bet=1::bit) ");
+            Assert.NotNull(r);
+            Assert.Equal("1 0 0 0", r["ccpf"] + " " + r["pfr"] + " " + r["first_in"] + " " + r["fold"]);
+            Assert.Equal("0 0", r["flop_bet"] + " " + r["flop_fold"]);
+            // Nine-eight of hearts on Jh 5h Qc: a flush draw and a gutshot.
+            Assert.Equal("1 0 0 1", r["flop_hero_flushdraw"] + " " + r["flop_hero_bdfd"] + " " + r["flop_hero_oesd"]
+                + " " + r["flop_hero_gssd"]);
+            Assert.Equal("0 0 0", r["f_hand"] + " " + r["turn_hero_flushdraw"] + " " + r["hand_error"]);
+        }
+
+        [Fact]
         public void AllInStoresStreetAndEquityAdjustedNetwin()
         {
             Dictionary<string, string> r = fx.Row("1005");
@@ -101,7 +116,7 @@ namespace WelviTia.Tests
                 foreach (string t in new string[] { "hand_archive", "hand_gen", "hand_hero", "hand_stats", "hand_detail", "board_master" })
                 {
                     // 1001 once; 1004 lost; the others after it still committed.
-                    Assert.Equal(7L, (long)new NpgsqlCommand("SELECT count(*) FROM " + t, conn).ExecuteScalar());
+                    Assert.Equal(8L, (long)new NpgsqlCommand("SELECT count(*) FROM " + t, conn).ExecuteScalar());
                 }
                 Assert.Equal(1L, (long)new NpgsqlCommand("SELECT count(*) FROM hand_archive WHERE hand_number=1001", conn).ExecuteScalar());
             }
@@ -181,6 +196,7 @@ namespace WelviTia.Tests
             rake.hand_info.rake = 0.10m;
             file.Add(rake);
             file.Add(ParserHands.WonShowdown("1008"));
+            file.Add(ParserHands.CheckRaise("1009"));
             using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
             {
                 conn.Open();
@@ -325,6 +341,21 @@ namespace WelviTia.Tests
             Act(h.PostFlop, "4b5.00 3f 4u5.00");
             Act(h.PostShowdown, "4w8.10");
             h.hand_info.rake = 0.40m;
+            return h;
+        }
+
+        /// <summary>
+        /// The cutoff opens, hero calls in the big blind, check-raises the flop bet and the
+        /// cutoff folds: pot 7.25, rake 0.50.
+        /// </summary>
+        public static oHand CheckRaise(string number)
+        {
+            oHand h = Table(number, 3, 5, "9h 8h");
+            Act(h.Preflop, "0f 1f 2r1.50 3f 4f 5c1.00");
+            h.Flop.cards = "Jh,5h,Qc";
+            Act(h.PostFlop, "5k 2b2.00 5r7.00 2f 5u5.00");
+            Act(h.PostShowdown, "5w6.75");
+            h.hand_info.rake = 0.50m;
             return h;
         }
 
