@@ -116,9 +116,10 @@ namespace WelviTia.Tests
                 foreach (string t in new string[] { "hand_archive", "hand_gen", "hand_hero", "hand_stats", "hand_detail", "board_master" })
                 {
                     // 1001 once; 1004 lost; the others after it still committed.
-                    Assert.Equal(8L, (long)new NpgsqlCommand("SELECT count(*) FROM " + t, conn).ExecuteScalar());
+                    Assert.Equal(10L, (long)new NpgsqlCommand("SELECT count(*) FROM " + t, conn).ExecuteScalar());
                 }
                 Assert.Equal(1L, (long)new NpgsqlCommand("SELECT count(*) FROM hand_archive WHERE hand_number=1001", conn).ExecuteScalar());
+                Assert.Equal(2L, (long)new NpgsqlCommand("SELECT count(*) FROM hand_archive WHERE hand_number=0", conn).ExecuteScalar());
             }
             Assert.NotNull(fx.Row("1007"));
         }
@@ -197,6 +198,14 @@ namespace WelviTia.Tests
             file.Add(rake);
             file.Add(ParserHands.WonShowdown("1008"));
             file.Add(ParserHands.CheckRaise("1009"));
+            // Hands without a number are told apart by their raw text.
+            foreach (string raw in new string[] { "garbled A", "garbled B", "garbled A" })
+            {
+                oHand noNumber = ParserHands.WonShowdown("");
+                noNumber.IsError = true;
+                noNumber.raw_hand = raw;
+                file.Add(noNumber);
+            }
             using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
             {
                 conn.Open();

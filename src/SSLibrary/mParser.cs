@@ -96,8 +96,10 @@ namespace SSLibrary
                     int siteId = Convert.ToInt32(oSite);
                     long lHandNumber;
                     long.TryParse(h.hand_info.hand_number, out lHandNumber);
+                    // A hand without a number is the same hand only with the same raw text.
                     if (hid == 0 && Scalar(conn, "SELECT hand_id FROM hand_archive JOIN hand_gen USING (hand_id) "
-                        + "WHERE site_id=@s AND hand_number=@n", "s", siteId, "n", lHandNumber) != null)
+                        + "WHERE site_id=@s AND hand_number=@n AND (@n<>0 OR raw_hand=@r)", "s", siteId, "n", lHandNumber,
+                        "r", h.raw_hand ?? "") != null)
                     {
                         Exec(conn, "RELEASE SAVEPOINT sp_parse");
                         return true;
@@ -551,11 +553,12 @@ namespace SSLibrary
             }
 
             // All-in EV: the hero's equity at the all-in in every pot he can win, shared in the
-            // proportion the pots were paid out (net of rake), less his money in.
+            // proportion the pots were paid out (net of rake), less his money in. The equity is
+            // hold'em only; omaha hands keep their net win.
             int iEqNetwin = iNetwin;
-            if (iAIStreet >= 0 && iAIStreet < 3 && blnShowdown)
+            if (iAIStreet >= 0 && iAIStreet < 3 && blnShowdown && blnHE)
             {
-                decimal? dEV = AllInEV(h, hero, dealt, folded, put, sBoard[iAIStreet], blnHE);
+                decimal? dEV = AllInEV(h, hero, dealt, folded, put, sBoard[iAIStreet]);
                 if (dEV == null)
                 {
                     p.Errors.Add("All-in EV could not be computed");
@@ -617,12 +620,8 @@ namespace SSLibrary
         /// his equity against the players still in that pot. Null when a needed hand is unknown.
         /// </summary>
         private static decimal? AllInEV(oHand h, int hero, bool[] dealt, bool[] folded, decimal[,] put,
-            string board, bool blnHE)
+            string board)
         {
-            if (!blnHE)
-            {
-                return null;
-            }
             decimal[] dIn = new decimal[10];
             List<decimal> lLevels = new List<decimal>();
             for (int i = 0; i < 10; i++)
