@@ -60,6 +60,7 @@ namespace WelviTia
             // 
             // dgvDB
             // 
+            this.dgvDB.AllowUserToAddRows = false;
             this.dgvDB.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvDB.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvDB.ContextMenuStrip = this.cmsDBManage;
@@ -177,7 +178,7 @@ namespace WelviTia
             cmd.Dispose();
             // Clearing the pool keeps these listing connections from lingering and blocking a
             // later DROP DATABASE from this window.
-            con.ClearPool();
+            NpgsqlConnection.ClearPool(con);
             con.Dispose();
             String[] AllDBName = new String[allDBs.Rows.Count];
             String[] SSDBNotes = new String[allDBs.Rows.Count];
@@ -205,7 +206,7 @@ namespace WelviTia
                     else { SSDBNotes[i] = "Unknown Database"; }
                 }
                 newCon.Close();
-                newCon.ClearPool();
+                NpgsqlConnection.ClearPool(newCon);
                 SSDBs.Rows.Add(AllDBName[i], SSDBNotes[i]);
                 newDa.Dispose();
                 newCmd.Dispose();
@@ -249,7 +250,7 @@ namespace WelviTia
             NpgsqlConnection con = new NpgsqlConnection(vLogin.GetLogin(true));
             // Pooled connections can hold the target database open, and DROP DATABASE fails while
             // any session is connected to it.
-            con.ClearPool();
+            NpgsqlConnection.ClearPool(con);
             // Embedded double quotes are doubled so the name stays one quoted identifier; quoting
             // also keeps case and odd characters intact.
             NpgsqlCommand cmd = new NpgsqlCommand("DROP DATABASE \"" + DBName.Replace("\"", "\"\"") + "\";", con);

@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using Npgsql;
 using NpgsqlTypes;
 using SSLibrary;
@@ -8,6 +11,64 @@ using Xunit;
 
 namespace WelviTia.Tests
 {
+    /// <summary>
+    /// Answers the message boxes a form shows while an action runs: a WinForms timer, which keeps
+    /// ticking in the box's modal loop, reads each box's text and clicks the given button.
+    /// </summary>
+    public static class TestBoxes
+    {
+        public static List<string> Answer(string button, Action action)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+                {
+                    if (f.GetType().Namespace == "WelviTia")
+                    {
+                        continue;
+                    }
+                    string text = "";
+                    foreach (FieldInfo fi in f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+                    {
+                        if (fi.FieldType == typeof(string))
+                        {
+                            text += fi.GetValue(f);
+                        }
+                    }
+                    texts.Add(text);
+                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.Text == button);
+                    if (b != null)
+                    {
+                        b.PerformClick();
+                    }
+                    else
+                    {
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        public static T Get<T>(object form, string field)
+        {
+            return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+    }
+
     [Collection("WorkDir")]
     public class SchemaTests
     {
@@ -127,6 +188,103 @@ namespace WelviTia.Tests
             { "hid", 1L }, { "hand_id", "1" }, { "hand_notes", "note" }, { "ses", 5551234L }, { "ltid", 1L }, { "tid", 1L },
             { "sv", "Pair" }, { "gn", "T123" }, { "nv", 3m }, { "bb", 200 }, { "desc", "Stars" }, { "network", "PSN" },
         };
+
+        private static long CountDatabases(string like)
+        {
+            using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(true)))
+            {
+                conn.Open();
+                NpgsqlCommand cmd = new NpgsqlCommand("SELECT count(*) FROM pg_database WHERE datname LIKE :n", conn);
+                cmd.Parameters.AddWithValue("n", like);
+                return (long)cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void DBCreate_RefusesAQuoteOrBackslashAndCreatesTheTrimmedName()
+        {
+            vLogin.Database = "";
+            string name = "wvt_test_" + Guid.NewGuid().ToString("N");
+            try
+            {
+                using (fclsDBCreate f = new fclsDBCreate())
+                {
+                    f.Show();
+                    TextBox txt = TestBoxes.Get<TextBox>(f, "txtDBName");
+                    Button btn = TestBoxes.Get<Button>(f, "btnDBCreate");
+                    foreach (string bad in new string[] { name + "'x", name + "\\x" })
+                    {
+                        txt.Text = bad;
+                        Assert.Equal(new string[] { "Invalid characters in database name." }, TestBoxes.Answer("OK", btn.PerformClick));
+                        Assert.True(f.Visible);
+                    }
+                    Assert.Equal("", vLogin.Database);
+                    Assert.Equal(0, CountDatabases(name + "%"));
+
+                    txt.Text = " " + name + " ";
+                    Assert.Equal(new string[] { "Database created." }, TestBoxes.Answer("OK", btn.PerformClick));
+                    Assert.Equal(name, vLogin.Database);
+                    Assert.False(f.Visible);
+                }
+            }
+            finally
+            {
+                TestDb.Drop(name);
+            }
+        }
+
+        private static DataGridViewRow SelectRow(fclsDBManage m, string name)
+        {
+            DataGridView grid = TestBoxes.Get<DataGridView>(m, "dgvDB");
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (string)r.Cells[0].Value == name);
+            if (row != null)
+            {
+                grid.ClearSelection();
+                row.Selected = true;
+            }
+            return row;
+        }
+
+        [Fact]
+        public void DBManage_ListsVersion11_SetsDefault_DeletesAfterConfirmation()
+        {
+            string keep = TestDb.Create();
+            string gone = TestDb.Create();
+            try
+            {
+                vLogin.Database = "";
+                using (fclsDBManage m = new fclsDBManage())
+                {
+                    m.Show();
+                    Assert.Equal("CyviNex 1.1 Database", SelectRow(m, gone).Cells[1].Value);
+                    Assert.Equal("Unknown Database", SelectRow(m, "postgres").Cells[1].Value);
+                    Assert.Equal("CyviNex 1.1 Database", SelectRow(m, keep).Cells[1].Value);
+                    TestBoxes.Get<Button>(m, "btnDefault").PerformClick();
+                    Assert.Equal(keep, vLogin.Database);
+                }
+
+                using (fclsDBManage m = new fclsDBManage())
+                {
+                    m.Show();
+                    ToolStripMenuItem delete = TestBoxes.Get<ToolStripMenuItem>(m, "tsmiDeleteDB");
+                    SelectRow(m, gone);
+                    Assert.EndsWith("delete database " + gone + "?", Assert.Single(TestBoxes.Answer("No", delete.PerformClick)));
+                    Assert.Equal(1, CountDatabases(gone));
+
+                    SelectRow(m, gone);
+                    List<string> boxes = TestBoxes.Answer("Yes", delete.PerformClick);
+                    Assert.Equal("Database deleted successfully.", boxes.Last());
+                    Assert.Equal(0, CountDatabases(gone));
+                    Assert.Null(SelectRow(m, gone));
+                    Assert.NotNull(SelectRow(m, keep));
+                }
+            }
+            finally
+            {
+                TestDb.Drop(keep);
+                TestDb.Drop(gone);
+            }
+        }
 
         [Fact]
         public void CreateDB_GivesEveryColumnTheStatementsInSrcUse()
