@@ -286,6 +286,53 @@ namespace WelviTia.Tests
             }
         }
 
+        private static object Scalar(NpgsqlConnection conn, string sql)
+        {
+            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, conn))
+            {
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void HandRows_JoinOnceAndGoWithTheirArchiveRow_BoardMasterRestoresTheTable()
+        {
+            string db = TestDb.Create();
+            try
+            {
+                using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
+                {
+                    conn.Open();
+                    // A heads-up hand on the button: its position row comes from the seeded pos_master.
+                    long hid = (long)Scalar(conn, "BEGIN; INSERT INTO site_master VALUES ( nextval('sq_site'), 'Stars', 'PSN', '', 0::bit, 0, 0::bit);" +
+                        "INSERT INTO hand_archive (hand_date) VALUES ('2009-03-01 20:00'); SELECT currval('sq_hand');");
+                    Scalar(conn, "INSERT INTO hand_gen (hand_id, site_id, hand_game, betting_type, hand_seating, big_blind, num_players) VALUES (" + hid + ", currval('sq_site'), 'HE', 'N', 'H', 200, 2);" +
+                        "INSERT INTO hand_hero (hand_id, hero_position, hero_m_zone) VALUES (" + hid + ", 0, 'G');" +
+                        "INSERT INTO hand_stats (hand_id) VALUES (" + hid + "); INSERT INTO hand_detail (hand_id) VALUES (" + hid + ");" +
+                        "INSERT INTO board_master (hand_id) VALUES (" + hid + "); COMMIT;");
+                    Assert.Equal("BN", Scalar(conn, "SELECT pos_area " + J8));
+
+                    // DeleteHH removes only the archive row (src/fclsMain.6.cs:368).
+                    NpgsqlCommand del = new NpgsqlCommand("DELETE FROM hand_archive WHERE hand_id=:hid", conn);
+                    del.Parameters.AddWithValue("hid", hid);
+                    del.ExecuteNonQuery();
+                    Assert.Equal(0L, Scalar(conn, "SELECT (SELECT count(*) FROM hand_gen)+(SELECT count(*) FROM hand_hero)+(SELECT count(*) FROM hand_stats)" +
+                        "+(SELECT count(*) FROM hand_detail)+(SELECT count(*) FROM board_master)"));
+
+                    // A database from before board_master gets it from fclsMain_Load (src/fclsMain.2.cs:355-357).
+                    Scalar(conn, "DROP TABLE board_master;");
+                    NpgsqlCommand dbCmd = clsDBInit.BoardMaster;
+                    dbCmd.Connection = conn;
+                    dbCmd.ExecuteNonQuery();
+                    new NpgsqlCommand("select * FROM board_master LIMIT 10", conn).ExecuteNonQuery();
+                }
+            }
+            finally
+            {
+                TestDb.Drop(db);
+            }
+        }
+
         [Fact]
         public void CreateDB_GivesEveryColumnTheStatementsInSrcUse()
         {

@@ -97,7 +97,7 @@ namespace SSLibrary
                 "hand_session bigint NOT NULL DEFAULT -1, " +
                 "hand_file text NOT NULL DEFAULT '', " +
                 "game_number text NOT NULL DEFAULT '', " +
-                "hand_number bigint NOT NULL DEFAULT 0, " +
+                "hand_number text NOT NULL DEFAULT '', " +
                 "hand_history text NOT NULL DEFAULT '', " +
                 "raw_hand text, " +
                 "hand_notes text NOT NULL DEFAULT '', " +
@@ -123,7 +123,7 @@ namespace SSLibrary
 
             sb.Append("CREATE TABLE hand_hero ( " + sHandKey +
                 "hero_position smallint NOT NULL, " +
-                "hole_cat varchar(3) NOT NULL DEFAULT '', " +
+                "hole_cat text NOT NULL DEFAULT '', " +
                 "hole_card1 varchar(2) NOT NULL DEFAULT '', " +
                 "hole_card2 varchar(2) NOT NULL DEFAULT '', " +
                 "hero_m_zone char(1) NOT NULL, " +
