@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using Npgsql;
 using NpgsqlTypes;
 using SSLibrary;
@@ -8,6 +11,64 @@ using Xunit;
 
 namespace WelviTia.Tests
 {
+    /// <summary>
+    /// Answers the message boxes a form shows while an action runs: a WinForms timer, which keeps
+    /// ticking in the box's modal loop, reads each box's text and clicks the given button.
+    /// </summary>
+    public static class TestBoxes
+    {
+        public static List<string> Answer(string button, Action action)
+        {
+            List<string> texts = new List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+                {
+                    if (f.GetType().Namespace == "WelviTia")
+                    {
+                        continue;
+                    }
+                    string text = "";
+                    foreach (FieldInfo fi in f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly))
+                    {
+                        if (fi.FieldType == typeof(string))
+                        {
+                            text += fi.GetValue(f);
+                        }
+                    }
+                    texts.Add(text);
+                    Button b = f.Controls.OfType<Button>().FirstOrDefault(x => x.Text == button);
+                    if (b != null)
+                    {
+                        b.PerformClick();
+                    }
+                    else
+                    {
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return texts;
+        }
+
+        public static T Get<T>(object form, string field)
+        {
+            return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+    }
+
     [Collection("WorkDir")]
     public class SchemaTests
     {
@@ -127,6 +188,150 @@ namespace WelviTia.Tests
             { "hid", 1L }, { "hand_id", "1" }, { "hand_notes", "note" }, { "ses", 5551234L }, { "ltid", 1L }, { "tid", 1L },
             { "sv", "Pair" }, { "gn", "T123" }, { "nv", 3m }, { "bb", 200 }, { "desc", "Stars" }, { "network", "PSN" },
         };
+
+        private static long CountDatabases(string like)
+        {
+            using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(true)))
+            {
+                conn.Open();
+                NpgsqlCommand cmd = new NpgsqlCommand("SELECT count(*) FROM pg_database WHERE datname LIKE :n", conn);
+                cmd.Parameters.AddWithValue("n", like);
+                return (long)cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void DBCreate_RefusesAQuoteOrBackslashAndCreatesTheTrimmedName()
+        {
+            vLogin.Database = "";
+            string name = "wvt_test_" + Guid.NewGuid().ToString("N");
+            try
+            {
+                using (fclsDBCreate f = new fclsDBCreate())
+                {
+                    f.Show();
+                    TextBox txt = TestBoxes.Get<TextBox>(f, "txtDBName");
+                    Button btn = TestBoxes.Get<Button>(f, "btnDBCreate");
+                    foreach (string bad in new string[] { name + "'x", name + "\\x" })
+                    {
+                        txt.Text = bad;
+                        Assert.Equal(new string[] { "Invalid characters in database name." }, TestBoxes.Answer("OK", btn.PerformClick));
+                        Assert.True(f.Visible);
+                    }
+                    Assert.Equal("", vLogin.Database);
+                    Assert.Equal(0, CountDatabases(name + "%"));
+
+                    txt.Text = " " + name + " ";
+                    Assert.Equal(new string[] { "Database created." }, TestBoxes.Answer("OK", btn.PerformClick));
+                    Assert.Equal(name, vLogin.Database);
+                    Assert.False(f.Visible);
+                }
+            }
+            finally
+            {
+                TestDb.Drop(name);
+            }
+        }
+
+        private static DataGridViewRow SelectRow(fclsDBManage m, string name)
+        {
+            DataGridView grid = TestBoxes.Get<DataGridView>(m, "dgvDB");
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (string)r.Cells[0].Value == name);
+            if (row != null)
+            {
+                grid.ClearSelection();
+                row.Selected = true;
+            }
+            return row;
+        }
+
+        [Fact]
+        public void DBManage_ListsVersion11_SetsDefault_DeletesAfterConfirmation()
+        {
+            string keep = TestDb.Create();
+            string gone = TestDb.Create();
+            try
+            {
+                vLogin.Database = "";
+                using (fclsDBManage m = new fclsDBManage())
+                {
+                    m.Show();
+                    Assert.Equal("CyviNex 1.1 Database", SelectRow(m, gone).Cells[1].Value);
+                    Assert.Equal("Unknown Database", SelectRow(m, "postgres").Cells[1].Value);
+                    Assert.Equal("CyviNex 1.1 Database", SelectRow(m, keep).Cells[1].Value);
+                    TestBoxes.Get<Button>(m, "btnDefault").PerformClick();
+                    Assert.Equal(keep, vLogin.Database);
+                }
+
+                using (fclsDBManage m = new fclsDBManage())
+                {
+                    m.Show();
+                    ToolStripMenuItem delete = TestBoxes.Get<ToolStripMenuItem>(m, "tsmiDeleteDB");
+                    SelectRow(m, gone);
+                    Assert.EndsWith("delete database " + gone + "?", Assert.Single(TestBoxes.Answer("No", delete.PerformClick)));
+                    Assert.Equal(1, CountDatabases(gone));
+
+                    SelectRow(m, gone);
+                    List<string> boxes = TestBoxes.Answer("Yes", delete.PerformClick);
+                    Assert.Equal("Database deleted successfully.", boxes.Last());
+                    Assert.Equal(0, CountDatabases(gone));
+                    Assert.Null(SelectRow(m, gone));
+                    Assert.NotNull(SelectRow(m, keep));
+                }
+            }
+            finally
+            {
+                TestDb.Drop(keep);
+                TestDb.Drop(gone);
+            }
+        }
+
+        private static object Scalar(NpgsqlConnection conn, string sql)
+        {
+            using (NpgsqlCommand cmd = new NpgsqlCommand(sql, conn))
+            {
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void HandRows_JoinOnceAndGoWithTheirArchiveRow_BoardMasterRestoresTheTable()
+        {
+            string db = TestDb.Create();
+            try
+            {
+                using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
+                {
+                    conn.Open();
+                    // A heads-up hand on the button: its position row comes from the seeded pos_master.
+                    long hid = (long)Scalar(conn, "BEGIN; INSERT INTO site_master VALUES ( nextval('sq_site'), 'Stars', 'PSN', '', 0::bit, 0, 0::bit);" +
+                        "INSERT INTO hand_archive (hand_date) VALUES ('2009-03-01 20:00'); SELECT currval('sq_hand');");
+                    Scalar(conn, "INSERT INTO hand_gen (hand_id, site_id, hand_game, betting_type, hand_seating, big_blind, num_players) VALUES (" + hid + ", currval('sq_site'), 'HE', 'N', 'H', 200, 2);" +
+                        "INSERT INTO hand_hero (hand_id, hero_position, hero_m_zone) VALUES (" + hid + ", 0, 'G');" +
+                        "INSERT INTO hand_stats (hand_id) VALUES (" + hid + "); INSERT INTO hand_detail (hand_id) VALUES (" + hid + ");" +
+                        "INSERT INTO board_master (hand_id) VALUES (" + hid + "); COMMIT;");
+                    Assert.Equal("BN", Scalar(conn, "SELECT pos_area " + J8));
+
+                    // DeleteHH removes only the archive row (src/fclsMain.6.cs:368).
+                    NpgsqlCommand del = new NpgsqlCommand("DELETE FROM hand_archive WHERE hand_id=:hid", conn);
+                    del.Parameters.AddWithValue("hid", hid);
+                    del.ExecuteNonQuery();
+                    Assert.Equal(0L, Scalar(conn, "SELECT (SELECT count(*) FROM hand_gen)+(SELECT count(*) FROM hand_hero)+(SELECT count(*) FROM hand_stats)" +
+                        "+(SELECT count(*) FROM hand_detail)+(SELECT count(*) FROM board_master)"));
+
+                    // A database from before board_master gets it from fclsMain_Load (src/fclsMain.2.cs:355-357).
+                    Scalar(conn, "DROP TABLE board_master;");
+                    NpgsqlCommand dbCmd = clsDBInit.BoardMaster;
+                    dbCmd.Connection = conn;
+                    dbCmd.ExecuteNonQuery();
+                    new NpgsqlCommand("select * FROM board_master LIMIT 10", conn).ExecuteNonQuery();
+                }
+            }
+            finally
+            {
+                TestDb.Drop(db);
+            }
+        }
 
         [Fact]
         public void CreateDB_GivesEveryColumnTheStatementsInSrcUse()
