@@ -118,8 +118,8 @@ namespace WelviTia.Tests
                     // 1001 once; 1004 lost; the others after it still committed.
                     Assert.Equal(10L, (long)new NpgsqlCommand("SELECT count(*) FROM " + t, conn).ExecuteScalar());
                 }
-                Assert.Equal(1L, (long)new NpgsqlCommand("SELECT count(*) FROM hand_archive WHERE hand_number=1001", conn).ExecuteScalar());
-                Assert.Equal(2L, (long)new NpgsqlCommand("SELECT count(*) FROM hand_archive WHERE hand_number=0", conn).ExecuteScalar());
+                Assert.Equal(1L, (long)new NpgsqlCommand("SELECT count(*) FROM hand_archive WHERE hand_number='1001'", conn).ExecuteScalar());
+                Assert.Equal(2L, (long)new NpgsqlCommand("SELECT count(*) FROM hand_archive WHERE hand_number=''", conn).ExecuteScalar());
             }
             Assert.NotNull(fx.Row("1007"));
         }
@@ -223,7 +223,7 @@ namespace WelviTia.Tests
                     }
                 }
                 new NpgsqlCommand("COMMIT", conn).ExecuteNonQuery();
-                NpgsqlDataReader dr = new NpgsqlCommand("SELECT hand_number::text, hand_id FROM hand_archive", conn).ExecuteReader();
+                NpgsqlDataReader dr = new NpgsqlCommand("SELECT hand_number, hand_id FROM hand_archive", conn).ExecuteReader();
                 while (dr.Read())
                 {
                     Ids[dr.GetString(0)] = dr.GetInt64(1);
@@ -244,7 +244,7 @@ namespace WelviTia.Tests
                     + "JOIN hand_detail USING (hand_id) JOIN hand_stats USING (hand_id) JOIN board_master USING (hand_id) "
                     + "JOIN hand_hero USING (hand_id) JOIN site_master USING (site_id) "
                     + "JOIN pos_master USING (hero_position, num_players) WHERE hand_number=@n " + extraWhere, conn);
-                cmd.Parameters.AddWithValue("n", long.Parse(handNumber));
+                cmd.Parameters.AddWithValue("n", handNumber);
                 NpgsqlDataReader dr = cmd.ExecuteReader();
                 if (!dr.Read())
                 {

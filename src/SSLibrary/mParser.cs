@@ -94,11 +94,10 @@ namespace SSLibrary
                         break;
                     }
                     int siteId = Convert.ToInt32(oSite);
-                    long lHandNumber;
-                    long.TryParse(h.hand_info.hand_number, out lHandNumber);
+                    string sHandNumber = (h.hand_info.hand_number ?? "").Trim();
                     // A hand without a number is the same hand only with the same raw text.
                     if (hid == 0 && Scalar(conn, "SELECT hand_id FROM hand_archive JOIN hand_gen USING (hand_id) "
-                        + "WHERE site_id=@s AND hand_number=@n AND (@n<>0 OR raw_hand=@r)", "s", siteId, "n", lHandNumber,
+                        + "WHERE site_id=@s AND hand_number=@n AND (@n<>'' OR raw_hand=@r)", "s", siteId, "n", sHandNumber,
                         "r", h.raw_hand ?? "") != null)
                     {
                         Exec(conn, "RELEASE SAVEPOINT sp_parse");
@@ -135,7 +134,7 @@ namespace SSLibrary
                     {
                         sError = "Error hand";
                     }
-                    Write(conn, h, p, siteId, lHandNumber, hid, blnError, sError);
+                    Write(conn, h, p, siteId, sHandNumber, hid, blnError, sError);
                     Exec(conn, "RELEASE SAVEPOINT sp_parse");
                     return !blnError;
                 }
@@ -771,14 +770,14 @@ namespace SSLibrary
         /// Inserts the hand's rows; with hid set, the archive row is updated (keeping notes, mark
         /// and playing session) and the other rows are replaced.
         /// </summary>
-        private static void Write(NpgsqlConnection conn, oHand h, cParsed p, int siteId, long lHandNumber,
+        private static void Write(NpgsqlConnection conn, oHand h, cParsed p, int siteId, string sHandNumber,
             long hid, bool blnError, string sError)
         {
             Dictionary<string, object> arc = new Dictionary<string, object>();
             arc["hand_date"] = h.hand_info.hand_date;
             arc["hand_file"] = h.strFile ?? "";
             arc["game_number"] = h.hand_info.game_number ?? "";
-            arc["hand_number"] = lHandNumber;
+            arc["hand_number"] = sHandNumber;
             arc["hand_history"] = h.ConvertedHandHistory() ?? "";
             arc["raw_hand"] = h.raw_hand ?? "";
             p.Flag(arc, "hand_error", blnError);
