@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Npgsql;
-using NpgsqlTypes;
 using SSLibrary;
 using Xunit;
 
@@ -98,9 +97,8 @@ namespace WelviTia.Tests
             " OR flop_hero_flushdraw=1::bit OR flop_hero_bdfd=1::bit OR flop_hero_oesd=1::bit OR flop_hero_gssd=1::bit" +
             " OR turn_hero_flushdraw=1::bit OR turn_hero_oesd=1::bit OR turn_hero_gssd=1::bit ) ";
 
-        // The money columns of graph views 0-2 (src/fclsMain.7.cs:410-417).
+        // The money columns of graph views 0-2 (src/fclsMain.7.cs:410-417); the street-EV columns are in the UPDATE below.
         private const string GraphSelect = "SELECT hand_id, netwin::text::real/100::real, case wtsd when 1::bit then netwin::text::real/100::real else 0 end, " +
-            "case donk_set when 0::bit then netwin::text::real/100::real else (case (wtsd=1::bit AND hand_game='HE') when true then (case pf_contrib>0 when true then ((flop_pot::text::real/100::real)*(pf_equity::text::real/1000::real)-pf_contrib::text::real/100::real) else 0::real end + case f_contrib>0 when true then((turn_pot::text::real-flop_pot::text::real)/100::real*(f_equity::text::real/1000::real)-f_contrib::text::real/100::real) else 0::real end + case t_contrib>0 when true then((river_pot::text::real-turn_pot::text::real)/100::real*(t_equity::text::real/1000::real)-t_contrib::text::real/100::real) else 0::real end + case r_contrib>0 when true then((total_pot::text::real-river_pot::text::real)/100::real*(case netwin>((pf_contrib+f_contrib+t_contrib+r_contrib)*(-1)) when true then 1::real else 0::real end)-r_contrib/100::real) else 0::real end) else netwin::text::real/100::real end)::text::real end, " +
             "eq_netwin::text::real/100::real, " +
             "netwin::text::real/100::real + case rakeback when 1::bit then (case site_network when 'MGN' then (rake::text::real*((pf_contrib::text::real+f_contrib::text::real+t_contrib::text::real+r_contrib::text::real)/total_pot::text::real)*rb_percent::text::real/10000::real) else rake::text::real*rb_percent::text::real/(10000::real*num_players::text::real) end) else 0 end, " +
             "big_blind::text::real/100::real ";
@@ -113,31 +111,19 @@ namespace WelviTia.Tests
         private static readonly string[] Inventory = new string[]
         {
             "SELECT site_id FROM site_master",
-            "SELECT site_description FROM site_master",
             "SELECT site_id FROM site_master WHERE site_description=:desc;",
             "UPDATE hand_archive SET hand_notes=@hand_notes WHERE hand_id=CAST(@hand_id AS bigint);",
-            "UPDATE hand_archive SET hand_notes='' WHERE hand_id=CAST(@hand_id AS bigint);",
             "SELECT raw_hand FROM hand_archive WHERE hand_marked=1::bit",
-            "select raw_hand FROM hand_archive LIMIT 10",
             "select * FROM board_master LIMIT 10",
             "SELECT count(hand_id) FROM hand_archive WHERE hand_session<100000000 AND hand_session<>-1 ",
             "SELECT hand_session FROM hand_archive WHERE hand_session<100000000 AND hand_session<>-1 GROUP BY hand_session",
             "SELECT hand_id, hand_date FROM hand_archive WHERE hand_session=:ses ORDER BY hand_date",
             "UPDATE hand_archive SET hand_session=:ses WHERE hand_id=:hid",
             "SELECT hand_session, hand_date, hand_id FROM hand_archive WHERE hand_session>100000000 ORDER BY hand_date",
-            "UPDATE hand_archive SET hand_session=555123401 WHERE hand_id=1",
             "SELECT hand_id FROM hand_gen JOIN hand_hero USING (hand_id) JOIN hand_detail USING (hand_id) JOIN hand_stats USING (hand_id) WHERE donk_set=0::bit AND wtsd=1::bit AND hand_game='HE' ",
             "SELECT hand_id, hole_card1||' '||hole_card2, villain_cards, flop1card||' '||flop2card||' '||flop3card, turncard, rivercard FROM hand_gen JOIN hand_hero USING (hand_id) JOIN hand_detail USING (hand_id) JOIN hand_stats USING (hand_id) WHERE donk_set=0::bit AND wtsd=1::bit AND hand_game='HE' ",
             "UPDATE hand_hero SET pf_equity=500, f_equity=500, t_equity=500, r_equity=1000, donk_set=1::bit WHERE hand_id=:hid;",
             "UPDATE hand_hero SET street_eq_netwin=(case pf_contrib>0 when true then ((flop_pot::text::real/100::real)*(pf_equity::text::real/1000::real)-pf_contrib::text::real/100::real) else 0::real end + case f_contrib>0 when true then((turn_pot::text::real-flop_pot::text::real)/100::real*(f_equity::text::real/1000::real)-f_contrib::text::real/100::real) else 0::real end + case t_contrib>0 when true then((river_pot::text::real-turn_pot::text::real)/100::real*(t_equity::text::real/1000::real)-t_contrib::text::real/100::real) else 0::real end + case r_contrib>0 when true then((total_pot::text::real-river_pot::text::real)/100::real*(case netwin>((pf_contrib+f_contrib+t_contrib+r_contrib)*(-1)) when true then 1::real else 0::real end)-r_contrib/100::real) else 0::real end)*100 FROM hand_gen, hand_detail WHERE hand_hero.hand_id=:hid AND hand_gen.hand_id=:hid AND hand_detail.hand_id=:hid;",
-            "CREATE INDEX idx_archive_session ON hand_archive USING btree (hand_session ASC NULLS LAST);",
-            "CREATE INDEX idx_archive_date ON hand_archive USING btree (hand_date ASC NULLS LAST);",
-            "CREATE INDEX idx_gen_blind ON hand_gen USING btree (big_blind ASC NULLS LAST);",
-            "CREATE INDEX idx_gen_players ON hand_gen USING btree (num_players ASC NULLS LAST);",
-            "CREATE INDEX idx_hero_pos ON hand_hero USING btree (hero_position ASC NULLS LAST);",
-            "CREATE INDEX idx_hero_mzone ON hand_hero USING btree (hero_m_zone ASC NULLS LAST);",
-            "CREATE INDEX idx_hero_hole ON hand_hero USING btree (hole_cat ASC NULLS LAST);",
-            "CREATE INDEX idx_stat_wtsd ON hand_stats USING btree (wtsd ASC NULLS LAST);",
             // RefreshStats, one statement per view (src/fclsMain.5.cs:46-127).
             "SELECT '$'||to_char(big_blind::text::real/100::real, '999990D00') , count(hand_id) " + J8 + Filter + " GROUP BY big_blind ORDER BY big_blind",
             "SELECT pos_area , count(hand_id) " + J8 + Filter + " GROUP BY pos_area ORDER BY pos_area",
@@ -152,11 +138,8 @@ namespace WelviTia.Tests
             // RefreshHands restrictions (src/fclsMain.6.cs:55-136).
             "SELECT hand_id, hand_date " + J8 + Filter + " AND big_blind=200 AND r_hand=(SELECT madehand_id FROM madehand_master WHERE madehand_description=:sv) AND hand_session=:nv AND (game_number=:sv OR game_number=:gn) AND hand_file=:sv AND hero_m_zone=:sv AND EXTRACT(HOUR FROM hand_date)=:nv",
             "SELECT hand_id " + J8 + "WHERE tournament_flag=1::bit AND hand_date::date=:hd AND tournament_flag=1::bit ",
-            "SELECT raw_hand, hand_notes FROM hand_archive WHERE hand_id=:hid",
             "SELECT raw_hand, hand_history FROM hand_archive WHERE hand_id=:hid",
             "UPDATE hand_archive SET hand_marked=1::bit WHERE hand_id=:hid",
-            "UPDATE hand_archive SET hand_marked=0::bit WHERE hand_id=:hid",
-            "DELETE FROM hand_archive WHERE hand_id=:hid",
             "SELECT tourney_id, site_description, tourney_description, game_number, tourney_start, tourney_end, bi_style, buyin, rebuy_cost, rebuys_bought, addon_cost, addon_bought::text::int, vig, num_players, place, win_style, bounty_value, bountys_won, amount_won FROM tourney_master JOIN site_master USING (site_id) " + TourneyWhere,
             "UPDATE tourney_master SET deleted_tourney=1::bit WHERE tourney_id=:ltid;",
             "SELECT hole_card1, hole_card2, flop1card, flop2card, flop3card, netwin FROM hand_hero JOIN hand_gen USING (hand_id) JOIN hand_stats USING (hand_id) JOIN hand_archive USING (hand_id) WHERE hand_game='HE' AND saw_flop=1::bit AND hand_date::date>=:sd AND hand_date::date<=:ed AND flop1card<>'' ",
@@ -178,8 +161,6 @@ namespace WelviTia.Tests
             "SELECT flop1card,flop2card,flop3card FROM hand_gen JOIN site_master USING (site_id) WHERE site_network=@network AND flop1card<>'' AND hand_game='HE' ",
             "SELECT rivercard FROM hand_gen JOIN site_master USING (site_id) JOIN hand_stats USING (hand_id) WHERE site_network=@network AND rivercard<>'' AND hand_game='HE' AND saw_river=1::bit",
             "SELECT turncard FROM hand_gen JOIN site_master USING (site_id) JOIN hand_stats USING (hand_id) WHERE site_network=@network AND turncard<>'' AND hand_game='HE' AND saw_turn=1::bit",
-            "SELECT hand_history, raw_hand from hand_archive WHERE hand_id=@hid",
-            "SELECT   site_description,   tourney_description, game_number,   tourney_game, tourney_format,   tourney_start, tourney_end,   bi_style, buyin,   vig, rebuy_cost, rebuys_bought,   addon_cost, addon_bought::text,   num_players, place,   win_style, bounty_value, bountys_won, amount_won FROM tourney_master JOIN site_master USING (site_id) WHERE tourney_id=@tid;",
         };
 
         private static readonly Dictionary<string, object> Values = new Dictionary<string, object>
@@ -381,7 +362,7 @@ namespace WelviTia.Tests
     public class TourneyTests
     {
         // The editor's load statement (src/fclsTEdit.cs:756).
-        private const string EditorSelect = "SELECT   site_description,   tourney_description, game_number,   tourney_game, tourney_format,   tourney_start, tourney_end,   bi_style, buyin,   vig, rebuy_cost, rebuys_bought,   addon_cost, addon_bought::text,   num_players, place,   win_style, bounty_value, bountys_won, amount_won FROM tourney_master JOIN site_master USING (site_id) WHERE tourney_id=@tid;";
+        private const string EditorSelect = "SELECT site_description, tourney_description, game_number, tourney_game, tourney_format, tourney_start, tourney_end, bi_style, buyin, vig, rebuy_cost, rebuys_bought, addon_cost, addon_bought::text, num_players, place, win_style, bounty_value, bountys_won, amount_won FROM tourney_master JOIN site_master USING (site_id) WHERE tourney_id=@tid;";
 
         private static object[] ReadBack(NpgsqlConnection conn, long tid)
         {

@@ -182,33 +182,6 @@ namespace SSLibrary
 
             sb.Append(BoardMasterSQL + " ");
 
-            // hero_position counts players off the button: 0 BN, 1 CO, 2-3 MP, 4-7 EP, -1 SB, -2 BB.
-            for (int iPlayers = 2; iPlayers <= 10; iPlayers++)
-            {
-                for (int iPos = -2; iPos <= Math.Max(0, iPlayers - 3); iPos++)
-                {
-                    string sArea;
-                    switch (iPos)
-                    {
-                        case -2: sArea = "BB"; break;
-                        case -1: sArea = "SB"; break;
-                        case 0: sArea = "BN"; break;
-                        case 1: sArea = "CO"; break;
-                        case 2: case 3: sArea = "MP"; break;
-                        default: sArea = "EP"; break;
-                    }
-                    sb.Append("INSERT INTO pos_master VALUES (" + iPos + ", " + iPlayers + ", '" + sArea + "', " + iPos + "); ");
-                }
-            }
-
-            // The codes are the list positions of the made-hand filter.
-            string[] sMadeHands = new string[] { "High Card", "Pair", "Two Pair", "Three of a Kind",
-                "Straight", "Flush", "Full House", "Four of a Kind", "Straight Flush" };
-            for (int i = 0; i < sMadeHands.Length; i++)
-            {
-                sb.Append("INSERT INTO madehand_master VALUES (" + i + ", '" + sMadeHands[i] + "'); ");
-            }
-
             NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false));
             NpgsqlCommand cmd = new NpgsqlCommand(sb.ToString(), conn);
             try
@@ -218,6 +191,43 @@ namespace SSLibrary
                 NpgsqlTransaction tran = conn.BeginTransaction();
                 cmd.Transaction = tran;
                 cmd.ExecuteNonQuery();
+
+                // hero_position counts players off the button: 0 BN, 1 CO, 2-3 MP, 4-7 EP, -1 SB,
+                // -2 BB.
+                cmd = new NpgsqlCommand("INSERT INTO pos_master VALUES (:pos, :players, :area, :pos);", conn, tran);
+                for (int iPlayers = 2; iPlayers <= 10; iPlayers++)
+                {
+                    for (int iPos = -2; iPos <= Math.Max(0, iPlayers - 3); iPos++)
+                    {
+                        string sArea;
+                        switch (iPos)
+                        {
+                            case -2: sArea = "BB"; break;
+                            case -1: sArea = "SB"; break;
+                            case 0: sArea = "BN"; break;
+                            case 1: sArea = "CO"; break;
+                            case 2: case 3: sArea = "MP"; break;
+                            default: sArea = "EP"; break;
+                        }
+                        cmd.Parameters.Clear();
+                        cmd.Parameters.AddWithValue("pos", (short)iPos);
+                        cmd.Parameters.AddWithValue("players", iPlayers);
+                        cmd.Parameters.AddWithValue("area", sArea);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+
+                // The codes are the list positions of the made-hand filter.
+                string[] sMadeHands = new string[] { "High Card", "Pair", "Two Pair", "Three of a Kind",
+                    "Straight", "Flush", "Full House", "Four of a Kind", "Straight Flush" };
+                cmd = new NpgsqlCommand("INSERT INTO madehand_master VALUES (:id, :desc);", conn, tran);
+                for (int i = 0; i < sMadeHands.Length; i++)
+                {
+                    cmd.Parameters.Clear();
+                    cmd.Parameters.AddWithValue("id", i);
+                    cmd.Parameters.AddWithValue("desc", sMadeHands[i]);
+                    cmd.ExecuteNonQuery();
+                }
                 tran.Commit();
             }
             catch (Exception e)
