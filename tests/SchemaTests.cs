@@ -276,6 +276,40 @@ namespace WelviTia.Tests
         }
 
         [Fact]
+        public void EveryPositionCodeOfALiveOrDeadButtonTableHasItsPositionRow()
+        {
+            string db = TestDb.Create();
+            try
+            {
+                using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
+                {
+                    conn.Open();
+                    for (int n = 2; n <= 9; n++)
+                    {
+                        // Seats 0..n-1 are dealt; the button sits on the last, or on the empty seat n.
+                        foreach (int button in new int[] { n - 1, n })
+                        {
+                            oHand h = new oHand();
+                            for (int i = 0; i < n; i++)
+                            {
+                                h.Players[i] = new oPlayer();
+                            }
+                            h.SetPositions(button);
+                            for (int i = 0; i < n; i++)
+                            {
+                                Assert.Equal(1L, Scalar(conn, "SELECT count(*) FROM pos_master WHERE num_players=" + n + " AND hero_position=" + h.Players[i].iPos));
+                            }
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                TestDb.Drop(db);
+            }
+        }
+
+        [Fact]
         public void HandRows_JoinOnceAndGoWithTheirArchiveRow_BoardMasterRestoresTheTable()
         {
             string db = TestDb.Create();

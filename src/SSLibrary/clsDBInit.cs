@@ -193,11 +193,11 @@ namespace SSLibrary
                 cmd.ExecuteNonQuery();
 
                 // hero_position counts players off the button: 0 BN, 1 CO, 2-3 MP, 4-7 EP, -1 SB,
-                // -2 BB.
+                // -2 BB. With a dead button the empty seat keeps 0, so the codes go up to players-2.
                 cmd = new NpgsqlCommand("INSERT INTO pos_master VALUES (:pos, :players, :area, :pos);", conn, tran);
                 for (int iPlayers = 2; iPlayers <= 10; iPlayers++)
                 {
-                    for (int iPos = -2; iPos <= Math.Max(0, iPlayers - 3); iPos++)
+                    for (int iPos = -2; iPos <= Math.Max(0, iPlayers - 2); iPos++)
                     {
                         string sArea;
                         switch (iPos)
