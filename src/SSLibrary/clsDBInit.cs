@@ -97,7 +97,7 @@ namespace SSLibrary
                 "hand_session bigint NOT NULL DEFAULT -1, " +
                 "hand_file text NOT NULL DEFAULT '', " +
                 "game_number text NOT NULL DEFAULT '', " +
-                "hand_number bigint NOT NULL DEFAULT 0, " +
+                "hand_number text NOT NULL DEFAULT '', " +
                 "hand_history text NOT NULL DEFAULT '', " +
                 "raw_hand text, " +
                 "hand_notes text NOT NULL DEFAULT '', " +
@@ -123,7 +123,7 @@ namespace SSLibrary
 
             sb.Append("CREATE TABLE hand_hero ( " + sHandKey +
                 "hero_position smallint NOT NULL, " +
-                "hole_cat varchar(3) NOT NULL DEFAULT '', " +
+                "hole_cat text NOT NULL DEFAULT '', " +
                 "hole_card1 varchar(2) NOT NULL DEFAULT '', " +
                 "hole_card2 varchar(2) NOT NULL DEFAULT '', " +
                 "hero_m_zone char(1) NOT NULL, " +
@@ -182,33 +182,6 @@ namespace SSLibrary
 
             sb.Append(BoardMasterSQL + " ");
 
-            // hero_position counts players off the button: 0 BN, 1 CO, 2-3 MP, 4-7 EP, -1 SB, -2 BB.
-            for (int iPlayers = 2; iPlayers <= 10; iPlayers++)
-            {
-                for (int iPos = -2; iPos <= Math.Max(0, iPlayers - 3); iPos++)
-                {
-                    string sArea;
-                    switch (iPos)
-                    {
-                        case -2: sArea = "BB"; break;
-                        case -1: sArea = "SB"; break;
-                        case 0: sArea = "BN"; break;
-                        case 1: sArea = "CO"; break;
-                        case 2: case 3: sArea = "MP"; break;
-                        default: sArea = "EP"; break;
-                    }
-                    sb.Append("INSERT INTO pos_master VALUES (" + iPos + ", " + iPlayers + ", '" + sArea + "', " + iPos + "); ");
-                }
-            }
-
-            // The codes are the list positions of the made-hand filter.
-            string[] sMadeHands = new string[] { "High Card", "Pair", "Two Pair", "Three of a Kind",
-                "Straight", "Flush", "Full House", "Four of a Kind", "Straight Flush" };
-            for (int i = 0; i < sMadeHands.Length; i++)
-            {
-                sb.Append("INSERT INTO madehand_master VALUES (" + i + ", '" + sMadeHands[i] + "'); ");
-            }
-
             NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false));
             NpgsqlCommand cmd = new NpgsqlCommand(sb.ToString(), conn);
             try
@@ -218,6 +191,43 @@ namespace SSLibrary
                 NpgsqlTransaction tran = conn.BeginTransaction();
                 cmd.Transaction = tran;
                 cmd.ExecuteNonQuery();
+
+                // hero_position counts players off the button: 0 BN, 1 CO, 2-3 MP, 4-7 EP, -1 SB,
+                // -2 BB. With a dead button the empty seat keeps 0, so the codes go up to players-2.
+                cmd = new NpgsqlCommand("INSERT INTO pos_master VALUES (:pos, :players, :area, :pos);", conn, tran);
+                for (int iPlayers = 2; iPlayers <= 10; iPlayers++)
+                {
+                    for (int iPos = -2; iPos <= Math.Max(0, iPlayers - 2); iPos++)
+                    {
+                        string sArea;
+                        switch (iPos)
+                        {
+                            case -2: sArea = "BB"; break;
+                            case -1: sArea = "SB"; break;
+                            case 0: sArea = "BN"; break;
+                            case 1: sArea = "CO"; break;
+                            case 2: case 3: sArea = "MP"; break;
+                            default: sArea = "EP"; break;
+                        }
+                        cmd.Parameters.Clear();
+                        cmd.Parameters.AddWithValue("pos", (short)iPos);
+                        cmd.Parameters.AddWithValue("players", iPlayers);
+                        cmd.Parameters.AddWithValue("area", sArea);
+                        cmd.ExecuteNonQuery();
+                    }
+                }
+
+                // The codes are the list positions of the made-hand filter.
+                string[] sMadeHands = new string[] { "High Card", "Pair", "Two Pair", "Three of a Kind",
+                    "Straight", "Flush", "Full House", "Four of a Kind", "Straight Flush" };
+                cmd = new NpgsqlCommand("INSERT INTO madehand_master VALUES (:id, :desc);", conn, tran);
+                for (int i = 0; i < sMadeHands.Length; i++)
+                {
+                    cmd.Parameters.Clear();
+                    cmd.Parameters.AddWithValue("id", i);
+                    cmd.Parameters.AddWithValue("desc", sMadeHands[i]);
+                    cmd.ExecuteNonQuery();
+                }
                 tran.Commit();
             }
             catch (Exception e)
