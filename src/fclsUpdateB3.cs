@@ -115,16 +115,12 @@ namespace WelviTia
         }
 
         /// <summary>
-        /// A hand is known by its game number and its site hand number.
+        /// A hand is known by its game number and its site hand number, both kept as the
+        /// site's text.
         /// </summary>
         private static string HandKey(string sGame, string sHand)
         {
-            long nHand;
-            if (!long.TryParse(sHand.Trim(), out nHand))
-            {
-                return null;
-            }
-            return sGame.Trim() + "|" + nHand.ToString();
+            return sGame.Trim() + "|" + sHand.Trim();
         }
 
         #endregion
@@ -273,7 +269,7 @@ namespace WelviTia
 
             using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
             {
-                NpgsqlCommand cmd = new NpgsqlCommand("SELECT hand_id, hand_file, game_number, hand_number::text, site_network, site_description, site_folder"
+                NpgsqlCommand cmd = new NpgsqlCommand("SELECT hand_id, hand_file, game_number, hand_number, site_network, site_description, site_folder"
                     + " FROM hand_archive JOIN hand_gen USING (hand_id) JOIN site_master USING (site_id)"
                     + " WHERE raw_hand IS NULL OR raw_hand='' ORDER BY site_description, hand_file;", conn);
                 NpgsqlDataAdapter da = new NpgsqlDataAdapter(cmd);
@@ -312,7 +308,7 @@ namespace WelviTia
                             for (int h = 0; lHands != null && h < lHands.Count; h++)
                             {
                                 string sKey = HandKey(lHands[h].hand_info.game_number, lHands[h].hand_info.hand_number);
-                                if (sKey != null && lHands[h].raw_hand != "")
+                                if (lHands[h].raw_hand != "")
                                 {
                                     dicRaw[sKey] = lHands[h].raw_hand;
                                 }
@@ -327,7 +323,7 @@ namespace WelviTia
                     for (int h = 0; h < lFiles[f].Count; h++)
                     {
                         string sKey = HandKey(lFiles[f][h]["game_number"].ToString(), lFiles[f][h]["hand_number"].ToString());
-                        if (sKey != null && dicRaw.ContainsKey(sKey))
+                        if (dicRaw.ContainsKey(sKey))
                         {
                             cmdUpd.Parameters[0].Value = dicRaw[sKey];
                             cmdUpd.Parameters[1].Value = (long)lFiles[f][h]["hand_id"];

@@ -265,7 +265,7 @@ namespace WelviTia.Tests
                 for (int i = 0; i <= hands.Length; i++)
                 {
                     string game = i < hands.Length ? hands[i].hand_info.game_number : hands[0].hand_info.game_number;
-                    long number = i == 0 ? 1 : i < hands.Length ? long.Parse(hands[i].hand_info.hand_number) : long.Parse(hands[0].hand_info.hand_number);
+                    string number = i == 0 ? "1" : i < hands.Length ? hands[i].hand_info.hand_number : hands[0].hand_info.hand_number;
                     Exec(conn, "INSERT INTO hand_archive (hand_id, hand_date, hand_file, game_number, hand_number, raw_hand) VALUES (:p0, now(), :p1, :p2, :p3, :p4);",
                         (long)(i + 1), name, game, number, i == hands.Length ? (object)"kept" : DBNull.Value);
                     Exec(conn, "INSERT INTO hand_gen (hand_id, site_id, hand_game, betting_type, hand_seating, big_blind, num_players) VALUES (:p0, 1, 'HE', 'N', 'S', 10, 6);", (long)(i + 1));
