@@ -43,7 +43,7 @@ namespace WelviTia.Tests
 
         public void Dispose()
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToArray())
+            foreach (Form f in Application.OpenForms.OfType<fclsImpDir>().ToArray())
             {
                 f.Dispose();
             }
