@@ -739,8 +739,8 @@ namespace WelviTia
             if (fbdArchive.ShowDialog() == DialogResult.OK)
             {
                 txtArchive.Text = fbdArchive.SelectedPath;
-                // A folder browser path has no trailing backslash, so the subfolders made below
-                // are joined straight onto the folder name rather than placed inside it.
+                // A folder browser path has no trailing backslash; the setter adds one, so the
+                // subfolders made below land inside the folder.
                 SSLibrary.vDir.strArchiveDir = this.txtArchive.Text;
                 SSLibrary.vDir.Save();
 
@@ -881,21 +881,21 @@ namespace WelviTia
                     com.Parameters.Add("rb", NpgsqlTypes.NpgsqlDbType.Bit);
                     if (fInfo[i].fRB == true)
                     {
-                        com.Parameters[0].Value = 1;
+                        com.Parameters[0].Value = true;
                     }
                     else
                     {
-                        com.Parameters[0].Value = 0;
+                        com.Parameters[0].Value = false;
                     }
 
                     com.Parameters.Add("insub", NpgsqlTypes.NpgsqlDbType.Bit);
                     if (fInfo[i].fSub == true)
                     {
-                        com.Parameters[1].Value = 1;
+                        com.Parameters[1].Value = true;
                     }
                     else
                     {
-                        com.Parameters[1].Value = 0;
+                        com.Parameters[1].Value = false;
                     }
 
                     com.Parameters.AddWithValue("desc", fInfo[i].fDesc);
@@ -920,9 +920,9 @@ namespace WelviTia
 
                     for (int j = 0; j < fileIn.Length; j++)
                     {
-                        // Only the file name after the last backslash is checked, so words like
+                        // Only the file name after the last separator is checked, so words like
                         // kamikaze or lightning in a folder name do not exclude a file.
-                        int nLast = fileIn[j].LastIndexOf(@"\") + 1;
+                        int nLast = fileIn[j].LastIndexOf(Path.DirectorySeparatorChar) + 1;
                         int nEnd = fileIn[j].Length - nLast;
                         string tmp = fileIn[j].Substring(nLast, nEnd);
                         if (tmp.ToLower().Contains("kamikaze") == false && tmp.ToLower().Contains("lightning") == false)

@@ -42,7 +42,7 @@ namespace WelviTia
 				vFolders lcFol = vFolders.GetDirectory(io[curFile].Network);
 				string fileFullName = io[curFile].FileName;
 
-				endtrim = fileFullName.LastIndexOf("\\") + 1;
+				endtrim = fileFullName.LastIndexOf(Path.DirectorySeparatorChar) + 1;
 				fnlength = fileFullName.Length - endtrim;
 				fileShortName = fileFullName.Substring(endtrim, fnlength);
 
@@ -175,7 +175,7 @@ namespace WelviTia
 						
 						// The short name is recomputed here with the same steps as at the top of
 						// the loop, giving the same value.
-						endtrim = fileFullName.LastIndexOf("\\") + 1;
+						endtrim = fileFullName.LastIndexOf(Path.DirectorySeparatorChar) + 1;
 						fnlength = fileFullName.Length - endtrim;
 						fileShortName = fileFullName.Substring(endtrim, fnlength);
 
@@ -240,9 +240,9 @@ namespace WelviTia
 
 			// Sleep until import really finishes
 			if (endWatch.Count > 0) {
-				// Only the last started insert thread is polled, so earlier threads may still be
-				// running when the summary appears if they finish after it.
-				while (endWatch[endWatch.Count - 1].IsAlive) {
+				// Every insert thread is polled, so the summary and the session update that
+				// follows come after all files are stored.
+				while (endWatch.Exists(t => t.IsAlive)) {
 					Thread.Sleep(100);
 				}
 			}
