@@ -276,7 +276,7 @@ namespace WelviTia.Tests
         public void AFileStaysWhenItsLastHandIsRecentOrItsNameIsTakenInTheArchive()
         {
             string stars = Folder("Stars", "PSN", "Stars", "omaha.txt", "limit9max_eur.txt");
-            StarsHands(stars + "today.txt", 2, 30000000000L, DateTime.Today.ToString("yyyy/MM/dd"));
+            StarsHands(stars + "today.txt", 2, 30000000000L, DateTime.Today.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture));
             string archive = Path.Combine(home, "SSPT", "Archive", "Stars");
             File.WriteAllText(Path.Combine(archive, "omaha.txt"), "older");
 
@@ -295,7 +295,7 @@ namespace WelviTia.Tests
             {
                 StarsHands(big + "big" + i + ".txt", 100, 30000000000L + 1000 * i, "2009/05/10");
             }
-            List<string> texts = new List<string>();
+            // Cancel is clicked as soon as the message loop runs, while the first file is read.
             Timer timer = new Timer();
             timer.Interval = 1;
             timer.Tick += delegate
@@ -323,9 +323,10 @@ namespace WelviTia.Tests
                 System.Threading.Thread.Sleep(100);
             }
             // As Jd all in against Kh Ks; the flop Kc 7d 2h leaves the hero only queen and ten
-            // (16 of 990 turn and river pairs), and after the turn nothing.
+            // (16 of 990 turn and river pairs), and after the turn nothing. Its street equity win is
+            // the flop pot's share less the hero's preflop chips, in cents: 2970 * 0.29 - 1440.
             object[] eq = Row("SELECT pf_equity, f_equity, t_equity, r_equity, street_eq_netwin FROM hand_hero JOIN hand_archive USING (hand_id) WHERE hand_number='17000002' AND donk_set=1::bit");
-            Assert.Equal(new object[] { 290, 16, 0, 0 }, eq.Take(4).Select(Convert.ToInt32).Cast<object>().ToArray());
+            Assert.Equal(new[] { 290, 16, 0, 0, -57870 }, eq.Select(Convert.ToInt32).ToArray());
         }
 
         [Fact]
