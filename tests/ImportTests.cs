@@ -81,7 +81,7 @@ namespace WelviTia.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    if (f.GetType().Namespace == "WelviTia" || f is fclsFilter)
+                    if (f.GetType().Namespace == "WelviTia")
                     {
                         continue;
                     }
@@ -220,11 +220,10 @@ namespace WelviTia.Tests
             // session, a longer break starts a new one.
             Assert.Equal(0, Count("SELECT count(*) FROM hand_archive WHERE hand_session<100000000"));
             Assert.Equal(1, Count("SELECT count(DISTINCT hand_session) FROM hand_archive WHERE hand_file='Jericho.txt'"));
-            object[] aruba = Row("SELECT min(hand_session), max(hand_session), count(DISTINCT hand_session) FROM hand_archive WHERE hand_file='Aruba_20090305.xml' AND hand_date<'2009-03-05 22:00'");
-            Assert.Equal(1L, aruba[2]);
+            object[] aruba = Row("SELECT min(hand_session), count(DISTINCT hand_session) FROM hand_archive WHERE hand_file='Aruba_20090305.xml' AND hand_date<'2009-03-05 22:00'");
+            Assert.Equal(1L, aruba[1]);
             Assert.NotEqual(aruba[0], Row("SELECT hand_session FROM hand_archive WHERE hand_file='Aruba_20090305.xml' AND hand_date>'2009-03-05 22:00'")[0]);
         }
-    
 
         [Fact]
         public void ImportWaitsForEveryFileBeforeTheSummaryAndTheSessionUpdate()
@@ -268,6 +267,8 @@ namespace WelviTia.Tests
                 Find<ListBox>("lbxImpFile").Items.Cast<string>().OrderBy(x => x, StringComparer.Ordinal).ToArray());
             Assert.StartsWith("4 hands processed @ ", boxes[0]);
             Assert.Equal(2, Count("SELECT count(DISTINCT hand_file) FROM hand_archive"));
+            // The site's flags were stored, the second time over the row the first click made.
+            Assert.Equal(1, Count("SELECT count(*) FROM site_master WHERE site_description='Stars' AND include_sub=1::bit AND rakeback=0::bit"));
             Assert.True(File.Exists(stars + "Kamikaze 2.txt"));
             Assert.True(File.Exists(tilt + "FT20100314 Aqua (6 max) - NL Holdem.txt"));
         }
