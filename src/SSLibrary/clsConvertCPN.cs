@@ -353,25 +353,7 @@ namespace SSLibrary
             h.SetPositions(iButton);
 
             // No hero, or a pot that does not add up to the winnings and the rake, is an error hand
-            bool bHero = false;
-            foreach (oPlayer p in h.Players)
-            {
-                if (p != null && p.IsHero)
-                {
-                    bHero = true;
-                }
-            }
-            if (!bHero)
-            {
-                h.IsError = true;
-                h.error_description = "No hero: no player was dealt known cards";
-            }
-            else if (dPot != dWon + hi.rake)
-            {
-                h.IsError = true;
-                h.error_description = "Pot " + dPot.ToString(CultureInfo.InvariantCulture) + " does not match winnings "
-                    + dWon.ToString(CultureInfo.InvariantCulture) + " and rake " + hi.rake.ToString(CultureInfo.InvariantCulture);
-            }
+            clsMergeConvert.CheckHand(h, dPot, dWon);
         }
 
         /// <summary>

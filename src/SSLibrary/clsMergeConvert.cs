@@ -297,7 +297,7 @@ namespace SSLibrary
         /// Marks the hand in error when it has no hero or its pot does not add up to the
         /// winnings and the rake.
         /// </summary>
-        private static void CheckHand(oHand h, decimal dPot, decimal dWon)
+        internal static void CheckHand(oHand h, decimal dPot, decimal dWon)
         {
             bool bHero = false;
             foreach (oPlayer p in h.Players)
