@@ -27,11 +27,6 @@ namespace WelviTia.Tests
             " JOIN hand_archive USING (hand_id) JOIN hand_hero USING (hand_id) JOIN board_master USING (hand_id)" +
             " JOIN pos_master USING (hero_position, num_players) JOIN site_master USING (site_id) ";
 
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
         private static void Call(object o, string handler)
         {
             o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { o, EventArgs.Empty });
@@ -128,18 +123,18 @@ namespace WelviTia.Tests
                 f.cbAllPos.Checked = false;
                 f.lbxPositions.SelectedItems.Add("CO");
                 f.lbxPositions.SelectedItems.Add("Btn");
-                foreach (Control c in Field<GroupBox>(f, "gbHoleCards").Controls)
+                foreach (Control c in TestWork.Field<GroupBox>(f, "gbHoleCards").Controls)
                 {
                     ((CheckBox)c).Checked = c.Text == "AA" || c.Text == "AKs";
                 }
                 f.cbPFHAct.Checked = false;
                 f.lbxPFHAct.SelectedItems.Add("PFR");
                 f.lbxPFHAct.SelectedItems.Add("3-Bet");
-                Field<RadioButton>(f, "rbPFHOr").Checked = true;
+                TestWork.Field<RadioButton>(f, "rbPFHOr").Checked = true;
                 f.cbPFOAct.Checked = false;
-                Field<ListBox>(f, "lbxPFOAct").SelectedItems.Add("4-Bet");
-                Field<CheckBox>(f, "cbRHV").Checked = false;
-                Field<ListBox>(f, "lbxRHV").SelectedItems.Add("Flush");
+                TestWork.Field<ListBox>(f, "lbxPFOAct").SelectedItems.Add("4-Bet");
+                TestWork.Field<CheckBox>(f, "cbRHV").Checked = false;
+                TestWork.Field<ListBox>(f, "lbxRHV").SelectedItems.Add("Flush");
                 before = Where(f) + f.GetTResult();
                 f.SaveFilter(file);
             }
@@ -163,9 +158,9 @@ namespace WelviTia.Tests
             using (fclsFilter f = new fclsFilter())
             {
                 f.cbPFOAct.Checked = false;
-                Field<ListBox>(f, "lbxPFOAct").SelectedItems.Add("3-Bet");
-                Field<CheckBox>(f, "cbROAct").Checked = false;
-                Field<ListBox>(f, "lbxROAct").SelectedItems.Add("Raise");
+                TestWork.Field<ListBox>(f, "lbxPFOAct").SelectedItems.Add("3-Bet");
+                TestWork.Field<CheckBox>(f, "cbROAct").Checked = false;
+                TestWork.Field<ListBox>(f, "lbxROAct").SelectedItems.Add("Raise");
 
                 Assert.Contains("AND (  opp_tbet=1::bit ) ", f.GetPF());
                 Assert.Contains("AND (  river_opp_raise=1::bit ) ", f.GetRiver());
@@ -313,8 +308,8 @@ namespace WelviTia.Tests
                 {
                     Call(f, "fclsStats_Load");
                     Call(f, "btnGenClear_Click");
-                    ListBox avail = Field<ListBox>(f, "lbxGenStats");
-                    ListBox shown = Field<ListBox>(f, "lbxDGen");
+                    ListBox avail = TestWork.Field<ListBox>(f, "lbxGenStats");
+                    ListBox shown = TestWork.Field<ListBox>(f, "lbxDGen");
                     foreach (string s in new string[] { "PFR", "Net Win" })
                     {
                         avail.SelectedItem = s;

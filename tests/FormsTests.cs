@@ -26,7 +26,7 @@ namespace WelviTia.Tests
                 long lHoldem = StoreHand(HandSamples.Holdem());
                 using (fclsReplayer f = OpenReplayer(lHoldem))
                 {
-                    IList steps = Field<IList>(f, "HandAction");
+                    IList steps = TestWork.Field<IList>(f, "HandAction");
                     Assert.Equal(24, steps.Count);
                     // step: pot, then stack and bet of the seat that acted (index)
                     object[,] expect = new object[,]
@@ -50,45 +50,45 @@ namespace WelviTia.Tests
                     for (int i = 0; i < expect.GetLength(0); i++)
                     {
                         object step = steps[(int)expect[i, 0]];
-                        object p = ((IList)Field<object>(step, "Player"))[(int)expect[i, 2]];
-                        Assert.Equal(expect[i, 1], Field<decimal>(step, "PotSize"));
-                        Assert.Equal(expect[i, 3], Field<decimal>(p, "StackSize"));
-                        Assert.Equal(expect[i, 4], Field<decimal>(p, "BetSize"));
+                        object p = ((IList)TestWork.Field<object>(step, "Player"))[(int)expect[i, 2]];
+                        Assert.Equal(expect[i, 1], TestWork.Field<decimal>(step, "PotSize"));
+                        Assert.Equal(expect[i, 3], TestWork.Field<decimal>(p, "StackSize"));
+                        Assert.Equal(expect[i, 4], TestWork.Field<decimal>(p, "BetSize"));
                     }
 
                     // Load leaves the table on the big blind; the buttons walk the steps.
-                    Assert.Equal("Alice posts the big blind $0.50", Field<TextBox>(f, "txtCurrentAction").Text);
-                    Button fwd = Field<Button>(f, "btnForward");
+                    Assert.Equal("Alice posts the big blind $0.50", TestWork.Field<TextBox>(f, "txtCurrentAction").Text);
+                    Button fwd = TestWork.Field<Button>(f, "btnForward");
                     fwd.PerformClick();
-                    Assert.Equal("Hero raises to $1.50", Field<TextBox>(f, "txtCurrentAction").Text);
-                    Assert.Equal("Raises", Field<Label>(f, "lblStack2").Text);
+                    Assert.Equal("Hero raises to $1.50", TestWork.Field<TextBox>(f, "txtCurrentAction").Text);
+                    Assert.Equal("Raises", TestWork.Field<Label>(f, "lblStack2").Text);
                     fwd.PerformClick();
-                    Assert.Equal("$50.60", Field<Label>(f, "lblStack2").Text);
+                    Assert.Equal("$50.60", TestWork.Field<Label>(f, "lblStack2").Text);
                     for (int i = 0; i < 30; i++)
                     {
                         fwd.PerformClick();
                     }
-                    Assert.Equal(23, Field<ProgressBar>(f, "pbarFlow").Value);
-                    Assert.Equal("Carl wins $21.75", Field<TextBox>(f, "txtCurrentAction").Text);
-                    Field<Button>(f, "btnReverse").PerformClick();
-                    Assert.Equal("*** SHOW DOWN ***", Field<TextBox>(f, "txtCurrentAction").Text);
+                    Assert.Equal(23, TestWork.Field<ProgressBar>(f, "pbarFlow").Value);
+                    Assert.Equal("Carl wins $21.75", TestWork.Field<TextBox>(f, "txtCurrentAction").Text);
+                    TestWork.Field<Button>(f, "btnReverse").PerformClick();
+                    Assert.Equal("*** SHOW DOWN ***", TestWork.Field<TextBox>(f, "txtCurrentAction").Text);
                 }
 
                 // Tournament omaha with antes: a preflop raise-to adds the ante, the all-in
                 // seat's main pot and the side pot empty the pot at showdown.
                 using (fclsReplayer f = OpenReplayer(StoreHand(HandSamples.Omaha())))
                 {
-                    IList steps = Field<IList>(f, "HandAction");
+                    IList steps = TestWork.Field<IList>(f, "HandAction");
                     object raise = steps[6];
-                    Assert.Equal(1690m, Field<decimal>(((IList)Field<object>(raise, "Player"))[7], "StackSize"));
-                    Assert.Equal(310m, Field<decimal>(((IList)Field<object>(raise, "Player"))[7], "BetSize"));
+                    Assert.Equal(1690m, TestWork.Field<decimal>(((IList)TestWork.Field<object>(raise, "Player"))[7], "StackSize"));
+                    Assert.Equal(310m, TestWork.Field<decimal>(((IList)TestWork.Field<object>(raise, "Player"))[7], "BetSize"));
                     object flop = steps[9];
-                    Assert.Equal(920m, Field<decimal>(flop, "PotSize"));
+                    Assert.Equal(920m, TestWork.Field<decimal>(flop, "PotSize"));
                     object last = steps[steps.Count - 1];
-                    Assert.Equal(0m, Field<decimal>(last, "PotSize"));
-                    Assert.Equal(1400m, Field<decimal>(((IList)Field<object>(last, "Player"))[0], "StackSize"));
-                    Assert.Equal(900m, Field<decimal>(((IList)Field<object>(last, "Player"))[2], "StackSize"));
-                    Assert.StartsWith("t", Field<Label>(f, "lblStack1").Text);
+                    Assert.Equal(0m, TestWork.Field<decimal>(last, "PotSize"));
+                    Assert.Equal(1400m, TestWork.Field<decimal>(((IList)TestWork.Field<object>(last, "Player"))[0], "StackSize"));
+                    Assert.Equal(900m, TestWork.Field<decimal>(((IList)TestWork.Field<object>(last, "Player"))[2], "StackSize"));
+                    Assert.StartsWith("t", TestWork.Field<Label>(f, "lblStack1").Text);
                 }
 
                 // A hand won before the flop goes straight from the blinds to the showdown.
@@ -106,12 +106,12 @@ namespace WelviTia.Tests
                 h.PostShowdown.Add(new oAction(1, "w", 2m));
                 using (fclsReplayer f = OpenReplayer(StoreHand(h)))
                 {
-                    IList steps = Field<IList>(f, "HandAction");
+                    IList steps = TestWork.Field<IList>(f, "HandAction");
                     Assert.Equal(8, steps.Count);
-                    Assert.Equal("*** SHOW DOWN ***", Field<string>(steps[6], "ActionLine"));
-                    Assert.Equal(2m, Field<decimal>(steps[6], "PotSize"));
-                    Assert.Equal(0m, Field<decimal>(steps[7], "PotSize"));
-                    Assert.Equal(11m, Field<decimal>(((IList)Field<object>(steps[7], "Player"))[1], "StackSize"));
+                    Assert.Equal("*** SHOW DOWN ***", TestWork.Field<string>(steps[6], "ActionLine"));
+                    Assert.Equal(2m, TestWork.Field<decimal>(steps[6], "PotSize"));
+                    Assert.Equal(0m, TestWork.Field<decimal>(steps[7], "PotSize"));
+                    Assert.Equal(11m, TestWork.Field<decimal>(((IList)TestWork.Field<object>(steps[7], "Player"))[1], "StackSize"));
                 }
             }
             finally
@@ -137,32 +137,32 @@ namespace WelviTia.Tests
                 {
                     f.txtNetwork.Text = "PSN";
                     f.Show();
-                    Assert.Equal("6 FLOPS", Field<Label>(f, "lblMainFlop").Text);
-                    Assert.Equal("1 TURNS", Field<Label>(f, "lblMainTurn").Text);
-                    Assert.Equal("1 RIVERS", Field<Label>(f, "lblMainRiver").Text);
-                    Assert.Equal("50.00%", Field<Label>(f, "lblFlopA").Text);
-                    Assert.Equal("16.67%", Field<Label>(f, "lblFlop2").Text);
-                    Assert.Equal("0.00%", Field<Label>(f, "lblFlopQ").Text);
-                    Assert.Equal("100.00%", Field<Label>(f, "lblTurn2").Text);
-                    Assert.Equal(1200, Field<ProgressBar>(f, "pbFlopA").Value);
+                    Assert.Equal("6 FLOPS", TestWork.Field<Label>(f, "lblMainFlop").Text);
+                    Assert.Equal("1 TURNS", TestWork.Field<Label>(f, "lblMainTurn").Text);
+                    Assert.Equal("1 RIVERS", TestWork.Field<Label>(f, "lblMainRiver").Text);
+                    Assert.Equal("50.00%", TestWork.Field<Label>(f, "lblFlopA").Text);
+                    Assert.Equal("16.67%", TestWork.Field<Label>(f, "lblFlop2").Text);
+                    Assert.Equal("0.00%", TestWork.Field<Label>(f, "lblFlopQ").Text);
+                    Assert.Equal("100.00%", TestWork.Field<Label>(f, "lblTurn2").Text);
+                    Assert.Equal(1200, TestWork.Field<ProgressBar>(f, "pbFlopA").Value);
                 }
                 using (fclsStreetCardsHero f = new fclsStreetCardsHero())
                 {
                     f.txtNetwork.Text = "PSN";
                     f.Show();
-                    Assert.Equal("3 FLOPS", Field<Label>(f, "lblMainFlop").Text);
-                    Assert.Equal("33.33%", Field<Label>(f, "lblFlopA").Text);
-                    Assert.Equal("100.00%", Field<Label>(f, "lblRiver9").Text);
+                    Assert.Equal("3 FLOPS", TestWork.Field<Label>(f, "lblMainFlop").Text);
+                    Assert.Equal("33.33%", TestWork.Field<Label>(f, "lblFlopA").Text);
+                    Assert.Equal("100.00%", TestWork.Field<Label>(f, "lblRiver9").Text);
                 }
                 // A network without hands shows zeros in both reports.
                 foreach (Form f in new Form[] { new fclsStreetCardsHero(), new fclsStreetCards() })
                 {
                     using (f)
                     {
-                        Field<TextBox>(f, "txtNetwork").Text = "CPN";
+                        TestWork.Field<TextBox>(f, "txtNetwork").Text = "CPN";
                         f.Show();
-                        Assert.Equal("0 FLOPS", Field<Label>(f, "lblMainFlop").Text);
-                        Assert.Equal("0.00%", Field<Label>(f, "lblRiverA").Text);
+                        Assert.Equal("0 FLOPS", TestWork.Field<Label>(f, "lblMainFlop").Text);
+                        Assert.Equal("0.00%", TestWork.Field<Label>(f, "lblRiverA").Text);
                     }
                 }
             }
@@ -189,12 +189,12 @@ namespace WelviTia.Tests
                 {
                     f.txtNetwork.Text = "PSN";
                     f.Show();
-                    Assert.Equal("29.10%", Field<TextBox>(f, "txtButton").Text);
-                    Assert.Equal("43.00%", Field<TextBox>(f, "txtBB").Text);
-                    Assert.Equal("12.60%", Field<TextBox>(f, "txtEP").Text);
-                    Assert.Equal("0.00%", Field<TextBox>(f, "txtSB").Text);
-                    Assert.Equal(291, Field<ProgressBar>(f, "pbButton").Value);
-                    Assert.Equal("Total # of Hands:  4", Field<Label>(f, "lblHeader").Text);
+                    Assert.Equal("29.10%", TestWork.Field<TextBox>(f, "txtButton").Text);
+                    Assert.Equal("43.00%", TestWork.Field<TextBox>(f, "txtBB").Text);
+                    Assert.Equal("12.60%", TestWork.Field<TextBox>(f, "txtEP").Text);
+                    Assert.Equal("0.00%", TestWork.Field<TextBox>(f, "txtSB").Text);
+                    Assert.Equal(291, TestWork.Field<ProgressBar>(f, "pbButton").Value);
+                    Assert.Equal("Total # of Hands:  4", TestWork.Field<Label>(f, "lblHeader").Text);
                 }
             }
             finally
@@ -225,7 +225,7 @@ namespace WelviTia.Tests
                         f.dtpEnd.Value = new DateTime(2026, 3, 1, 23, 30, 0);
                         SetRow(f, "Sunday 'Big'", "12345", "Hold'em", "Rebuy", "Cash", "10.00", "1.00", "10", "2",
                                "10", true, "180", "3", "125.50", "Cash", "", "");
-                        Field<Button>(f, "btnSubmit").PerformClick();
+                        TestWork.Field<Button>(f, "btnSubmit").PerformClick();
                     };
                     result = f.ShowDialog();
                 }
@@ -249,7 +249,7 @@ namespace WelviTia.Tests
                     f.dgvTEdit.Rows[0].Cells[14].Value = "Gold Chips/FPPs";
                     f.dgvTEdit.Rows[0].Cells[13].Value = "500";
                     f.dgvTEdit.Rows[0].Cells[10].Value = false;
-                    Field<Button>(f, "btnSubmit").PerformClick();
+                    TestWork.Field<Button>(f, "btnSubmit").PerformClick();
                 }
                 Assert.Equal("7|Sunday 'Big'|12345|HE|Rebuy|2026-03-01 20:00:00|1000|100|1000|2|1000|0|180|1|Chip|500|0|0|0",
                              Row(id));
@@ -261,7 +261,7 @@ namespace WelviTia.Tests
                     f.Show();
                     f.cbxSite.SelectedIndex = 0;
                     SetRow(f, "", "", "Omaha", "Freezeout", "Cash", "ten", "1.00", "", "", "", false, "", "", "", null, "", "");
-                    Field<Button>(f, "btnSubmit").PerformClick();
+                    TestWork.Field<Button>(f, "btnSubmit").PerformClick();
                 }
                 string bad = Scalar("SELECT concat_ws('|', tourney_description, tourney_game, tourney_format, buyin, vig, rebuy_cost, " +
                     "win_style, amount_won) FROM tourney_master ORDER BY tourney_id DESC LIMIT 1");
@@ -271,7 +271,7 @@ namespace WelviTia.Tests
                     f.Show();
                     f.cbxSite.SelectedIndex = 0;
                     SetRow(f, "x", "", "Omaha", "Freezeout", null, "10", "1", "", "", "", false, "", "", "", "Cash", "", "");
-                    Assert.Equal("Please choose a buy-in type", ClickAndReadMessage(Field<Button>(f, "btnSubmit")));
+                    Assert.Equal("Please choose a buy-in type", ClickAndReadMessage(TestWork.Field<Button>(f, "btnSubmit")));
                     Assert.True(f.Visible);
                 }
                 Assert.Equal("2", Scalar("SELECT count(*)::text FROM tourney_master"));
@@ -410,11 +410,6 @@ namespace WelviTia.Tests
                 object o = cmd.ExecuteScalar();
                 return o == null ? null : o.ToString();
             }
-        }
-
-        private static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
     }
 }

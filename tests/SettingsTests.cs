@@ -91,9 +91,9 @@ namespace WelviTia.Tests
             using (fclsDBLogin dlg = new fclsDBLogin())
             {
                 dlg.Show();
-                Assert.Equal("127.0.0.1", Control<TextBox>(dlg, "txtServer").Text);
-                Control<TextBox>(dlg, "txtServer").Text = "other.host";
-                Control<Button>(dlg, "btnOK").PerformClick();
+                Assert.Equal("127.0.0.1", TestWork.Field<TextBox>(dlg, "txtServer").Text);
+                TestWork.Field<TextBox>(dlg, "txtServer").Text = "other.host";
+                TestWork.Field<Button>(dlg, "btnOK").PerformClick();
             }
             Assert.Equal("other.host", vLogin.Server);
             vLogin.Server = "changed";
@@ -103,15 +103,10 @@ namespace WelviTia.Tests
             using (fclsDBLogin dlg = new fclsDBLogin())
             {
                 dlg.Show();
-                Control<TextBox>(dlg, "txtPort").Text = "not a port";
-                Control<Button>(dlg, "btnCancel").PerformClick();
+                TestWork.Field<TextBox>(dlg, "txtPort").Text = "not a port";
+                TestWork.Field<Button>(dlg, "btnCancel").PerformClick();
             }
             Assert.Equal(5432, vLogin.Port);
-        }
-
-        private static T Control<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using Xunit;
 
 namespace WelviTia.Tests
@@ -14,6 +15,14 @@ namespace WelviTia.Tests
             string dir = Path.Combine(Path.GetTempPath(), "wvt-" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(dir);
             return dir;
+        }
+
+        /// <summary>
+        /// A form's control or an object's field by name, public or not.
+        /// </summary>
+        public static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
     }
 
