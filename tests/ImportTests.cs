@@ -47,7 +47,7 @@ namespace WelviTia.Tests
 
         private T Find<T>(string name)
         {
-            return (T)typeof(fclsMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(main);
+            return TestWork.Field<T>(main, name);
         }
 
         /// <summary>
