@@ -317,9 +317,10 @@ namespace WelviTia.Tests
             Folder("Cake", "CPN", "Cake", "Tourney_4471812.txt");
             Import();
             Assert.Contains("1 hands updated.", Click("btnStreetEQ", "hands updated."));
-            // The update runs on its own thread; it has finished once donk_set is set.
+            // Each hand is updated on a thread of its own, which sets the equities and donk_set
+            // first and the street equity win after; it has finished once that win is set.
             DateTime until = DateTime.Now.AddSeconds(30);
-            while (Count("SELECT count(*) FROM hand_hero WHERE donk_set=1::bit") == 0 && DateTime.Now < until)
+            while (Count("SELECT count(*) FROM hand_hero WHERE donk_set=1::bit AND street_eq_netwin<>0") == 0 && DateTime.Now < until)
             {
                 System.Threading.Thread.Sleep(100);
             }
