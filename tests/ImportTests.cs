@@ -68,7 +68,8 @@ namespace WelviTia.Tests
 
         /// <summary>
         /// Clicks the button and runs the message loop, answering every message box with OK,
-        /// until a box containing the given text has been answered and no worker is busy.
+        /// until a box containing the given text has been answered, every box has closed and no
+        /// worker is busy.
         /// Returns the texts of the boxes in the order they came.
         /// </summary>
         private List<string> Click(string button, string last)
@@ -89,12 +90,11 @@ namespace WelviTia.Tests
                     {
                         texts.Add(string.Concat(f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
                             .Where(fi => fi.FieldType == typeof(string)).Select(fi => fi.GetValue(f))));
+                        // A box is answered from the next tick on, once it is fully shown; one a
+                        // worker shows may need more than one click to close.
+                        continue;
                     }
-                    Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK");
-                    if (ok != null)
-                    {
-                        ok.PerformClick();
-                    }
+                    f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
                 }
             };
             timer.Start();
@@ -112,7 +112,7 @@ namespace WelviTia.Tests
                     return texts;
                 }
                 DateTime until = DateTime.Now.AddSeconds(120);
-                while (DateTime.Now < until && (!texts.Any(t => t.Contains(last)) || workers.Any(w => w.IsBusy)))
+                while (DateTime.Now < until && (!texts.Any(t => t.Contains(last)) || workers.Any(w => w.IsBusy) || Application.OpenForms.Cast<Form>().Any(seen.Contains)))
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(10);
