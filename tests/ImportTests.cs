@@ -43,6 +43,7 @@ namespace WelviTia.Tests
             main.Dispose();
             TestDb.Drop(db);
             vFolders.Initialize();
+            vHandHour.IsUS = true;
         }
 
         private T Find<T>(string name)
@@ -266,6 +267,7 @@ namespace WelviTia.Tests
             Assert.Equal(new[] { tilt + "FT20100314 Aqua (6 max) - NL Holdem.txt", stars + "cash6max.txt", stars + "sub/omaha.txt" },
                 Find<ListBox>("lbxImpFile").Items.Cast<string>().OrderBy(x => x, StringComparer.Ordinal).ToArray());
             Assert.StartsWith("4 hands processed @ ", boxes[0]);
+            Assert.Equal(2, Find<ProgressBar>("pbImport").Maximum);
             Assert.Equal(2, Count("SELECT count(DISTINCT hand_file) FROM hand_archive"));
             // The site's flags were stored, the second time over the row the first click made.
             Assert.Equal(1, Count("SELECT count(*) FROM site_master WHERE site_description='Stars' AND include_sub=1::bit AND rakeback=0::bit"));
@@ -286,6 +288,17 @@ namespace WelviTia.Tests
             Assert.Equal(new[] { "limit9max_eur.txt", "omaha.txt" }, Files(archive));
             Assert.Equal("older", File.ReadAllText(Path.Combine(archive, "omaha.txt")));
             Assert.Equal(4, Count("SELECT count(*) FROM hand_archive"));
+        }
+
+        [Fact]
+        public void CommaDecimalsBoxReadsAmountsWithADecimalComma()
+        {
+            // Roma.txt writes "$1.100,50"; read with a decimal point its amounts do not add up.
+            Folder("Cake", "CPN", "Cake", "Roma.txt");
+            Find<CheckBox>("cbDecSep").Checked = true;
+            Assert.StartsWith("1 hands processed @ ", Import()[0]);
+            // Hero put in 3,50 and 7 and won 21,10.
+            Assert.Equal(new object[] { 1060, "0" }, Row("SELECT netwin, hand_error::text FROM hand_hero JOIN hand_archive USING (hand_id)"));
         }
 
         [Fact]
