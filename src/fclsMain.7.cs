@@ -242,7 +242,7 @@ namespace WelviTia
                 string sSQL = "SELECT hand_session, max(hand_date)-min(hand_date), sum(netwin::text::real)/100::real, count(hand_id)::text " +
                     "FROM hand_archive JOIN hand_gen USING (hand_id) JOIN hand_hero USING (hand_id) " +
                     "WHERE tournament_flag=0::bit " +
-                    "AND hand_date::date>=:sd AND hand_date<=:ed " +
+                    "AND hand_date::date>=:sd AND hand_date::date<=:ed " +
                     "GROUP BY hand_session " +
                     "ORDER BY hand_session";
                 NpgsqlCommand NPSQLC2 = new NpgsqlCommand(sSQL, NPSQLC);
@@ -491,10 +491,10 @@ namespace WelviTia
                 case 4:
                     sb = new StringBuilder("WHERE deleted_tourney=0::bit AND tourney_start::date>=:sd AND tourney_start::date<=:ed ");
                     if (cbFilterOn.Checked) { sb.Append(fFE.GetTResult()); }
-                    // Unlike view 3, the first column here is gated by bi_style and the second by
-                    // win_style. Values stay in cents, and the third column flags any tournament
-                    // with a cash result.
-                    sSQL = "SELECT case (bi_style='Cash' OR bi_style='CSat') when true then (amount_won+bounty_value*bountys_won) else 0 end, case (win_style='Cash' OR win_style='CSat') when true then (buyin+vig+(rebuy_cost*rebuys_bought)+(addon_cost*addon_bought::text::real)) else 0 end,  case amount_won>0 when true then 1 else 0 end FROM tourney_master " + Environment.NewLine +
+                    // As in view 3, the winnings are gated by win_style and the cost by bi_style.
+                    // Values stay in cents, and the third column flags any tournament with a cash
+                    // result.
+                    sSQL = "SELECT case (win_style='Cash' OR win_style='CSat') when true then (amount_won+bounty_value*bountys_won) else 0 end, case (bi_style='Cash' OR bi_style='CSat') when true then (buyin+vig+(rebuy_cost*rebuys_bought)+(addon_cost*addon_bought::text::real)) else 0 end,  case amount_won>0 when true then 1 else 0 end FROM tourney_master " + Environment.NewLine +
                         sb.ToString() + Environment.NewLine +
                         "ORDER BY tourney_start ";
                     break;

@@ -95,7 +95,7 @@ namespace WelviTia
 					case 4: //tournaments
 						// Tournament totals are never scaled by big blinds, because the unit
 						// options are disabled for this view.
-						dRunTotProfit+=double.Parse(dtGraphPoints.Rows[i][0].ToString());
+						dRunTotProfit+=double.Parse(dtGraphPoints.Rows[i][0].ToString())-double.Parse(dtGraphPoints.Rows[i][1].ToString());
 						dRunTotBuyIns+=double.Parse(dtGraphPoints.Rows[i][1].ToString());
 						dRunTotITM+=double.Parse(dtGraphPoints.Rows[i][2].ToString());
 						// ROI is total profit over total buy-ins as a percentage: profit 30 on

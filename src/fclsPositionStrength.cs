@@ -96,8 +96,9 @@ namespace WelviTia
 
 				string HoleCat = dr.GetString(0).Trim ();
 
-				// Every trimmed hole_cat must be a key in HStrength, or the lookup fails in the
-				// middle of the read.
+				// A hand stored without the hero's cards (an error hand) is skipped; every other
+				// trimmed hole_cat must be a key in HStrength.
+				if (HoleCat == "") continue;
 				StrengthTotals [HandSeat] += hs.HStrength [HoleCat];
 				TotalHands [HandSeat]++;
 			}

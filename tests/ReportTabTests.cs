@@ -1,0 +1,343 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Npgsql;
+using SSLibrary;
+using Xunit;
+
+namespace WelviTia.Tests
+{
+    /// <summary>
+    /// The tournament results, report and graph tabs and the main menu, on a database filled by
+    /// importing the sample hand histories and tournament summaries of tests/Data.
+    /// </summary>
+    [Collection("WorkDir")]
+    public class ReportTabTests : IDisposable
+    {
+        private readonly string db;
+        private readonly string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+        private fclsMain main;
+
+        public ReportTabTests()
+        {
+            string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            Assert.True(Path.GetFileName(home.TrimEnd('/')).StartsWith("wvt-home"), "HOME must be a throwaway folder, not " + home);
+            if (Directory.Exists(Path.Combine(home, "SSPT")))
+            {
+                Directory.Delete(Path.Combine(home, "SSPT"), true);
+            }
+            db = TestDb.Create();
+            vFolders.Initialize();
+            typeof(fclsMain).GetField("FullyLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            main = new fclsMain();
+            main.Show();
+            Application.DoEvents();
+            Import();
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToArray())
+            {
+                f.Dispose();
+            }
+            main.Dispose();
+            // The tournament editor's Load leaves its reader's connection open.
+            using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin("postgres")))
+            {
+                conn.Open();
+                NpgsqlCommand cmd = new NpgsqlCommand("SELECT pg_terminate_backend(pid) FROM pg_stat_activity WHERE datname=:db;", conn);
+                cmd.Parameters.AddWithValue("db", db);
+                cmd.ExecuteNonQuery();
+            }
+            TestDb.Drop(db);
+            vFolders.Initialize();
+        }
+
+        /// <summary>
+        /// Imports every sample file as the import worker does: a site row and folder per network,
+        /// each file's hands parsed in one BEGIN/COMMIT, the Cake tournament from its hands and the
+        /// Tilt summaries, the files archived; then the sessions are split.
+        /// </summary>
+        private void Import()
+        {
+            string[][] sites = { new[] { "Stars", "PSN" }, new[] { "Tilt", "FTP" }, new[] { "Cake", "CPN" }, new[] { "Merge", "MGN" } };
+            using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
+            {
+                conn.Open();
+                foreach (string[] s in sites)
+                {
+                    vFolders.AddFolder(s[0], s[1], Path.Combine(data, s[0]), s[0] == "Stars", false, 27m);
+                    NpgsqlCommand cmd = new NpgsqlCommand("INSERT INTO site_master VALUES (nextval('sq_site'), :desc, :net, '', :rb::bit, 27, 0::bit) RETURNING site_id;", conn);
+                    cmd.Parameters.AddWithValue("desc", s[0]);
+                    cmd.Parameters.AddWithValue("net", s[1]);
+                    cmd.Parameters.AddWithValue("rb", s[0] == "Stars" ? "1" : "0");
+                    vFolders.UpdateSID(s[0], (int)cmd.ExecuteScalar());
+                }
+                foreach (string[] s in sites)
+                {
+                    vFolders f = vFolders.GetDirectory(s[0]);
+                    foreach (string file in Directory.GetFiles(f.fDir))
+                    {
+                        List<oHand> hands;
+                        string name = Path.GetFileName(file);
+                        if (name.EndsWith("- Summary.txt"))
+                        {
+                            Assert.True(clsFTPTourneyImport.ImportTourney(file, f.SID));
+                            continue;
+                        }
+                        switch (s[1])
+                        {
+                            case "PSN": hands = name == "summary.txt" ? null : clsPSExtract.mExtractPSHands(file, s[0]); break;
+                            case "FTP": hands = clsFTPExtract.ExtractFTPHands(file, s[0]); break;
+                            case "CPN": hands = clsConvertCPN.mExtractHands(file, s[0], false); break;
+                            default: hands = clsMergeConvert.mExtractMerge(file, s[0]); break;
+                        }
+                        if (hands == null)
+                        {
+                            continue;
+                        }
+                        if (s[1] == "CPN" && hands[0].hand_info.IsTourney)
+                        {
+                            // Archived, its tournament left to the results tab's Cake import.
+                            File.Copy(file, Path.Combine(vDir.strArchiveDir, "Cake", name));
+                        }
+                        new NpgsqlCommand("BEGIN", conn).ExecuteNonQuery();
+                        foreach (oHand h in hands)
+                        {
+                            h.strFile = name;
+                            if (h.IsError)
+                            {
+                                mParser.mErrorParse(h, conn);
+                            }
+                            else
+                            {
+                                mParser.mParse(h, conn);
+                            }
+                        }
+                        new NpgsqlCommand("COMMIT", conn).ExecuteNonQuery();
+                    }
+                }
+            }
+        }
+
+        private T Find<T>(string name)
+        {
+            return (T)typeof(fclsMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(main);
+        }
+
+        private string Text(string name)
+        {
+            return Find<TextBox>(name).Text;
+        }
+
+        /// <summary>
+        /// Clicks a button of a tab as the user does, with that tab shown; returns the texts of the
+        /// message boxes, each answered with the given button.
+        /// </summary>
+        private List<string> Click(int tab, string button, string answer = "OK")
+        {
+            Find<TabControl>("tcMain").SelectedIndex = tab;
+            Application.DoEvents();
+            return TestBoxes.Answer(answer, Find<Button>(button).PerformClick);
+        }
+
+        private List<string> Menu(string item, string answer = "OK")
+        {
+            return TestBoxes.Answer(answer, Find<ToolStripMenuItem>(item).PerformClick);
+        }
+
+        private static string Row(DataGridViewRow r)
+        {
+            return string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+        }
+
+        private static T Open<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
+        private static void Print(params object[] o)
+        {
+            Console.WriteLine(string.Join(" ", o));
+        }
+
+        private string[] TRRows()
+        {
+            return Find<DataGridView>("dgvTRMain").Rows.Cast<DataGridViewRow>().Where(r => r.Cells[0].Value != null).Select(Row).ToArray();
+        }
+
+        private void SelectTourney(string number)
+        {
+            DataGridView g = Find<DataGridView>("dgvTRMain");
+            g.ClearSelection();
+            g.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["gnum"].Value == number).Selected = true;
+        }
+
+        private ZedGraph.CurveItem Curve(string label)
+        {
+            return Find<ZedGraph.ZedGraphControl>("zgcProfit").GraphPane.CurveList.Single(c => c.Label.Text == label);
+        }
+
+        private static double Last(ZedGraph.CurveItem c)
+        {
+            return c.Points[c.Points.Count - 1].Y;
+        }
+
+        /// <summary>
+        /// Runs the action on the next tick of the message loop, to work a modal window.
+        /// </summary>
+        private static void WhenIdle(Action action)
+        {
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += delegate
+            {
+                t.Stop();
+                t.Dispose();
+                action();
+            };
+            t.Start();
+        }
+
+        [Fact]
+        public void TournamentResultsImportStarsAndCakeAndShowEachNetWinAndTheTotals()
+        {
+            // The Cake import reads the archived Cake hands; the Stars one the chosen summaries.
+            Find<TabControl>("tcMain").SelectedIndex = 3;
+            Assert.Equal(new[] { "1 new tournaments successfully imported" }, Menu("tsmiTCake"));
+            Menu("tsmiTStars");
+            fclsStarsTourney ps = Open<fclsStarsTourney>();
+            Assert.Equal("Stars", ps.cbxSite.Text);
+            ps.lbxFiles.Items.Add(Path.Combine(data, "Stars", "summary.txt"));
+            Assert.Equal(new[] { "1 new tournaments successfully imported" + Environment.NewLine + "Refresh the tournament results to see them." },
+                TestBoxes.Answer("OK", TestBoxes.Get<Button>(ps, "btnImport").PerformClick));
+            ps.Close();
+
+            Click(3, "btnTRRefresh");
+            Assert.Equal(new[] { "$1 + $0.10 Rebuy|$5.10|Tilt|1204|311|$-5.10|112233445", "$10 + $1 Sit & Go|$11.00|Tilt|9|1|$34.00|93145566",
+                "Sunday Freeze|$5.50|Cake|0|3|$7.00|4471812", "No Limit Hold'em|$5.50|Stars|45|3|$28.25|176543210" },
+                Find<DataGridView>("dgvTRMain").Rows.Cast<DataGridViewRow>().Where(r => r.Cells[0].Value != null)
+                .Select(r => string.Join("|", new[] { 1, 2, 3, 6, 7, 8, 9 }.Select(i => r.Cells[i].Value))));
+            // Won 45 + 12.50 + 33.75 for 27.10 in buy-ins with 2.10 of it vig; 3 of 4 cashed.
+            Assert.Equal(new[] { "$64.15", "236.72", "75.00", "$2.10" }, new[] { Text("txtTRProfit"), Text("txtROI"), Text("txtITM"), Text("txtVig") });
+
+            // The selected tournament's hands.
+            SelectTourney("176543210");
+            DataGridView hands = Find<DataGridView>("dgvTRHands");
+            Assert.Equal(1, hands.Rows.Count);
+            Assert.Equal("05/20/2009 22:10:45|JJ", hands.Rows[0].Cells[1].Value + "|" + hands.Rows[0].Cells["Hole Cards"].Value);
+        }
+
+        [Fact]
+        public void TournamentEditAndDeleteChangeTheResults()
+        {
+            Click(3, "btnTRRefresh");
+            SelectTourney("93145566");
+            WhenIdle(delegate
+            {
+                fclsTEdit ed = Open<fclsTEdit>();
+                Assert.Equal("Tilt", ed.cbxSite.Text);
+                Assert.Equal("45.00", ed.dgvTEdit.Rows[0].Cells[13].Value);
+                ed.dgvTEdit.Rows[0].Cells[13].Value = "50.00";
+                TestBoxes.Get<Button>(ed, "btnSubmit").PerformClick();
+            });
+            Click(3, "btnEdit");
+            Assert.Contains("$10 + $1 Sit & Go|$11.00|Tilt|9|1|$39.00|93145566", TRRows().Select(r => string.Join("|", r.Split('|').Where((c, i) => new[] { 1, 2, 3, 6, 7, 8, 9 }.Contains(i)))));
+            Assert.Equal("$33.90", Text("txtTRProfit"));
+
+            SelectTourney("112233445");
+            Assert.Equal(new[] { "Are you sure?", "Tournament deleted" }, Click(3, "btnTRDelete", "Yes").Select(t => t.Split('\n').Last()));
+            Assert.Single(TRRows());
+            Assert.Equal(new[] { "$39.00", "354.55", "100.00", "$1.00" }, new[] { Text("txtTRProfit"), Text("txtROI"), Text("txtITM"), Text("txtVig") });
+        }
+
+        [Fact]
+        public void MarkedTournamentHandsAreTheOnesTheExportWrites()
+        {
+            Click(3, "btnTRRefresh");
+            SelectTourney("93145566");
+            DataGridView hands = Find<DataGridView>("dgvTRHands");
+            Assert.Equal(2, hands.Rows.Count);
+            hands.Rows[0].Selected = true;
+            hands.Rows[1].Selected = true;
+            Menu("tsmiTRMark");
+            hands.Rows[0].Selected = false;
+            Menu("tsmiTRUnmark");
+            Assert.Equal(new[] { "X", "" }, hands.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["marked"].Value).ToArray());
+
+            // The hand's own text in the hand window; the marked one alone in the export.
+            hands.ClearSelection();
+            hands.Rows[0].Selected = true;
+            Menu("tsmiTRView");
+            string raw = Open<fclsHH>().txtHH.Text;
+            Assert.StartsWith("Full Tilt Poker Game #18555501234:", raw);
+            string file = Path.Combine(vDir.strReportDir, "MarkedHands.txt");
+            Menu("exportMarkedHandsToolStripMenuItem", "Save");
+            Assert.Equal(raw + Environment.NewLine + Environment.NewLine, File.ReadAllText(file));
+        }
+
+        [Fact]
+        public void Explore()
+        {
+            Print("pane0", Find<ZedGraph.ZedGraphControl>("zgcProfit").GraphPane == null, Find<ZedGraph.ZedGraphControl>("zgcProfit").IsDisposed);
+            Find<TabControl>("tcMain").SelectedIndex = 3;
+            Print(Menu("tsmiTCake").ToArray());
+            Menu("tsmiTStars");
+            fclsStarsTourney ps = Open<fclsStarsTourney>();
+            ps.lbxFiles.Items.Add(Path.Combine(data, "Stars", "summary.txt"));
+            Print(ps.cbxSite.Text, string.Join(";", TestBoxes.Answer("OK", TestBoxes.Get<Button>(ps, "btnImport").PerformClick)));
+            ps.Close();
+            Click(3, "btnTRRefresh");
+            Print(string.Join(Environment.NewLine, TRRows()));
+            foreach (string t in new[] { "txtTRProfit", "txtROI", "txtITM", "txtVig" })
+            {
+                Print(t, Text(t));
+            }
+            SelectTourney("176543210");
+            Print(string.Join(Environment.NewLine, Find<DataGridView>("dgvTRHands").Rows.Cast<DataGridViewRow>().Select(Row)));
+            Click(4, "btnSetMineRefresh");
+            Click(4, "btnSessionStatRefresh");
+            foreach (string t in new[] { "txtPPFlop", "txtNumSets", "txtExpectSets", "txtSetWins", "txtPPWins", "txtTotalSessions", "txtSessionWinPercent", "txtAvgSessionHands", "txtAvgSessionWin", "txtAvgSessionLength", "txtOverallHourly" })
+            {
+                Print(t, Text(t));
+            }
+            Find<ComboBox>("cbxRigSite").SelectedIndex = 1;
+            Click(4, "btnHolePos");
+            Print(TestBoxes.Get<Label>(Open<fclsPositionStrength>(), "lblHeader").Text);
+            Click(4, "btnBoardCard");
+            Print(TestBoxes.Get<Label>(Open<fclsStreetCards>(), "lblMainFlop").Text);
+            Click(4, "btnBoardCardHero");
+            Print(TestBoxes.Get<Label>(Open<fclsStreetCardsHero>(), "lblMainFlop").Text);
+            Find<TabControl>("tcMain").SelectedIndex = 5;
+            Print("pane", Find<ZedGraph.ZedGraphControl>("zgcProfit").GraphPane == null, Find<ZedGraph.ZedGraphControl>("zgcProfit").MasterPane == null);
+            foreach (string cb in new[] { "cbGraphEV", "cbGraphShowDown", "cbGraphRB", "cbGraphStreetEV" })
+            {
+                Find<CheckBox>(cb).Checked = true;
+            }
+            foreach (int v in new[] { 1, 0, 2, 3, 4, 1 })
+            {
+                Find<ComboBox>("cbxGraphView").SelectedIndex = v;
+                if (v == 1 && Find<ComboBox>("cbxBlindLevel").Items.Count > 0)
+                {
+                    Print(string.Join(",", Find<ComboBox>("cbxBlindLevel").Items.Cast<object>()));
+                    Find<ComboBox>("cbxBlindLevel").SelectedIndex = 0;
+                }
+                Application.DoEvents();
+                foreach (ZedGraph.CurveItem c in Find<ZedGraph.ZedGraphControl>("zgcProfit").GraphPane.CurveList)
+                {
+                    Print(v, c.Label.Text, "n=" + c.Points.Count, "last=" + c.Points[c.Points.Count - 1].Y);
+                }
+            }
+            Find<RadioButton>("rbBB").Checked = true;
+            Find<ComboBox>("cbxGraphView").SelectedIndex = 0;
+            foreach (ZedGraph.CurveItem c in Find<ZedGraph.ZedGraphControl>("zgcProfit").GraphPane.CurveList)
+            {
+                Print("BB", c.Label.Text, "n=" + c.Points.Count, "last=" + c.Points[c.Points.Count - 1].Y);
+            }
+        }
+    }
+}
