@@ -160,11 +160,6 @@ namespace WelviTia.Tests
             return Application.OpenForms.OfType<T>().Single();
         }
 
-        private static void Print(params object[] o)
-        {
-            Console.WriteLine(string.Join(" ", o));
-        }
-
         private string[] TRRows()
         {
             return Find<DataGridView>("dgvTRMain").Rows.Cast<DataGridViewRow>().Where(r => r.Cells[0].Value != null).Select(Row).ToArray();
@@ -281,63 +276,114 @@ namespace WelviTia.Tests
         }
 
         [Fact]
-        public void Explore()
+        public void ReportTabShowsSetMiningAndSessionStatistics()
         {
-            Print("pane0", Find<ZedGraph.ZedGraphControl>("zgcProfit").GraphPane == null, Find<ZedGraph.ZedGraphControl>("zgcProfit").IsDisposed);
-            Find<TabControl>("tcMain").SelectedIndex = 3;
-            Print(Menu("tsmiTCake").ToArray());
-            Menu("tsmiTStars");
-            fclsStarsTourney ps = Open<fclsStarsTourney>();
-            ps.lbxFiles.Items.Add(Path.Combine(data, "Stars", "summary.txt"));
-            Print(ps.cbxSite.Text, string.Join(";", TestBoxes.Answer("OK", TestBoxes.Get<Button>(ps, "btnImport").PerformClick)));
-            ps.Close();
-            Click(3, "btnTRRefresh");
-            Print(string.Join(Environment.NewLine, TRRows()));
-            foreach (string t in new[] { "txtTRProfit", "txtROI", "txtITM", "txtVig" })
-            {
-                Print(t, Text(t));
-            }
-            SelectTourney("176543210");
-            Print(string.Join(Environment.NewLine, Find<DataGridView>("dgvTRHands").Rows.Cast<DataGridViewRow>().Select(Row)));
+            // Pocket pairs that saw a flop: JJ, 99 (a set, won), AA, QQ, KK; three of them won.
             Click(4, "btnSetMineRefresh");
+            Assert.Equal(new[] { "5", "1", "0.6", "100.00%", "60.00%" },
+                new[] { Text("txtPPFlop"), Text("txtNumSets"), Text("txtExpectSets"), Text("txtSetWins"), Text("txtPPWins") });
+
+            // Before the session update every cash hand is a session of its own: 16, half won.
             Click(4, "btnSessionStatRefresh");
-            foreach (string t in new[] { "txtPPFlop", "txtNumSets", "txtExpectSets", "txtSetWins", "txtPPWins", "txtTotalSessions", "txtSessionWinPercent", "txtAvgSessionHands", "txtAvgSessionWin", "txtAvgSessionLength", "txtOverallHourly" })
+            Assert.Equal(new[] { "16", "50.00%", "1.00", "$125.79", "0.00 minutes" }, new[] { Text("txtTotalSessions"),
+                Text("txtSessionWinPercent"), Text("txtAvgSessionHands"), Text("txtAvgSessionWin"), Text("txtAvgSessionLength") });
+
+            // A hand played today counts up to the end of the range, which is today.
+            using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
             {
-                Print(t, Text(t));
+                conn.Open();
+                new NpgsqlCommand("UPDATE hand_archive SET hand_date=current_date + time '10:00' WHERE hand_file='omaha.txt';", conn).ExecuteNonQuery();
             }
+            Click(4, "btnSessionStatRefresh");
+            Assert.Equal("16", Text("txtTotalSessions"));
+        }
+
+        [Fact]
+        public void ReportWindowsShowTheChosenNetwork()
+        {
             Find<ComboBox>("cbxRigSite").SelectedIndex = 1;
+            // Full Tilt Hold'em hands: AKo, 99, AA and 86s, and one without the hero's cards.
             Click(4, "btnHolePos");
-            Print(TestBoxes.Get<Label>(Open<fclsPositionStrength>(), "lblHeader").Text);
+            fclsPositionStrength pos = Open<fclsPositionStrength>();
+            Assert.Equal("FTP", pos.txtNetwork.Text);
+            Assert.Equal("Total # of Hands:  4", TestBoxes.Get<Label>(pos, "lblHeader").Text);
+            // Three flops of nine cards, all seen by the hero.
             Click(4, "btnBoardCard");
-            Print(TestBoxes.Get<Label>(Open<fclsStreetCards>(), "lblMainFlop").Text);
+            Assert.Equal("9 FLOPS", TestBoxes.Get<Label>(Open<fclsStreetCards>(), "lblMainFlop").Text);
             Click(4, "btnBoardCardHero");
-            Print(TestBoxes.Get<Label>(Open<fclsStreetCardsHero>(), "lblMainFlop").Text);
+            Assert.Equal("9 FLOPS", TestBoxes.Get<Label>(Open<fclsStreetCardsHero>(), "lblMainFlop").Text);
+        }
+
+        [Fact]
+        public void GraphDrawsTheProfitOfEachView()
+        {
             Find<TabControl>("tcMain").SelectedIndex = 5;
-            Print("pane", Find<ZedGraph.ZedGraphControl>("zgcProfit").GraphPane == null, Find<ZedGraph.ZedGraphControl>("zgcProfit").MasterPane == null);
+            ComboBox view = Find<ComboBox>("cbxGraphView");
             foreach (string cb in new[] { "cbGraphEV", "cbGraphShowDown", "cbGraphRB", "cbGraphStreetEV" })
             {
                 Find<CheckBox>(cb).Checked = true;
             }
-            foreach (int v in new[] { 1, 0, 2, 3, 4, 1 })
-            {
-                Find<ComboBox>("cbxGraphView").SelectedIndex = v;
-                if (v == 1 && Find<ComboBox>("cbxBlindLevel").Items.Count > 0)
-                {
-                    Print(string.Join(",", Find<ComboBox>("cbxBlindLevel").Items.Cast<object>()));
-                    Find<ComboBox>("cbxBlindLevel").SelectedIndex = 0;
-                }
-                Application.DoEvents();
-                foreach (ZedGraph.CurveItem c in Find<ZedGraph.ZedGraphControl>("zgcProfit").GraphPane.CurveList)
-                {
-                    Print(v, c.Label.Text, "n=" + c.Points.Count, "last=" + c.Points[c.Points.Count - 1].Y);
-                }
-            }
-            Find<RadioButton>("rbBB").Checked = true;
-            Find<ComboBox>("cbxGraphView").SelectedIndex = 0;
-            foreach (ZedGraph.CurveItem c in Find<ZedGraph.ZedGraphControl>("zgcProfit").GraphPane.CurveList)
-            {
-                Print("BB", c.Label.Text, "n=" + c.Points.Count, "last=" + c.Points[c.Points.Count - 1].Y);
-            }
+            // Hand by hand: the 16 cash hands, $2012.70 in all.
+            view.SelectedIndex = 2;
+            view.SelectedIndex = 0;
+            Assert.Equal(new[] { "Net Profit", "All-In EV", "Showdown Winnings", "Non-Showdown Winnings", "Rakeback", "Street Equity" },
+                Find<ZedGraph.ZedGraphControl>("zgcProfit").GraphPane.CurveList.Select(c => c.Label.Text).ToArray());
+            Assert.Equal(17, Curve("Net Profit").Points.Count);
+            Assert.Equal(2012.70, Last(Curve("Net Profit")), 2);
+            // Showdown -6.00 + 6.50 + 30.00 + 184.40 - 0.25 - 18.50; the Stars rakeback 27% of
+            // each rake shared among its players: 0.50 / 5, 0.65 / 6 and 0.70 / 3.
+            Assert.Equal(196.15, Last(Curve("Showdown Winnings")), 2);
+            Assert.Equal(1816.55, Last(Curve("Non-Showdown Winnings")), 2);
+            Assert.Equal(2012.82, Last(Curve("Rakeback")), 2);
+            // One blind level: the eight $0.25/$0.50 hands.
+            view.SelectedIndex = 1;
+            ComboBox level = Find<ComboBox>("cbxBlindLevel");
+            Assert.Equal("$      0.50", level.Items[2]);
+            level.SelectedIndex = 2;
+            // What the level box's SelectionChangeCommitted runs when the user picks one.
+            typeof(fclsMain).GetMethod("cbxGraphView_SelectedIndexChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { level, EventArgs.Empty });
+            Assert.Equal(9, Curve("Net Profit").Points.Count);
+            Assert.Equal(5.80, Last(Curve("Net Profit")), 2);
+            // The tournaments: $28.90 won on $16.10, one of the two cashed.
+            view.SelectedIndex = 3;
+            Assert.Equal(28.90, Last(Curve("Net Profit")), 2);
+            view.SelectedIndex = 4;
+            Assert.Equal(179.50, Last(Curve("ROI%")), 2);
+            Assert.Equal(50, Last(Curve("ITM%")), 2);
+        }
+
+        [Fact]
+        public void SavedSettingsAreReadBackAtTheNextStartAndAutoRefreshFillsTheTab()
+        {
+            // Auto refresh fills a tab when it is shown.
+            Find<TabControl>("tcMain").SelectedIndex = 4;
+            Assert.Equal("", Text("txtPPFlop"));
+            Find<TabControl>("tcMain").SelectedIndex = 0;
+            Menu("tsmiAutoRefresh");
+            Find<TabControl>("tcMain").SelectedIndex = 4;
+            Assert.Equal("5", Text("txtPPFlop"));
+
+            // Saved from the menu, then changed without saving: the next start has the saved ones.
+            Find<ComboBox>("cbxGraphView").SelectedIndex = 3;
+            Find<RadioButton>("rbMarkedHH").Checked = true;
+            Menu("tsmiSaveSettings");
+            Find<ComboBox>("cbxGraphView").SelectedIndex = 1;
+            main.Dispose();
+            typeof(fclsMain).GetField("FullyLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            main = new fclsMain();
+            main.Show();
+            Application.DoEvents();
+            Assert.True(Find<ToolStripMenuItem>("tsmiAutoRefresh").Checked);
+            Assert.Equal(new[] { 4, 3 }, new[] { Find<TabControl>("tcMain").SelectedIndex, Find<ComboBox>("cbxGraphView").SelectedIndex });
+            Assert.True(Find<RadioButton>("rbMarkedHH").Checked);
+
+            // Quit closes the window, saving as it goes.
+            Find<ComboBox>("cbxGraphView").SelectedIndex = 4;
+            Menu("quitToolStripMenuItem");
+            Assert.False(main.Visible);
+            vSettings.Initialize();
+            Assert.True(vSettings.Load());
+            Assert.Equal(4, new vSettings().GraphView);
         }
     }
 }
