@@ -1473,7 +1473,7 @@ namespace WelviTia
 			}
 
 			// num players, if "any" is selected it will be "0" so we don't need to bother adding anything
-			if (cbxNumPlayers.SelectedIndex != 0)
+			if (cbxNumPlayers.SelectedIndex > 0)
 			{
 				// The combo index is one less than the player count, and index 0 means "any". For
 				// example, index 5 gives num_players=6. Index 1 would give 2 players.

@@ -411,8 +411,8 @@ namespace WelviTia
                             decTotal += decNetWin * decHours;
                             decTotalHours += decHours;
                         }
-                        // If every duration is zero this divides by zero and throws.
-                        objTotal[j] = "$" + (decTotal / decTotalHours).ToString("F2");
+                        // If every duration is zero the total stays blank, as the rows do.
+                        objTotal[j] = decTotalHours == 0 ? "" : "$" + (decTotal / decTotalHours).ToString("F2");
                         break;
 
                     case "Average PreFlop Equity":
@@ -463,9 +463,13 @@ namespace WelviTia
             dgvStats.Rows.Add(objTotal);
             // Freezing keeps the group label in view when scrolling the stat columns sideways.
             dgvStats.Columns[0].Frozen = true;
-            // Sorting on the first column as text orders group labels by string comparison;
-            // "Total:" is sorted along with the rest rather than kept at the bottom.
-            dgvStats.Sort(dgvStats.Columns[0], ListSortDirection.Ascending);
+            // The group rows are sorted on the first column through the grid's SortCompare
+            // handler, so labels go in poker order; "Total:" stays at the bottom.
+            DataGridViewRow[] rows = new DataGridViewRow[dgvStats.Rows.Count];
+            dgvStats.Rows.CopyTo(rows, 0);
+            Array.Sort(rows, 0, rows.Length - 1, new RowSorter(dgvStats.Columns[0], dgvCStats_SortCompare));
+            dgvStats.Rows.Clear();
+            dgvStats.Rows.AddRange(rows);
         }
     }
 }

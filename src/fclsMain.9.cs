@@ -27,6 +27,30 @@ namespace WelviTia
 
     private static bool FullyLoaded = false;
 
+    /// <summary>
+    /// Compares two rows through a grid's SortCompare handler, which Mono's DataGridView.Sort
+    /// never raises; an unhandled comparison compares the values as text.
+    /// </summary>
+    private class RowSorter : System.Collections.IComparer
+    {
+      private DataGridViewColumn column;
+      private DataGridViewSortCompareEventHandler handler;
+      public RowSorter(DataGridViewColumn _column, DataGridViewSortCompareEventHandler _handler)
+      {
+        column = _column;
+        handler = _handler;
+      }
+      public int Compare(object x, object y)
+      {
+        DataGridViewRow row1 = (DataGridViewRow)x;
+        DataGridViewRow row2 = (DataGridViewRow)y;
+        DataGridViewSortCompareEventArgs e = new DataGridViewSortCompareEventArgs(column,
+          row1.Cells[column.Index].Value, row2.Cells[column.Index].Value, row1.Index, row2.Index);
+        handler(column.DataGridView, e);
+        return e.Handled ? e.SortResult : string.Compare(Convert.ToString(e.CellValue1), Convert.ToString(e.CellValue2));
+      }
+    }
+
     private void dgvCStats_SortCompare(object sender, DataGridViewSortCompareEventArgs e)
     {
       DataGridView dgv = sender as DataGridView;

@@ -1,0 +1,228 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Npgsql;
+using SSLibrary;
+using Xunit;
+using Xunit.Abstractions;
+
+namespace WelviTia.Tests
+{
+    /// <summary>
+    /// The cash and tourney tabs and the hand-history editor of the main window, on a fresh
+    /// database filled by importing the sample hand histories of tests/Data.
+    /// </summary>
+    [Collection("WorkDir")]
+    public class CashTabTests : IDisposable
+    {
+        private readonly string oldWork = vDir.strWorkDir;
+        private readonly string oldArchive = vDir.strArchiveDir;
+        private readonly string oldReport = vDir.strReportDir;
+        private readonly string db;
+        private readonly fclsMain main;
+        private readonly ITestOutputHelper log;
+
+        public CashTabTests(ITestOutputHelper output)
+        {
+            log = output;
+            string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            Assert.True(Path.GetFileName(home.TrimEnd('/')).StartsWith("wvt-home"), "HOME must be a throwaway wvt-home*, not " + home);
+            if (Directory.Exists(Path.Combine(home, "SSPT")))
+            {
+                Directory.Delete(Path.Combine(home, "SSPT"), true);
+            }
+            db = TestDb.Create();
+            Import();
+            vFolders.Initialize();
+            typeof(fclsMain).GetField("FullyLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            main = new fclsMain();
+            main.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            main.Dispose();
+            TestDb.Drop(db);
+            vFolders.Initialize();
+            vDir.strWorkDir = oldWork;
+            vDir.strArchiveDir = oldArchive;
+            vDir.strReportDir = oldReport;
+        }
+
+        /// <summary>
+        /// Imports every sample file as the import does: the site row as btnImport_Click makes
+        /// it, the network's extractor, then mParse or mErrorParse per hand between BEGIN and
+        /// COMMIT (InsertControl).
+        /// </summary>
+        private static void Import()
+        {
+            string[,] sites = { { "Stars", "PSN" }, { "Tilt", "FTP" }, { "Cake", "CPN" }, { "Merge", "MGN" } };
+            using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
+            {
+                conn.Open();
+                for (int s = 0; s < sites.GetLength(0); s++)
+                {
+                    string desc = sites[s, 0];
+                    NpgsqlCommand cmd = new NpgsqlCommand("INSERT INTO site_master VALUES (nextval('sq_site'), :d, :n, '', 0::bit, 0, 0::bit)", conn);
+                    cmd.Parameters.AddWithValue("d", desc);
+                    cmd.Parameters.AddWithValue("n", sites[s, 1]);
+                    cmd.ExecuteNonQuery();
+                    foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", desc)))
+                    {
+                        List<oHand> hands;
+                        switch (sites[s, 1])
+                        {
+                            case "PSN": hands = clsPSExtract.mExtractPSHands(file, desc); break;
+                            case "FTP": hands = clsFTPExtract.ExtractFTPHands(file, desc); break;
+                            case "CPN": hands = clsConvertCPN.mExtractHands(file, desc, false); break;
+                            default: hands = clsMergeConvert.mExtractMerge(file, desc); break;
+                        }
+                        if (hands == null)
+                        {
+                            continue;
+                        }
+                        new NpgsqlCommand("BEGIN", conn).ExecuteNonQuery();
+                        foreach (oHand h in hands)
+                        {
+                            h.strFile = Path.GetFileName(file);
+                            if (h.IsError)
+                            {
+                                mParser.mErrorParse(h, conn);
+                            }
+                            else
+                            {
+                                mParser.mParse(h, conn);
+                            }
+                        }
+                        new NpgsqlCommand("COMMIT", conn).ExecuteNonQuery();
+                    }
+                }
+            }
+        }
+
+        private T Find<T>(string name)
+        {
+            return (T)typeof(fclsMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(main);
+        }
+
+        private void Call(string method)
+        {
+            typeof(fclsMain).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, EventArgs.Empty });
+        }
+
+        private static string Cell(DataGridViewRow r, string column)
+        {
+            object v = r.Cells[column].Value;
+            return v == null ? null : v.ToString();
+        }
+
+        private static string[] Column(DataGridView g, string column)
+        {
+            return g.Rows.Cast<DataGridViewRow>().Select(r => Cell(r, column)).ToArray();
+        }
+
+        /// <summary>Selects the one row whose cell in the column holds the text, as a click does.</summary>
+        private static void Select(DataGridView g, string column, params string[] texts)
+        {
+            g.ClearSelection();
+            foreach (DataGridViewRow r in g.Rows.Cast<DataGridViewRow>().Where(r => texts.Contains(Cell(r, column))).ToArray())
+            {
+                r.Selected = true;
+            }
+            Assert.Equal(texts.Length, g.SelectedRows.Count);
+        }
+
+        private static object Scalar(string sql, string number)
+        {
+            using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
+            {
+                conn.Open();
+                NpgsqlCommand cmd = new NpgsqlCommand(sql, conn);
+                cmd.Parameters.AddWithValue("n", number);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>The stats grid of the cash (1) or tourney (2) tab for the view, refreshed by its button.</summary>
+        private DataGridView Stats(int tab, int view)
+        {
+            Find<TabControl>("tcMain").SelectedIndex = tab;
+            Find<ComboBox>("cbxMainView").SelectedIndex = view;
+            Call(tab == 1 ? "btnCRefresh_Click" : "btnTRefresh_Click");
+            return Find<DataGridView>(tab == 1 ? "dgvCStats" : "dgvTStats");
+        }
+
+        private static DataGridViewRow Total(DataGridView g)
+        {
+            DataGridViewRow r = g.Rows[g.Rows.Count - 1];
+            Assert.Equal("Total:", r.Cells[0].Value);
+            return r;
+        }
+
+        [Fact]
+        public void CashTabTotalsRowInPokerOrderAndTheHandsOfTheSelectedRow()
+        {
+            DataGridView stats = Stats(1, 1);
+            Assert.Equal(new[] { "MP", "BN", "SB", "BB", "Total:" }, Column(stats, "pos"));
+            // 18 cash hands, less the two Full Tilt summaries read as hands dated year 1.
+            Assert.Equal("16", Cell(Total(stats), "num"));
+            Assert.Equal("$ 2012.70", Cell(Total(stats), "Net Win"));
+
+            Select(stats, "pos", "BN");
+            DataGridView hands = Find<DataGridView>("dgvCHands");
+            Assert.Equal(9, hands.Rows.Count);
+            Assert.Equal(1746.00m, Column(hands, "Net Win").Sum(v => decimal.Parse(v)));
+            Assert.All(Column(hands, "Position"), p => Assert.Equal("BN", p));
+
+            // Hours sort as numbers; sessions of one hand each have no $ per hour, nor has their total.
+            Assert.Equal(new[] { "1", "2", "14", "19", "20", "21", "Total:" }, Column(Stats(1, 9), "hour"));
+            stats = Stats(1, 4);
+            Assert.Equal(17, stats.Rows.Count);
+            Assert.Equal("", Cell(Total(stats), "perhour"));
+        }
+
+        [Fact]
+        public void TourneyTabTotalsAndTheHandsOfTheSelectedRow()
+        {
+            DataGridView stats = Stats(2, 0);
+            Assert.Equal("6", Cell(Total(stats), "num"));
+            Assert.Equal("$ 5210.00", Cell(Total(stats), "Net Win"));
+            Assert.DoesNotContain(stats.Columns.Cast<DataGridViewColumn>(), c => c.HeaderText == "BB/100 Hands");
+            Select(stats, "num", "3");
+            Assert.Equal(new[] { "86s", "AA", "JJ" }.OrderBy(x => x), Column(Find<DataGridView>("dgvTHands"), "Hole Cards").OrderBy(x => x));
+        }
+
+        [Fact]
+        public void DateFilterFoldedHandsAndTheFilterNarrowTheCashTotals()
+        {
+            // Manual: 2010 on, four Full Tilt hands of 15 March and the Stars Omaha hand of June.
+            Find<ComboBox>("cbxMainDateFilter").SelectedIndex = 8;
+            Find<DateTimePicker>("dtpMainStart").Value = new DateTime(2010, 1, 1);
+            Assert.Equal(new[] { "5", "$ 272.40" }, new[] { Cell(Total(Stats(1, 0)), "num"), Cell(Total(Stats(1, 0)), "Net Win") });
+            // Last 7 days: nothing but the totals row.
+            Find<ComboBox>("cbxMainDateFilter").SelectedIndex = 9;
+            Find<NumericUpDown>("nudMainDate").Value = 7;
+            Assert.Equal(1, Stats(1, 0).Rows.Count);
+            Find<ComboBox>("cbxMainDateFilter").SelectedIndex = 10;
+
+            // The made-hand view counts only showdown hands until folded hands are asked for.
+            Assert.Equal("7", Cell(Total(Stats(1, 3)), "num"));
+            Find<CheckBox>("cbMainFolded").Checked = true;
+            Assert.Equal("16", Cell(Total(Find<DataGridView>("dgvCStats")), "num"));
+
+            // The filter, once on, keeps the four Omaha hands, though its editor
+            // was never opened to set the player count to "any".
+            fclsFilter filter = Find<fclsFilter>("fFE");
+            ((CheckBox)typeof(fclsFilter).GetField("cbAllGames", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(filter)).Checked = false;
+            ListBox games = (ListBox)typeof(fclsFilter).GetField("lbxGame", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(filter);
+            games.SelectedItems.Add("Omaha");
+            Assert.Equal("16", Cell(Total(Stats(1, 0)), "num"));
+            Find<CheckBox>("cbFilterOn").Checked = true;
+            Assert.Equal(new[] { "4", "$ 1925.40" }, new[] { Cell(Total(Stats(1, 0)), "num"), Cell(Total(Stats(1, 0)), "Net Win") });
+        }
+    }
+}
