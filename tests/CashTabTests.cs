@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Npgsql;
 using SSLibrary;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace WelviTia.Tests
 {
@@ -23,11 +22,9 @@ namespace WelviTia.Tests
         private readonly string oldReport = vDir.strReportDir;
         private readonly string db;
         private readonly fclsMain main;
-        private readonly ITestOutputHelper log;
 
-        public CashTabTests(ITestOutputHelper output)
+        public CashTabTests()
         {
-            log = output;
             string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             Assert.True(Path.GetFileName(home.TrimEnd('/')).StartsWith("wvt-home"), "HOME must be a throwaway wvt-home*, not " + home);
             if (Directory.Exists(Path.Combine(home, "SSPT")))
@@ -223,6 +220,136 @@ namespace WelviTia.Tests
             Assert.Equal("16", Cell(Total(Stats(1, 0)), "num"));
             Find<CheckBox>("cbFilterOn").Checked = true;
             Assert.Equal(new[] { "4", "$ 1925.40" }, new[] { Cell(Total(Stats(1, 0)), "num"), Cell(Total(Stats(1, 0)), "Net Win") });
+        }
+
+        [Fact]
+        public void HandsMenuMarksUnmarksAndDeletesTheSelectedHands()
+        {
+            Select(Stats(1, 0), "num", "8");
+            DataGridView hands = Find<DataGridView>("dgvCHands");
+            Select(hands, "HID", "1", "3");
+            Call("tsmiCMark_Click");
+            Assert.Equal(new[] { "X", "X" }, hands.SelectedRows.Cast<DataGridViewRow>().Select(r => Cell(r, "marked")).ToArray());
+            Assert.Equal(2L, Scalar("SELECT count(*) FROM hand_archive WHERE hand_marked=1::bit AND hand_number<>@n", ""));
+            Select(hands, "HID", "3");
+            Call("tsmiCUnmark_Click");
+            Assert.Equal("", Cell(hands.SelectedRows[0], "marked"));
+            Assert.Equal("1", Scalar("SELECT hand_id::text FROM hand_archive WHERE hand_marked=1::bit AND hand_number<>@n", ""));
+
+            // Answered No, the hand stays; answered Yes, it leaves the grid and the totals.
+            Select(hands, "HID", "1");
+            Assert.Equal(new[] { "This operation is irreversible." + Environment.NewLine + "Are you sure?" },
+                TestBoxes.Answer("No", () => Call("tsmiCDelete_Click")));
+            Assert.Equal(8, hands.Rows.Count);
+            TestBoxes.Answer("Yes", () => Call("tsmiCDelete_Click"));
+            Assert.Equal(7, hands.Rows.Count);
+            Assert.DoesNotContain("1", Column(hands, "HID"));
+            Assert.Equal(new[] { "15", "$ 2007.45" }, new[] { Cell(Total(Stats(1, 0)), "num"), Cell(Total(Stats(1, 0)), "Net Win") });
+        }
+
+        [Fact]
+        public void HandsMenuViewsConvertsReplaysAndChoosesTheDisplayedStats()
+        {
+            Select(Stats(1, 0), "num", "8");
+            Select(Find<DataGridView>("dgvCHands"), "HID", "1");
+            Call("tsmiCView_Click");
+            fclsHH view = Application.OpenForms.OfType<fclsHH>().Single();
+            Assert.StartsWith("PokerStars Game #27853063418:", view.txtHH.Text);
+            view.txtHHNote.Text = "raises wide from the button";
+            view.btnSaveNote.PerformClick();
+            view.Dispose();
+            Call("tsmiCView_Click");
+            view = Application.OpenForms.OfType<fclsHH>().Single();
+            Assert.Equal("raises wide from the button", view.txtHHNote.Text);
+            view.Dispose();
+
+            Call("tsmiCConvert_Click");
+            fclsHH forum = Application.OpenForms.OfType<fclsHH>().Single();
+            Assert.False(forum.gbHHNote.Visible);
+            Assert.Contains("Dealt to HeroName (BTN): Ah Kd", forum.txtHH.Text);
+            forum.Dispose();
+
+            Call("tsmiCReplay_Click");
+            fclsReplayer replay = Application.OpenForms.OfType<fclsReplayer>().Single();
+            Assert.Equal("1", replay.txtHID.Text);
+            replay.Dispose();
+
+            // The stats window drops VP$IP from the displayed stats; the grid refreshes without it.
+            Timer t = new Timer();
+            t.Interval = 50;
+            t.Tick += delegate
+            {
+                t.Stop();
+                fclsStats f = Application.OpenForms.OfType<fclsStats>().Single();
+                ListBox shown = f.lbxDGen;
+                shown.SelectedItem = "VP$IP";
+                typeof(fclsStats).GetMethod("lbxDGen_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+                TestBoxes.Get<Button>(f, "btnAccept").PerformClick();
+            };
+            t.Start();
+            Call("displayedStatsToolStripMenuItem_Click");
+            t.Dispose();
+            DataGridView stats = Find<DataGridView>("dgvCStats");
+            Assert.DoesNotContain(stats.Columns.Cast<DataGridViewColumn>(), c => c.HeaderText == "VP$IP");
+            Assert.Equal("16", Cell(Total(stats), "num"));
+        }
+
+        /// <summary>The editor tab's list of error hands (or marked ones), with the hand of that number selected.</summary>
+        private DataGridView Editor(string number)
+        {
+            Find<TabControl>("tcMain").SelectedIndex = 6;
+            DataGridView list = Find<DataGridView>("dgvHHList");
+            if (number != null)
+            {
+                Select(list, "hn", number);
+            }
+            return list;
+        }
+
+        [Fact]
+        public void EditorReConvertsAMendedRawHandAndItLeavesTheErrorList()
+        {
+            DataGridView list = Editor("27853071102");
+            Assert.Equal(8, list.Rows.Count);
+            TextBox raw = Find<TextBox>("txtRawHH");
+            TextBox converted = Find<TextBox>("txtHH");
+            Assert.Contains("fishy_joe: juggles $0.50", raw.Text);
+            Find<RadioButton>("rbRawView").Checked = true;
+            Assert.True(raw.Visible && !converted.Visible);
+
+            // Re-converted as it stands, the converter's complaint is shown; mended, it parses clean.
+            Assert.Equal(new[] { "Unreadable action: fishy_joe: juggles $0.50" }, TestBoxes.Answer("OK", () => Call("btnHHReConvert_Click")));
+            Assert.Equal(8, list.Rows.Count);
+            raw.Text = raw.Text.Replace("juggles $0.50", "folds").Replace("*** SUMMARY", "BigSlick77 collected $0.75 from pot\n*** SUMMARY");
+            Assert.Equal(new[] { "Parse complete" }, TestBoxes.Answer("OK", () => Call("btnHHReConvert_Click")));
+            Assert.Equal(7, list.Rows.Count);
+            Assert.DoesNotContain("27853071102", Column(list, "hn"));
+            Assert.Equal("0 77", Scalar("SELECT hand_error::text||' '||hole_cat FROM hand_archive JOIN hand_hero USING (hand_id) WHERE hand_number=@n", "27853071102"));
+        }
+
+        [Fact]
+        public void EditorSetsRakeAndAllInEquityMarksCorrectAndDeletes()
+        {
+            Editor("16900001");
+            // The decimal-comma hand read its $0,90 rake as $90.
+            Assert.Equal("90", Find<TextBox>("txtHHFPP").Text);
+            Find<TextBox>("txtHHFPP").Text = "0.90";
+            Call("btnHHFPP_Click");
+            Assert.Equal(90, Scalar("SELECT rake FROM hand_archive JOIN hand_gen USING (hand_id) WHERE hand_number=@n", "16900001"));
+
+            Editor("16839225");
+            Find<ComboBox>("cbxHHAIStreet").SelectedIndex = 2;
+            Find<TextBox>("txtHHEQ").Text = "2.5";
+            Call("btnHHEQ_Click");
+            Assert.Equal("F 250", Scalar("SELECT ai_street||' '||eq_netwin FROM hand_archive JOIN hand_hero USING (hand_id) WHERE hand_number=@n", "16839225"));
+
+            Editor("31234567890");
+            Call("btnHHCorrect_Click");
+            DataGridView list = Editor("18553631002");
+            Assert.Equal(5, list.Rows.Count);
+            TestBoxes.Answer("Yes", () => Call("btnHHDelete_Click"));
+            Assert.Equal(4, list.Rows.Count);
+            Assert.Equal(0L, Scalar("SELECT count(*) FROM hand_archive WHERE hand_number=@n", "18553631002"));
         }
     }
 }
