@@ -68,7 +68,7 @@ namespace WelviTia.Tests
                     cmd.Parameters.AddWithValue("d", desc);
                     cmd.Parameters.AddWithValue("n", sites[s, 1]);
                     cmd.ExecuteNonQuery();
-                    foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", desc)))
+                    foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", desc)).OrderBy(f => f))
                     {
                         List<oHand> hands;
                         switch (sites[s, 1])
@@ -235,6 +235,8 @@ namespace WelviTia.Tests
             Call("tsmiCUnmark_Click");
             Assert.Equal("", Cell(hands.SelectedRows[0], "marked"));
             Assert.Equal("1", Scalar("SELECT hand_id::text FROM hand_archive WHERE hand_marked=1::bit AND hand_number<>@n", ""));
+            Find<RadioButton>("rbMarkedHH").Checked = true;
+            Assert.Equal(new[] { "27853063418" }, Column(Editor(null), "hn"));
 
             // Answered No, the hand stays; answered Yes, it leaves the grid and the totals.
             Select(hands, "HID", "1");
