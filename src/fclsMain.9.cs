@@ -139,6 +139,32 @@ namespace WelviTia
     }
 
     /// <summary>
+    /// Mono sorts a clicked column without raising SortCompare, so the rows are sorted again
+    /// through the grid's handler, with a "Total:" row put back at the bottom.
+    /// </summary>
+    private void dgv_Sorted(object sender, EventArgs e)
+    {
+      DataGridView dgv = sender as DataGridView;
+      bool stats = dgv == dgvCStats || dgv == dgvTStats;
+      System.Collections.ArrayList rows = new System.Collections.ArrayList();
+      DataGridViewRow total = null;
+      foreach (DataGridViewRow r in dgv.Rows)
+      {
+        if (stats && r.Cells[0].Value != null && r.Cells[0].Value.ToString() == "Total:")
+          total = r;
+        else
+          rows.Add(r);
+      }
+      rows.Sort(new RowSorter(dgv.SortedColumn, stats ? new DataGridViewSortCompareEventHandler(dgvCStats_SortCompare) : dgvCHands_SortCompare));
+      if (dgv.SortOrder == SortOrder.Descending)
+        rows.Reverse();
+      if (total != null)
+        rows.Add(total);
+      dgv.Rows.Clear();
+      dgv.Rows.AddRange((DataGridViewRow[])rows.ToArray(typeof(DataGridViewRow)));
+    }
+
+    /// <summary>
     /// This grid has no totals row, so every row takes part in the sort.
     /// </summary>
     private void dgvCHands_SortCompare(object sender, DataGridViewSortCompareEventArgs e)

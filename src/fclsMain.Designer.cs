@@ -1226,6 +1226,7 @@ namespace WelviTia
             this.dgvCStats.TabIndex = 2;
             this.dgvCStats.SelectionChanged += new System.EventHandler(this.dgvCStats_SelectionChanged);
             this.dgvCStats.SortCompare += new System.Windows.Forms.DataGridViewSortCompareEventHandler(this.dgvCStats_SortCompare);
+            this.dgvCStats.Sorted += new System.EventHandler(this.dgv_Sorted);
             // 
             // gbCHands
             // 
@@ -1262,6 +1263,7 @@ namespace WelviTia
             this.dgvCHands.TabIndex = 1;
             this.dgvCHands.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvCHands_CellContentDoubleClick);
             this.dgvCHands.SortCompare += new System.Windows.Forms.DataGridViewSortCompareEventHandler(this.dgvCHands_SortCompare);
+            this.dgvCHands.Sorted += new System.EventHandler(this.dgv_Sorted);
             // 
             // tpTourney
             // 
@@ -1335,6 +1337,7 @@ namespace WelviTia
             this.dgvTStats.TabIndex = 2;
             this.dgvTStats.SelectionChanged += new System.EventHandler(this.dgvTStats_SelectionChanged);
             this.dgvTStats.SortCompare += new System.Windows.Forms.DataGridViewSortCompareEventHandler(this.dgvCStats_SortCompare);
+            this.dgvTStats.Sorted += new System.EventHandler(this.dgv_Sorted);
             // 
             // gbTHands
             // 
@@ -1371,6 +1374,7 @@ namespace WelviTia
             this.dgvTHands.TabIndex = 1;
             this.dgvTHands.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTHands_CellContentDoubleClick);
             this.dgvTHands.SortCompare += new System.Windows.Forms.DataGridViewSortCompareEventHandler(this.dgvCHands_SortCompare);
+            this.dgvTHands.Sorted += new System.EventHandler(this.dgv_Sorted);
             // 
             // tpTRResults
             // 
@@ -1507,6 +1511,7 @@ namespace WelviTia
             this.dgvTRHands.TabIndex = 0;
             this.dgvTRHands.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTRHands_CellContentDoubleClick);
             this.dgvTRHands.SortCompare += new System.Windows.Forms.DataGridViewSortCompareEventHandler(this.dgvCHands_SortCompare);
+            this.dgvTRHands.Sorted += new System.EventHandler(this.dgv_Sorted);
             // 
             // gbTRWinnings
             // 

@@ -174,6 +174,11 @@ namespace WelviTia.Tests
             Assert.Equal(9, hands.Rows.Count);
             Assert.Equal(1746.00m, Column(hands, "Net Win").Sum(v => decimal.Parse(v)));
             Assert.All(Column(hands, "Position"), p => Assert.Equal("BN", p));
+            // Sorting on a column, as a click on its header does, goes by number, the total kept last.
+            hands.Sort(hands.Columns["Net Win"], System.ComponentModel.ListSortDirection.Ascending);
+            Assert.Equal(Column(hands, "Net Win").OrderBy(v => decimal.Parse(v)), Column(hands, "Net Win"));
+            stats.Sort(stats.Columns["VP$IP"], System.ComponentModel.ListSortDirection.Descending);
+            Assert.Equal(new[] { "BN", "Total:" }, new[] { Column(stats, "pos")[3], Column(stats, "pos")[4] });
 
             // Hours sort as numbers; sessions of one hand each have no $ per hour, nor has their total.
             Assert.Equal(new[] { "1", "2", "14", "19", "20", "21", "Total:" }, Column(Stats(1, 9), "hour"));
