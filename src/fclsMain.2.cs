@@ -588,6 +588,7 @@ namespace WelviTia
                     this.dtpMainEnd.Value = DateTime.Today.AddDays(-1);
                     break;
                 case 2: //This Week
+                    this.dtpMainStart.Value = DateTime.Today.AddDays(-(int)DateTime.Today.DayOfWeek);
                     this.dtpMainEnd.Value = DateTime.Today;
                     break;
                 case 3: //Last Week

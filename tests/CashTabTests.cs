@@ -209,6 +209,9 @@ namespace WelviTia.Tests
             Find<ComboBox>("cbxMainDateFilter").SelectedIndex = 9;
             Find<NumericUpDown>("nudMainDate").Value = 7;
             Assert.Equal(1, Stats(1, 0).Rows.Count);
+            // This week starts on Sunday, day 1 of the day-of-week view.
+            Find<ComboBox>("cbxMainDateFilter").SelectedIndex = 2;
+            Assert.Equal(DateTime.Today.AddDays(-(int)DateTime.Today.DayOfWeek), Find<DateTimePicker>("dtpMainStart").Value.Date);
             Find<ComboBox>("cbxMainDateFilter").SelectedIndex = 10;
 
             // The made-hand view counts only showdown hands until folded hands are asked for.
