@@ -43,6 +43,7 @@ namespace WelviTia.Tests
         public void Dispose()
         {
             main.Dispose();
+            vHandHour.IsUS = true;
             TestDb.Drop(db);
             vFolders.Initialize();
             vDir.strWorkDir = oldWork;
@@ -334,6 +335,11 @@ namespace WelviTia.Tests
             Assert.Equal(new[] { "Parse complete" }, TestBoxes.Answer("OK", () => Call("btnHHReConvert_Click")));
             Assert.Equal(7, list.Rows.Count);
             Assert.DoesNotContain("27853071102", Column(list, "hn"));
+            // The Cake hand in decimal commas reads right once Comma Decimals is checked.
+            Editor("16900001");
+            Find<CheckBox>("cbDecSep").Checked = true;
+            Assert.Equal(new[] { "Parse complete" }, TestBoxes.Answer("OK", () => Call("btnHHReConvert_Click")));
+            Assert.Equal("0 90", Scalar("SELECT hand_error::text||' '||rake FROM hand_archive JOIN hand_gen USING (hand_id) WHERE hand_number=@n", "16900001"));
             Assert.Equal("0 77", Scalar("SELECT hand_error::text||' '||hole_cat FROM hand_archive JOIN hand_hero USING (hand_id) WHERE hand_number=@n", "27853071102"));
         }
 
