@@ -182,10 +182,15 @@ namespace WelviTia.Tests
             Assert.Equal(new[] { "BN", "Total:" }, new[] { Column(stats, "pos")[3], Column(stats, "pos")[4] });
 
             // Hours sort as numbers; sessions of one hand each have no $ per hour, nor has their total.
-            Assert.Equal(new[] { "1", "2", "14", "19", "20", "21", "Total:" }, Column(Stats(1, 9), "hour"));
+            stats = Stats(1, 9);
+            Assert.Equal(new[] { "1", "2", "14", "19", "20", "21", "Total:" }, Column(stats, "hour"));
+            Select(stats, "hour", "21");
+            Assert.Equal(7, hands.Rows.Count);
             stats = Stats(1, 4);
             Assert.Equal(17, stats.Rows.Count);
             Assert.Equal("", Cell(Total(stats), "perhour"));
+            Select(stats, "session", Cell(stats.Rows[0], "session"));
+            Assert.Equal(1, hands.Rows.Count);
         }
 
         [Fact]
