@@ -463,13 +463,9 @@ namespace WelviTia
             dgvStats.Rows.Add(objTotal);
             // Freezing keeps the group label in view when scrolling the stat columns sideways.
             dgvStats.Columns[0].Frozen = true;
-            // The group rows are sorted on the first column through the grid's SortCompare
-            // handler, so labels go in poker order; "Total:" stays at the bottom.
-            DataGridViewRow[] rows = new DataGridViewRow[dgvStats.Rows.Count];
-            dgvStats.Rows.CopyTo(rows, 0);
-            Array.Sort(rows, 0, rows.Length - 1, new RowSorter(dgvStats.Columns[0], dgvCStats_SortCompare));
-            dgvStats.Rows.Clear();
-            dgvStats.Rows.AddRange(rows);
+            // Sorting on the first column goes through the SortCompare handler (dgv_Sorted under
+            // Mono), so group labels go in poker order and "Total:" stays at the bottom.
+            dgvStats.Sort(dgvStats.Columns[0], ListSortDirection.Ascending);
         }
     }
 }

@@ -28,8 +28,8 @@ namespace WelviTia
     private static bool FullyLoaded = false;
 
     /// <summary>
-    /// Compares two rows through a grid's SortCompare handler, which Mono's DataGridView.Sort
-    /// never raises; an unhandled comparison compares the values as text.
+    /// Compares two rows through a grid's SortCompare handler, for dgv_Sorted; an unhandled
+    /// comparison compares the values as text.
     /// </summary>
     private class RowSorter : System.Collections.IComparer
     {

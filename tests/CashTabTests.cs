@@ -180,6 +180,8 @@ namespace WelviTia.Tests
             Assert.Equal(Column(hands, "Net Win").OrderBy(v => decimal.Parse(v)), Column(hands, "Net Win"));
             stats.Sort(stats.Columns["VP$IP"], System.ComponentModel.ListSortDirection.Descending);
             Assert.Equal(new[] { "BN", "Total:" }, new[] { Column(stats, "pos")[3], Column(stats, "pos")[4] });
+            stats.Sort(stats.Columns[0], System.ComponentModel.ListSortDirection.Descending);
+            Assert.Equal(new[] { "BB", "SB", "BN", "MP", "Total:" }, Column(stats, "pos"));
 
             // Hours sort as numbers; sessions of one hand each have no $ per hour, nor has their total.
             stats = Stats(1, 9);
