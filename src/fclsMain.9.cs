@@ -27,6 +27,30 @@ namespace WelviTia
 
     private static bool FullyLoaded = false;
 
+    /// <summary>
+    /// Compares two rows through a grid's SortCompare handler, for dgv_Sorted; an unhandled
+    /// comparison compares the values as text.
+    /// </summary>
+    private class RowSorter : System.Collections.IComparer
+    {
+      private DataGridViewColumn column;
+      private DataGridViewSortCompareEventHandler handler;
+      public RowSorter(DataGridViewColumn _column, DataGridViewSortCompareEventHandler _handler)
+      {
+        column = _column;
+        handler = _handler;
+      }
+      public int Compare(object x, object y)
+      {
+        DataGridViewRow row1 = (DataGridViewRow)x;
+        DataGridViewRow row2 = (DataGridViewRow)y;
+        DataGridViewSortCompareEventArgs e = new DataGridViewSortCompareEventArgs(column,
+          row1.Cells[column.Index].Value, row2.Cells[column.Index].Value, row1.Index, row2.Index);
+        handler(column.DataGridView, e);
+        return e.Handled ? e.SortResult : string.Compare(Convert.ToString(e.CellValue1), Convert.ToString(e.CellValue2));
+      }
+    }
+
     private void dgvCStats_SortCompare(object sender, DataGridViewSortCompareEventArgs e)
     {
       DataGridView dgv = sender as DataGridView;
@@ -112,6 +136,32 @@ namespace WelviTia
           e.Handled = true;
           break;
       }
+    }
+
+    /// <summary>
+    /// Mono sorts a clicked column without raising SortCompare, so the rows are sorted again
+    /// through the grid's handler, with a "Total:" row put back at the bottom.
+    /// </summary>
+    private void dgv_Sorted(object sender, EventArgs e)
+    {
+      DataGridView dgv = sender as DataGridView;
+      bool stats = dgv == dgvCStats || dgv == dgvTStats;
+      System.Collections.ArrayList rows = new System.Collections.ArrayList();
+      DataGridViewRow total = null;
+      foreach (DataGridViewRow r in dgv.Rows)
+      {
+        if (stats && r.Cells[0].Value != null && r.Cells[0].Value.ToString() == "Total:")
+          total = r;
+        else
+          rows.Add(r);
+      }
+      rows.Sort(new RowSorter(dgv.SortedColumn, stats ? new DataGridViewSortCompareEventHandler(dgvCStats_SortCompare) : dgvCHands_SortCompare));
+      if (dgv.SortOrder == SortOrder.Descending)
+        rows.Reverse();
+      if (total != null)
+        rows.Add(total);
+      dgv.Rows.Clear();
+      dgv.Rows.AddRange((DataGridViewRow[])rows.ToArray(typeof(DataGridViewRow)));
     }
 
     /// <summary>
