@@ -243,6 +243,8 @@ namespace WelviTia.Tests
                     Hand(conn, site, 0, -100, "limp");
                     Hand(conn, site, -2, 0);
                     Hand(conn, site, -2, -50, "ccpf", "saw_flop", "flop_opp_bet", "flop_fold");
+                    // All in before the flop: a showdown that WTSD, counted over flops seen, leaves out.
+                    Hand(conn, site, -2, 300, "pfr", "wtsd");
                     using (NpgsqlCommand cmd = new NpgsqlCommand("UPDATE hand_archive SET hand_marked=1::bit WHERE hand_id=@id", conn))
                     {
                         cmd.Parameters.AddWithValue("id", marked);
@@ -270,6 +272,8 @@ namespace WelviTia.Tests
                 DataRow bb = dt.Rows[0];
                 Assert.Equal(DBNull.Value, bb[2 + Array.IndexOf(vDisplayStats.AllGen, "C-Bet")]);
                 Assert.Equal(100m, (decimal)bb[2 + Array.IndexOf(vDisplayStats.AllGen, "Fold to C-Bet")]);
+                Assert.Equal(new decimal[] { 0m, 100m }, new decimal[] { (decimal)bb[2 + Array.IndexOf(vDisplayStats.AllGen, "WTSD")],
+                    (decimal)bn[2 + Array.IndexOf(vDisplayStats.AllGen, "WTSD")] });
 
                 dt = Query(stats.Replace(vDisplayStats.GenSelect(false), vDisplayStats.GenSelect(true)));
                 Assert.Equal(2 + vDisplayStats.AllGen.Length - 3, dt.Columns.Count);

@@ -108,7 +108,7 @@ namespace SSLibrary
             { "Squeeze Attempt", Pct(C("squeeze=1::bit"), C("opp_pfr=1::bit")) },
             { "C-Bet", Pct(C("pfaggressor=1::bit AND flop_bet=1::bit"), C("pfaggressor=1::bit AND saw_flop=1::bit")) },
             { "Fold to C-Bet", Pct(C("pfaggressor=0::bit AND flop_opp_bet=1::bit AND flop_fold=1"), C("pfaggressor=0::bit AND flop_opp_bet=1::bit")) },
-            { "WTSD", Pct(C("wtsd=1::bit"), C("saw_flop=1::bit")) },
+            { "WTSD", Pct(C("wtsd=1::bit AND saw_flop=1::bit"), C("saw_flop=1::bit")) },
             { "W$SD", Pct(C("wtsd=1::bit AND netwin>0"), C("wtsd=1::bit")) },
             { "W$wSD", Pct(C("saw_flop=1::bit AND wtsd=0::bit AND netwin>0"), C("saw_flop=1::bit")) },
             { "W$SF", Pct(C("saw_flop=1::bit AND netwin>0"), C("saw_flop=1::bit")) },
