@@ -251,6 +251,7 @@ namespace WelviTia.Tests
             string strOmaha = clsForumConvert.mForumConvert(HandSamples.Omaha());
             Assert.Contains("Tournament 55501, t50.00/t100.00 Pot Limit Omaha, ante t10.00 - 9 max, 3 players", strOmaha);
             Assert.Contains("Dealt to Hero (SB): Qs Qd 3c 4d", strOmaha);
+            Assert.Contains("Seat 9: Cy (t800.00) sitting out", strOmaha);
             Assert.Contains("Flop: [Ah Kd 7c] (t920.00, 3 players)", strOmaha);
             Assert.Contains("Ann shows Kh Ks 5c 6c\r\nAnn wins t900.00\r\nHero wins t1400.00", strOmaha);
             Assert.Contains("Final pot: t2300.00", strOmaha);

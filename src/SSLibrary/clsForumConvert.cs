@@ -81,7 +81,7 @@ namespace SSLibrary
                 {
                     continue;
                 }
-                sb.Append("Seat " + (i + 1).ToString() + ", " + PosName(p.iPos) + ": " + p.name + " (" + cur + p.dStack.ToString("F2") + ")");
+                sb.Append("Seat " + (i + 1).ToString() + (p.IsSittingOut ? "" : ", " + PosName(p.iPos)) + ": " + p.name + " (" + cur + p.dStack.ToString("F2") + ")");
                 if (p.IsSittingOut)
                 {
                     sb.Append(" sitting out");
