@@ -177,6 +177,41 @@ namespace WelviTia.Tests
             Assert.Contains(reason, e.Message);
         }
 
+        // The small blind raises, then the big blind re-raises all-in: the blind a player posted
+        // is part of his raise "to" amount, so both hands import clean.
+        [Fact]
+        public void BlindsThatRaiseBeforeTheFlopImportClean()
+        {
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "StarsRaises", "blinds_raise.txt");
+            List<oHand> hands = clsPSExtract.mExtractPSHands(file, "Stars");
+            Assert.Equal(new[] { "", "" }, hands.Select(x => x.error_description));
+            Assert.Equal("4 c 0.25 | 1 f 0 | 2 r 1.25 | 3 f 0 | 4 c 1", Acts(hands[0].Preflop));
+            Assert.Equal("2 r 1.75 | 3 f 0 | 4 r 18.75 | 2 c 17", Acts(hands[1].Preflop));
+            string db = TestDb.Create();
+            try
+            {
+                using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
+                {
+                    conn.Open();
+                    new NpgsqlCommand("INSERT INTO site_master VALUES (nextval('sq_site'), 'Stars', 'PSN', '', 0::bit, 0, 0::bit)", conn).ExecuteNonQuery();
+                    new NpgsqlCommand("BEGIN", conn).ExecuteNonQuery();
+                    foreach (oHand h in hands)
+                    {
+                        mParser.mParse(h, conn);
+                    }
+                    new NpgsqlCommand("COMMIT", conn).ExecuteNonQuery();
+                    // Hero: $6.40 won less $1.25 and $2 put in; $36.75 won less $18.75.
+                    NpgsqlCommand cmd = new NpgsqlCommand("SELECT string_agg(hand_number || ' ' || hand_error::text || ' ' || netwin || ' ' || total_pot, ' | ' " +
+                        "ORDER BY hand_number) FROM hand_archive JOIN hand_hero USING (hand_id) JOIN hand_detail USING (hand_id)", conn);
+                    Assert.Equal("29100000001 0 315 675 | 29100000002 0 1800 3775", cmd.ExecuteScalar());
+                }
+            }
+            finally
+            {
+                TestDb.Drop(db);
+            }
+        }
+
         [Fact]
         public void SummaryImportsOnceForAPokerStarsSite()
         {
