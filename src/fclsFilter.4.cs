@@ -668,7 +668,8 @@ namespace WelviTia
 			//preflop hole cards
 			if (brReader.ReadBoolean() == true)
 			{
-				cbHCAll.Checked = true;				
+				//check every box; this sets cbHCAll too
+				this.btnHCSelectAll_Click(true,new EventArgs());
 			}
 			else
 			{

@@ -371,10 +371,11 @@ namespace WelviTia
             {
                 this.tsmiAutoRefresh.Checked = oSet.AutoRefresh;
 
+                // The day count first: its ValueChanged handler sets both dates.
+                this.nudMainDate.Value = oSet.MainDays;
                 this.dtpMainStart.Value = oSet.MainStart;
                 this.dtpMainEnd.Value = oSet.MainEnd;
                 this.cbxMainDateFilter.SelectedIndex = oSet.MainDateFilter;
-                this.nudMainDate.Value = oSet.MainDays;
                 this.cbxMainView.SelectedIndex = oSet.MainView;
                 this.cbMainFolded.Checked = oSet.MainFolded;
 
@@ -411,6 +412,8 @@ namespace WelviTia
             }
             else
             {
+                this.tsmiAutoRefresh.Checked = oSet.AutoRefresh;
+
                 // Without saved settings the date filter starts at index 10, which covers
                 // everything since the start of 2000.
                 this.cbxMainDateFilter.SelectedIndex = 10; //All
@@ -591,8 +594,9 @@ namespace WelviTia
                     this.dtpMainStart.Value = DateTime.Today.AddDays(-(int)DateTime.Today.DayOfWeek);
                     this.dtpMainEnd.Value = DateTime.Today;
                     break;
-                case 3: //Last Week
-                    //just ignore this - go with current selection
+                case 3: //Last Week, Sunday to Saturday
+                    this.dtpMainStart.Value = DateTime.Today.AddDays(-(int)DateTime.Today.DayOfWeek - 7);
+                    this.dtpMainEnd.Value = DateTime.Today.AddDays(-(int)DateTime.Today.DayOfWeek - 1);
                     break;
                 case 4:
                     this.dtpMainStart.Value = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);

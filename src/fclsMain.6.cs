@@ -596,7 +596,7 @@ namespace WelviTia
                                         Buyin_Sum += dtrBuyIn;
 
 
-                                        if (cTourney.win_style == "Sat")
+                                        if (cTourney.win_style == "CSat")
                                         {
                                             dtrWon = (Convert.ToDecimal(cTourney.amount_won)) / 100;
                                             TicketWon += dtrWon;
@@ -631,7 +631,7 @@ namespace WelviTia
                                                                     ChipWon += (int.Parse(dtrWon.ToString("F0")));
                                                                     buf[8] = dtrWon.ToString("F0") + " chips";
                                                                     break;
-                                            case "Sat": 
+                                            case "CSat": 
                                                                     dtrWon = (Convert.ToDecimal(cTourney.amount_won)) / 100;
                                                                     ChipCashed += int.Parse(dtrBuyIn.ToString("F0"));
                                                                     buf[8] = "$" + dtrWon.ToString("F2") + "(ticket)";
@@ -641,12 +641,12 @@ namespace WelviTia
                                         }
                                         break;
 
-                        case "Sat":     
+                        case "CSat":     
                                         dtrBuyIn = (Convert.ToDecimal(cTourney.buyin + cTourney.vig)) / 100;
 
                                         buf[2] = "$" + dtrBuyIn.ToString("F2") + " (ticket)";
                                         TicketInv += dtrBuyIn;
-                                        if (cTourney.win_style == "Sat")
+                                        if (cTourney.win_style == "CSat")
                                         {
                                             dtrWon = (Convert.ToDecimal(cTourney.amount_won)) / 100;
                                             TicketWon += dtrWon;
@@ -677,7 +677,7 @@ namespace WelviTia
                                                     ChipWon += (int.Parse(dtrWon.ToString("F0")));
                                                     buf[8] = dtrWon.ToString("F0") + " chips";
                                                     break;
-                                case "Sat":
+                                case "CSat":
                                                         dtrWon = (Convert.ToDecimal(cTourney.amount_won)) / 100;
                                                         buf[8] = "$" + dtrWon.ToString("F2") + "(ticket)";
                                                         TicketWon += dtrWon;
@@ -701,7 +701,7 @@ namespace WelviTia
                                                         ChipWon += (int.Parse(dtrWon.ToString("F0")));
                                                         buf[8] = dtrWon.ToString("F0") + " chips";
                                                         break;
-                                case "Sat":
+                                case "CSat":
                                                         dtrWon = (Convert.ToDecimal(cTourney.amount_won)) / 100;
                                                         buf[8] = "$" + dtrWon.ToString("F2") + "(ticket)";
                                                         TicketWon += dtrWon;
@@ -742,6 +742,7 @@ namespace WelviTia
                 txtChipVal.Text = "$" + ChipVals.ToString("F2");
 
                 txtVig.Text = "$" + Vigs.ToString("F2");
+                txtSatVal.Text = "$" + TicketWon.ToString("F2");
             } // ending the using for the connection
         }
         // selected

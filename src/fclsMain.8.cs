@@ -380,6 +380,7 @@ namespace WelviTia
 					rslt[3]=dt.Rows[i][3].ToString();
 					this.dgvHHList.Rows.Add(rslt);
 				}
+				this.dgvHHList_SelectionChanged(sender,e);
 			}
 		}
 
@@ -435,7 +436,6 @@ namespace WelviTia
 						this.cbxHHAIStreet.SelectedIndex=4;
 						break;
 				}
-				this.txtHH.Visible=true;
 			}
 		}
 

@@ -1261,7 +1261,7 @@ namespace WelviTia
             this.dgvCHands.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvCHands.Size = new System.Drawing.Size(754, 172);
             this.dgvCHands.TabIndex = 1;
-            this.dgvCHands.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvCHands_CellContentDoubleClick);
+            this.dgvCHands.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvCHands_CellContentDoubleClick);
             this.dgvCHands.SortCompare += new System.Windows.Forms.DataGridViewSortCompareEventHandler(this.dgvCHands_SortCompare);
             this.dgvCHands.Sorted += new System.EventHandler(this.dgv_Sorted);
             // 
@@ -1372,7 +1372,7 @@ namespace WelviTia
             this.dgvTHands.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvTHands.Size = new System.Drawing.Size(754, 172);
             this.dgvTHands.TabIndex = 1;
-            this.dgvTHands.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTHands_CellContentDoubleClick);
+            this.dgvTHands.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTHands_CellContentDoubleClick);
             this.dgvTHands.SortCompare += new System.Windows.Forms.DataGridViewSortCompareEventHandler(this.dgvCHands_SortCompare);
             this.dgvTHands.Sorted += new System.EventHandler(this.dgv_Sorted);
             // 
@@ -1509,7 +1509,7 @@ namespace WelviTia
             this.dgvTRHands.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvTRHands.Size = new System.Drawing.Size(561, 191);
             this.dgvTRHands.TabIndex = 0;
-            this.dgvTRHands.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTRHands_CellContentDoubleClick);
+            this.dgvTRHands.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvTRHands_CellContentDoubleClick);
             this.dgvTRHands.SortCompare += new System.Windows.Forms.DataGridViewSortCompareEventHandler(this.dgvCHands_SortCompare);
             this.dgvTRHands.Sorted += new System.EventHandler(this.dgv_Sorted);
             // 
@@ -2102,7 +2102,7 @@ namespace WelviTia
             "Tournament ROI / ITM"});
             this.cbxGraphView.Location = new System.Drawing.Point(6, 19);
             this.cbxGraphView.Name = "cbxGraphView";
-            this.cbxGraphView.Size = new System.Drawing.Size(176, 21);
+            this.cbxGraphView.Size = new System.Drawing.Size(150, 21);
             this.cbxGraphView.TabIndex = 0;
             this.cbxGraphView.SelectedIndexChanged += new System.EventHandler(this.cbxGraphView_SelectedIndexChanged);
             // 
@@ -2111,7 +2111,7 @@ namespace WelviTia
             this.cbxBlindLevel.FormattingEnabled = true;
             this.cbxBlindLevel.Location = new System.Drawing.Point(6, 46);
             this.cbxBlindLevel.Name = "cbxBlindLevel";
-            this.cbxBlindLevel.Size = new System.Drawing.Size(176, 21);
+            this.cbxBlindLevel.Size = new System.Drawing.Size(150, 21);
             this.cbxBlindLevel.TabIndex = 1;
             this.cbxBlindLevel.Enabled = false;
             this.cbxBlindLevel.Text = "Choose a Blind Level";

@@ -220,6 +220,11 @@ namespace WelviTia.Tests
             // This week starts on Sunday, day 1 of the day-of-week view.
             Find<ComboBox>("cbxMainDateFilter").SelectedIndex = 2;
             Assert.Equal(DateTime.Today.AddDays(-(int)DateTime.Today.DayOfWeek), Find<DateTimePicker>("dtpMainStart").Value.Date);
+            // Last week runs from Sunday to the Saturday before this week.
+            Find<ComboBox>("cbxMainDateFilter").SelectedIndex = 3;
+            DateTime saturday = DateTime.Today.AddDays(-(int)DateTime.Today.DayOfWeek - 1);
+            Assert.Equal(new[] { saturday.AddDays(-6), saturday },
+                new[] { Find<DateTimePicker>("dtpMainStart").Value.Date, Find<DateTimePicker>("dtpMainEnd").Value.Date });
             Find<ComboBox>("cbxMainDateFilter").SelectedIndex = 10;
 
             // The made-hand view counts only showdown hands until folded hands are asked for.
@@ -334,6 +339,9 @@ namespace WelviTia.Tests
             Assert.Contains("fishy_joe: juggles $0.50", raw.Text);
             Find<RadioButton>("rbRawView").Checked = true;
             Assert.True(raw.Visible && !converted.Visible);
+            Editor("16900001");
+            Assert.True(raw.Visible && !converted.Visible);
+            Editor("27853071102");
 
             // Re-converted as it stands, the converter's complaint is shown; mended, it parses clean.
             Assert.Equal(new[] { "Unreadable action: fishy_joe: juggles $0.50" }, TestBoxes.Answer("OK", () => Call("btnHHReConvert_Click")));
@@ -342,6 +350,9 @@ namespace WelviTia.Tests
             Assert.Equal(new[] { "Parse complete" }, TestBoxes.Answer("OK", () => Call("btnHHReConvert_Click")));
             Assert.Equal(7, list.Rows.Count);
             Assert.DoesNotContain("27853071102", Column(list, "hn"));
+            // The reloaded list's selected row is the hand loaded.
+            Assert.Equal(Cell(list.SelectedRows[0], "hid"), Find<TextBox>("txtHID").Text);
+            Assert.Contains("#" + Cell(list.SelectedRows[0], "hn"), raw.Text);
             // The Cake hand in decimal commas reads right once Comma Decimals is checked.
             Editor("16900001");
             Find<CheckBox>("cbDecSep").Checked = true;

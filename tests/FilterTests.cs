@@ -150,6 +150,16 @@ namespace WelviTia.Tests
                 f.LoadFilter(file);
                 Assert.Equal(before, Where(f) + f.GetTResult());
             }
+
+            // A saved filter of all hole cards, loaded over a choice of suited connectors.
+            using (fclsFilter f = new fclsFilter())
+            {
+                f.SaveFilter(file);
+                Call(f, "btnHCUnselectAll_Click");
+                Call(f, "btnHCSelectSC_Click");
+                f.LoadFilter(file);
+                Assert.Equal("", f.GetHoleCard());
+            }
         }
 
         [Fact]

@@ -106,6 +106,7 @@ namespace WelviTia.Tests
             Assert.Equal(5, Find<ComboBox>("cbxHHAIStreet").Items.Count);
             Assert.False(Find<ComboBox>("cbxBlindLevel").Enabled);
             Assert.Equal(20m, Find<NumericUpDown>("nudMaxImport").Value);
+            Assert.True(Find<ToolStripMenuItem>("tsmiAutoRefresh").Checked);
 
             // The folder grid is bound to its table, and checking "Error Hands" queried the
             // database and built the editor's list.
@@ -128,7 +129,6 @@ namespace WelviTia.Tests
 
             // Switching to the cash tab with auto refresh on fills the stats grid from the
             // database: its "Total:" row is there even with no hands.
-            Find<ToolStripMenuItem>("tsmiAutoRefresh").PerformClick();
             tc.SelectedIndex = 1;
             Application.DoEvents();
             DataGridView stats = Find<DataGridView>("dgvCStats");
@@ -157,6 +157,19 @@ namespace WelviTia.Tests
             Assert.Equal(DateTime.Today.AddDays(-6), Find<DateTimePicker>("dtpMainStart").Value.Date);
             Assert.True(Find<CheckBox>("cbMainFolded").Visible);
             Assert.True(Find<RadioButton>("rbMarkedHH").Checked);
+
+            // A manual range comes back as it was, though the day count is still 7.
+            Find<ComboBox>("cbxMainDateFilter").SelectedIndex = 8;
+            Find<DateTimePicker>("dtpMainStart").Value = new DateTime(2009, 5, 1);
+            Find<DateTimePicker>("dtpMainEnd").Value = new DateTime(2009, 5, 31);
+            main.Close();
+            typeof(fclsMain).GetField("FullyLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            main = new fclsMain();
+            main.Show();
+            Application.DoEvents();
+            Assert.Equal(8, Find<ComboBox>("cbxMainDateFilter").SelectedIndex);
+            Assert.Equal(new[] { new DateTime(2009, 5, 1), new DateTime(2009, 5, 31) },
+                new[] { Find<DateTimePicker>("dtpMainStart").Value.Date, Find<DateTimePicker>("dtpMainEnd").Value.Date });
         }
 
         [Fact]

@@ -251,6 +251,28 @@ namespace WelviTia.Tests
         }
 
         [Fact]
+        public void CashSatelliteTicketAddedInTheEditorCountsInTheTotals()
+        {
+            WhenIdle(delegate
+            {
+                fclsTEdit ed = Open<fclsTEdit>();
+                ed.cbxSite.SelectedIndex = 0;
+                ed.dtpStart.Value = new DateTime(2009, 5, 1, 20, 0, 0);
+                ed.dtpEnd.Value = new DateTime(2009, 5, 1, 21, 0, 0);
+                object[] row = { "Step 1", "555", "Hold'em", "Freezeout", "Cash Satellite Ticket", "10", "1", "", "", "", false, "90", "2", "55",
+                    "Satellite Cash", "", "" };
+                for (int i = 0; i < row.Length; i++)
+                {
+                    ed.dgvTEdit.Rows[0].Cells[i].Value = row[i];
+                }
+                TestBoxes.Get<Button>(ed, "btnSubmit").PerformClick();
+            });
+            Click(3, "btnTRAdd");
+            Assert.Contains("Step 1|$11.00 (ticket)|Stars|90|2|$44.00|555", TRRows().Select(r => string.Join("|", r.Split('|').Where((c, i) => new[] { 1, 2, 3, 6, 7, 8, 9 }.Contains(i)))));
+            Assert.Equal("$55.00", Text("txtSatVal"));
+        }
+
+        [Fact]
         public void MarkedTournamentHandsAreTheOnesTheExportWrites()
         {
             Click(3, "btnTRRefresh");
@@ -355,13 +377,10 @@ namespace WelviTia.Tests
         [Fact]
         public void SavedSettingsAreReadBackAtTheNextStartAndAutoRefreshFillsTheTab()
         {
-            // Auto refresh fills a tab when it is shown.
-            Find<TabControl>("tcMain").SelectedIndex = 4;
-            Assert.Equal("", Text("txtPPFlop"));
-            Find<TabControl>("tcMain").SelectedIndex = 0;
-            Menu("tsmiAutoRefresh");
+            // Auto refresh, on at a first start, fills a tab when it is shown.
             Find<TabControl>("tcMain").SelectedIndex = 4;
             Assert.Equal("5", Text("txtPPFlop"));
+            Menu("tsmiAutoRefresh");
 
             // Saved from the menu, then changed without saving: the next start has the saved ones.
             Find<ComboBox>("cbxGraphView").SelectedIndex = 3;
@@ -373,7 +392,7 @@ namespace WelviTia.Tests
             main = new fclsMain();
             main.Show();
             Application.DoEvents();
-            Assert.True(Find<ToolStripMenuItem>("tsmiAutoRefresh").Checked);
+            Assert.False(Find<ToolStripMenuItem>("tsmiAutoRefresh").Checked);
             Assert.Equal(new[] { 4, 3 }, new[] { Find<TabControl>("tcMain").SelectedIndex, Find<ComboBox>("cbxGraphView").SelectedIndex });
             Assert.True(Find<RadioButton>("rbMarkedHH").Checked);
 
