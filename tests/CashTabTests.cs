@@ -34,10 +34,7 @@ namespace WelviTia.Tests
             db = TestDb.Create();
             Import();
             vFolders.Initialize();
-            typeof(fclsMain).GetField("FullyLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            main = new fclsMain();
-            main.Show();
-            Application.DoEvents();
+            main = TestWork.StartMain();
         }
 
         public void Dispose()

@@ -34,11 +34,7 @@ namespace WelviTia.Tests
             }
             db = TestDb.Create();
             vFolders.Initialize();
-            // FullyLoaded is static and set by the last Load; a new window starts unloaded.
-            typeof(fclsMain).GetField("FullyLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            main = new fclsMain();
-            main.Show();
-            Application.DoEvents();
+            main = TestWork.StartMain();
         }
 
         public void Dispose()
@@ -146,10 +142,7 @@ namespace WelviTia.Tests
             Find<TabControl>("tcMain").SelectedIndex = 4;
             main.Close();
 
-            typeof(fclsMain).GetField("FullyLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            main = new fclsMain();
-            main.Show();
-            Application.DoEvents();
+            main = TestWork.StartMain();
             Assert.Equal(new[] { 9, 3, 4, 4 }, new[] { Find<ComboBox>("cbxMainDateFilter").SelectedIndex, Find<ComboBox>("cbxMainView").SelectedIndex,
                 Find<ComboBox>("cbxGraphView").SelectedIndex, Find<TabControl>("tcMain").SelectedIndex });
             Assert.Equal(7m, Find<NumericUpDown>("nudMainDate").Value);
@@ -163,10 +156,7 @@ namespace WelviTia.Tests
             Find<DateTimePicker>("dtpMainStart").Value = new DateTime(2009, 5, 1);
             Find<DateTimePicker>("dtpMainEnd").Value = new DateTime(2009, 5, 31);
             main.Close();
-            typeof(fclsMain).GetField("FullyLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            main = new fclsMain();
-            main.Show();
-            Application.DoEvents();
+            main = TestWork.StartMain();
             Assert.Equal(8, Find<ComboBox>("cbxMainDateFilter").SelectedIndex);
             Assert.Equal(new[] { new DateTime(2009, 5, 1), new DateTime(2009, 5, 31) },
                 new[] { Find<DateTimePicker>("dtpMainStart").Value.Date, Find<DateTimePicker>("dtpMainEnd").Value.Date });

@@ -31,10 +31,7 @@ namespace WelviTia.Tests
             }
             db = TestDb.Create();
             vFolders.Initialize();
-            typeof(fclsMain).GetField("FullyLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            main = new fclsMain();
-            main.Show();
-            Application.DoEvents();
+            main = TestWork.StartMain();
             Import();
         }
 
@@ -388,10 +385,7 @@ namespace WelviTia.Tests
             Menu("tsmiSaveSettings");
             Find<ComboBox>("cbxGraphView").SelectedIndex = 1;
             main.Dispose();
-            typeof(fclsMain).GetField("FullyLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            main = new fclsMain();
-            main.Show();
-            Application.DoEvents();
+            main = TestWork.StartMain();
             Assert.False(Find<ToolStripMenuItem>("tsmiAutoRefresh").Checked);
             Assert.Equal(new[] { 4, 3 }, new[] { Find<TabControl>("tcMain").SelectedIndex, Find<ComboBox>("cbxGraphView").SelectedIndex });
             Assert.True(Find<RadioButton>("rbMarkedHH").Checked);

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace WelviTia.Tests
@@ -15,6 +16,19 @@ namespace WelviTia.Tests
             string dir = Path.Combine(Path.GetTempPath(), "wvt-" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(dir);
             return dir;
+        }
+
+        /// <summary>
+        /// A new main window, shown and loaded as at the program's start. FullyLoaded is static and
+        /// set by the last Load, so it is cleared first: a new window starts unloaded.
+        /// </summary>
+        public static fclsMain StartMain()
+        {
+            typeof(fclsMain).GetField("FullyLoaded", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            fclsMain main = new fclsMain();
+            main.Show();
+            Application.DoEvents();
+            return main;
         }
 
         /// <summary>
