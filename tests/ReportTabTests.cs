@@ -180,7 +180,7 @@ namespace WelviTia.Tests
         }
 
         /// <summary>
-        /// Runs the action on the next tick of the message loop, to work a modal window.
+        /// Runs the action on the first tick of the message loop with the tournament editor open.
         /// </summary>
         private static void WhenIdle(Action action)
         {
@@ -188,6 +188,11 @@ namespace WelviTia.Tests
             t.Interval = 50;
             t.Tick += delegate
             {
+                // The tab's own refresh may run past the first tick, before the editor opens.
+                if (!Application.OpenForms.OfType<fclsTEdit>().Any())
+                {
+                    return;
+                }
                 t.Stop();
                 t.Dispose();
                 action();
