@@ -66,16 +66,18 @@ namespace WelviTia {
                 
 				// The connection string comes from GetLogin(false). The database is queried every
 				// time cbAllSites is unchecked.
-				NpgsqlConnection myConnection = new NpgsqlConnection(SSLibrary.vLogin.GetLogin(false));
-				NpgsqlCommand myCommand = new NpgsqlCommand("SELECT site_description FROM site_master", myConnection);
-				
-				myConnection.Open();
+				using (NpgsqlConnection myConnection = new NpgsqlConnection(SSLibrary.vLogin.GetLogin(false)))
+				using (NpgsqlCommand myCommand = new NpgsqlCommand("SELECT site_description FROM site_master", myConnection))
+				{
+					myConnection.Open();
 			    
-				NpgsqlDataReader myReader = myCommand.ExecuteReader();
-
-				while (myReader.Read()) {
-					// Column 0 is read as a string. A NULL site_description makes GetString throw.
-					lbxSites.Items.Add(myReader.GetString(0));
+					using (NpgsqlDataReader myReader = myCommand.ExecuteReader())
+					{
+						while (myReader.Read()) {
+							// Column 0 is read as a string. A NULL site_description makes GetString throw.
+							lbxSites.Items.Add(myReader.GetString(0));
+						}
+					}
 				}
 			}
 			else 
@@ -613,6 +615,7 @@ namespace WelviTia {
 						break;
 					};
 				}
+				myForm.Dispose();
 			}
 		}
 
@@ -657,6 +660,7 @@ namespace WelviTia {
 						break;
 				};
 			}
+			myForm.Dispose();
 		}
 
 		private void cbFHAct_CheckedChanged(object sender, System.EventArgs e) {
@@ -726,6 +730,7 @@ namespace WelviTia {
 						break;
 					};
 				}
+				myForm.Dispose();
 			}
 		}
 
@@ -796,6 +801,7 @@ namespace WelviTia {
 						break;
 					};
 				}
+				myForm.Dispose();
 			}
 		}
 
@@ -866,6 +872,7 @@ namespace WelviTia {
 						break;
 					};
 				}
+				myForm.Dispose();
 			}
 		}
 

@@ -549,6 +549,14 @@ namespace WelviTia
 			FileStream fsStream = new FileStream(strFileName,FileMode.Open);
 			BinaryReader brReader = new BinaryReader(fsStream);
 
+			// the file's choices replace those on screen, so no list keeps an old selection
+			foreach (ListBox lbx in new ListBox[] { lbxGame, lbxLimit, lbxSeating, lbxNetworks, lbxSites, lbxPositions,
+				lbxPFHAct, lbxPFOAct, lbxPFMisc, lbxPFBet, lbxFHAct, lbxFOAct, lbxFMisc, lbxFBet, lbxTHAct, lbxTOAct, lbxTMisc, lbxTBet,
+				lbxRHAct, lbxROAct, lbxRMisc, lbxRBet, lbxFHV, lbxTHV, lbxRHV, lbxTWinnings, lbxFlopDraw, lbxTurnDraws })
+			{
+				lbx.ClearSelected();
+			}
+
 			//load general settings
 			//game
 			if (brReader.ReadBoolean() == true)
@@ -1556,7 +1564,9 @@ namespace WelviTia
 				sbQuery.Append(" ) ");
 			}
 			
-			string strQuery = sbQuery.ToString();
+			// An "all" box unchecked with nothing chosen leaves an empty " AND ( ) ", which is
+			// dropped, so it restricts nothing.
+			string strQuery = sbQuery.ToString().Replace(" AND ( ) ", "");
 
 			return strQuery;
 		}

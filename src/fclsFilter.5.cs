@@ -237,10 +237,11 @@ namespace WelviTia
             }
 
             // Returns "" rather than the partly built text, so callers can always append the
-            // result.
+            // result. An action list left with nothing chosen leaves an empty " AND ()" or
+            // " AND ( ) ", which is dropped, so it restricts nothing.
             string ret = "";
             if (atLeastOne)
-                ret = sbPF.ToString();
+                ret = sbPF.ToString().Replace(" AND ()", "").Replace(" AND ( ) ", "");
             return ret;
         }
         
@@ -442,10 +443,10 @@ namespace WelviTia
                     sbFlop.Append(" AND flop_bet_amt::text::real/flop_pot::text::real>0 AND flop_bet_amt::text::real/flop_pot::text::real<=.5");
 
                 if (lbxFBet.GetSelected(1))
-                    sbFlop.Append(" AND flop_bet_amt::text::real/flop_pot::text::real>.5 AND flop_bet_amt::text::real/flop_pot::text::real<=(2/3)::real");
+                    sbFlop.Append(" AND flop_bet_amt::text::real/flop_pot::text::real>.5 AND flop_bet_amt::text::real/flop_pot::text::real<=(2.0/3)::real");
 
                 if (lbxFBet.GetSelected(2))
-                    sbFlop.Append(" AND flop_bet_amt::text::real/flop_pot::text::real>(2/3)::real AND flop_bet_amt::text::real/flop_pot::text::real<=.75");
+                    sbFlop.Append(" AND flop_bet_amt::text::real/flop_pot::text::real>(2.0/3)::real AND flop_bet_amt::text::real/flop_pot::text::real<=.75");
 
                 if (lbxFBet.GetSelected(3))
                     sbFlop.Append(" AND flop_bet_amt::text::real/flop_pot::text::real>.75 AND flop_bet_amt::text::real/flop_pot::text::real<=1");
@@ -456,7 +457,7 @@ namespace WelviTia
 
             string ret = "";
             if (atLeastOne)
-                ret = sbFlop.ToString();
+                ret = sbFlop.ToString().Replace(" AND ()", "").Replace(" AND ( ) ", "");
             return ret;
         }
         
@@ -636,10 +637,10 @@ namespace WelviTia
                     sbTurn.Append(" AND turn_bet_amt::text::real/turn_pot::text::real>0 AND turn_bet_amt::text::real/turn_pot::text::real<=.5");
 
                 if (lbxTBet.GetSelected(1))
-                    sbTurn.Append(" AND turn_bet_amt::text::real/turn_pot::text::real>.5 AND turn_bet_amt::text::real/turn_pot::text::real<=(2/3)::real");
+                    sbTurn.Append(" AND turn_bet_amt::text::real/turn_pot::text::real>.5 AND turn_bet_amt::text::real/turn_pot::text::real<=(2.0/3)::real");
 
                 if (lbxTBet.GetSelected(2))
-                    sbTurn.Append(" AND turn_bet_amt::text::real/turn_pot::text::real>(2/3)::real AND turn_bet_amt::text::real/turn_pot::text::real<=.75");
+                    sbTurn.Append(" AND turn_bet_amt::text::real/turn_pot::text::real>(2.0/3)::real AND turn_bet_amt::text::real/turn_pot::text::real<=.75");
 
                 if (lbxTBet.GetSelected(3))
                     sbTurn.Append(" AND turn_bet_amt::text::real/turn_pot::text::real>.75 AND turn_bet_amt::text::real/turn_pot::text::real<=1");
@@ -650,7 +651,7 @@ namespace WelviTia
 
             string ret = "";
             if (atLeastOne)
-                ret = sbTurn.ToString();
+                ret = sbTurn.ToString().Replace(" AND ()", "").Replace(" AND ( ) ", "");
             return ret;
         }
         
@@ -808,10 +809,10 @@ namespace WelviTia
                     sbRiver.Append(" AND river_bet_amt::text::real/river_pot::text::real>0 AND river_bet_amt::text::real/river_pot::text::real<=.5");
 
                 if (lbxRBet.GetSelected(1))
-                    sbRiver.Append(" AND river_bet_amt::text::real/river_pot::text::real>.5 AND river_bet_amt::text::real/river_pot::text::real<=(2/3)::real");
+                    sbRiver.Append(" AND river_bet_amt::text::real/river_pot::text::real>.5 AND river_bet_amt::text::real/river_pot::text::real<=(2.0/3)::real");
 
                 if (lbxRBet.GetSelected(2))
-                    sbRiver.Append(" AND river_bet_amt::text::real/river_pot::text::real>(2/3)::real AND river_bet_amt::text::real/river_pot::text::real<=.75");
+                    sbRiver.Append(" AND river_bet_amt::text::real/river_pot::text::real>(2.0/3)::real AND river_bet_amt::text::real/river_pot::text::real<=.75");
 
                 if (lbxRBet.GetSelected(3))
                     sbRiver.Append(" AND river_bet_amt::text::real/river_pot::text::real>.75 AND river_bet_amt::text::real/river_pot::text::real<=1");
@@ -822,7 +823,7 @@ namespace WelviTia
 
             string ret = "";
             if (atLeastOne)
-                ret = sbRiver.ToString();
+                ret = sbRiver.ToString().Replace(" AND ()", "").Replace(" AND ( ) ", "");
             return ret;
         }
         
@@ -851,7 +852,8 @@ namespace WelviTia
             // Each term is written as " OR ...", so the first one follows " AND (" directly. This
             // replace removes that leading OR. It only matches while the opening text stays " AND
             // (" with no space after the parenthesis.
-            string ret = sb.ToString().Replace("( OR", "( ");
+            // With no box checked the group is empty, and it is dropped.
+            string ret = sb.ToString().Replace("( OR", "( ").Replace(" AND ( ) ", "");
             return ret;
         }
         
@@ -901,7 +903,8 @@ namespace WelviTia
             // Here the opening text is " AND ( " with a trailing space, so a leading OR appears as
             // "(  OR" with two spaces. This is different from the pattern in GetHoleCard. Changing
             // either opening string breaks the replace that matches it.
-            string ret = sbHV.ToString().Replace("(  OR", "( ");
+            // A street with nothing chosen leaves an empty group, which is dropped.
+            string ret = sbHV.ToString().Replace("(  OR", "( ").Replace(" AND ( ) ", "");
             return ret;
         }
     }

@@ -142,18 +142,19 @@ namespace WelviTia
                 if (cbBICash.Checked)
                 {
                     // Cash amounts are typed in currency units and compared in hundredths, so 5.50
-                    // becomes 550, and F0 writes it without decimals. decimal.Parse uses the
-                    // current culture and throws on blank or non-numeric text.
-                    dMinTemp = decimal.Parse(txtBICashFloor.Text) * 100;
-                    dMaxTemp = decimal.Parse(txtBICashCeiling.Text) * 100;
+                    // becomes 550, and F0 writes it without decimals. Amounts are read in the
+                    // current culture; as with the player count, a blank or non-numeric floor
+                    // reads as 0 and a ceiling as int.MaxValue.
+                    dMinTemp = (decimal.TryParse(txtBICashFloor.Text, out dMinTemp) ? dMinTemp : 0) * 100;
+                    dMaxTemp = (decimal.TryParse(txtBICashCeiling.Text, out dMaxTemp) ? dMaxTemp : int.MaxValue) * 100;
                     sBuilder.Append("(bi_style='Cash' AND buyin>=" + dMinTemp.ToString("F0") + " AND buyin<=" + dMaxTemp.ToString("F0") + " ) ");
                     bFirst = true;
                 }
                 if(cbBIChip.Checked)
                 {
                     // Chip bounds are compared as typed, without the scaling by 100.
-                    dMinTemp = decimal.Parse(txtBIChipFloor.Text);
-                    dMaxTemp = decimal.Parse(txtBIChipCeiling.Text);
+                    dMinTemp = decimal.TryParse(txtBIChipFloor.Text, out dMinTemp) ? dMinTemp : 0;
+                    dMaxTemp = decimal.TryParse(txtBIChipCeiling.Text, out dMaxTemp) ? dMaxTemp : int.MaxValue;
                     if (!bFirst)
                     {
                         sBuilder.Append("(bi_style='Chip' AND buyin>=" + dMinTemp.ToString("F0") + " AND buyin<=" + dMaxTemp.ToString("F0") + " ) ");
@@ -176,8 +177,8 @@ namespace WelviTia
                 if (cbBISatCash.Checked)
                 {
                     // Cash satellite bounds are scaled by 100 like cash, so 12 becomes 1200.
-                    dMinTemp = decimal.Parse(txtBISatCashFloor.Text) * 100;
-                    dMaxTemp = decimal.Parse(txtBISatCashCeiling.Text) * 100;
+                    dMinTemp = (decimal.TryParse(txtBISatCashFloor.Text, out dMinTemp) ? dMinTemp : 0) * 100;
+                    dMaxTemp = (decimal.TryParse(txtBISatCashCeiling.Text, out dMaxTemp) ? dMaxTemp : int.MaxValue) * 100;
                     if (bFirst)
                     {
                         sBuilder.Append(" OR (bi_style='CSat' AND buyin>=" + dMinTemp.ToString("F0") + "  AND buyin<=" + dMaxTemp.ToString("F0") + "  ) ");
@@ -192,8 +193,8 @@ namespace WelviTia
                 if (cbBISatChip.Checked)
                 {
                     // Satellite chip bounds are also scaled by 100, unlike plain chip bounds.
-                    dMinTemp = decimal.Parse(txtBISatChipFloor.Text) * 100;
-                    dMaxTemp = decimal.Parse(txtBISatChipCeiling.Text) * 100;
+                    dMinTemp = (decimal.TryParse(txtBISatChipFloor.Text, out dMinTemp) ? dMinTemp : 0) * 100;
+                    dMaxTemp = (decimal.TryParse(txtBISatChipCeiling.Text, out dMaxTemp) ? dMaxTemp : int.MaxValue) * 100;
                     if (bFirst)
                     {
                         sBuilder.Append(" OR (bi_style='GSat' AND buyin>=" + dMinTemp.ToString("F0") + "  AND buyin<=" + dMaxTemp.ToString("F0") + "  ) ");
@@ -216,7 +217,9 @@ namespace WelviTia
                 }
                 sBuilder.Append(" ) ");
             }
-            return sBuilder.ToString();
+            // A category whose "All" box is unchecked with nothing chosen leaves an empty " AND ( ) ",
+            // which is dropped, so it restricts nothing.
+            return sBuilder.ToString().Replace(" AND ( ) ", "");
         }
 
         /// <summary>
@@ -256,7 +259,8 @@ namespace WelviTia
                             break;
                     }
                 }
-                // If the list is left empty, nothing is written between the parentheses.
+                // If the list is left empty, nothing is written between the parentheses, and the
+                // empty group is dropped below.
                 sBuilder.Append(") ");
             }
             //Turn Draws
@@ -284,7 +288,8 @@ namespace WelviTia
             // This strips the first OR of each group, so " AND (  OR flop_hero_oesd=1::bit ) "
             // becomes " AND (  flop_hero_oesd=1::bit ) ". Changing the spacing in either string
             // breaks the match. 1::bit casts the literal to a PostgreSQL bit value for comparison.
-            sRet = sBuilder.ToString().Replace("(  OR", "( ");
+            // An empty group, " AND ( ) ", is dropped, so it restricts nothing.
+            sRet = sBuilder.ToString().Replace("(  OR", "( ").Replace(" AND ( ) ", "");
 
             return sRet;
         }
@@ -297,7 +302,7 @@ namespace WelviTia
         private void btnReset_Click(object sender, EventArgs e)
         {
             // Restores the defaults. Every "All" box is checked, so both query builders skip those
-            // categories. Every amount field gets a number, so decimal.Parse succeeds if a box is
+            // categories. Every amount field gets a number, so each bound reads as typed if a box is
             // unchecked later. After scaling by 100, a cash ceiling of 10000 is compared as
             // 1000000.
             cbAllGames.Checked = true;

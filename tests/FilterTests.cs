@@ -145,8 +145,11 @@ namespace WelviTia.Tests
             Assert.Contains("opp_fbet=1::bit", before);
             Assert.Contains("r_hand=5", before);
 
+            // Choices made before the load give way to the file's.
             using (fclsFilter f = new fclsFilter())
             {
+                f.cbAllPos.Checked = false;
+                f.lbxPositions.SelectedItems.Add("SB");
                 f.LoadFilter(file);
                 Assert.Equal(before, Where(f) + f.GetTResult());
             }
@@ -225,14 +228,63 @@ namespace WelviTia.Tests
             }
             finally
             {
-                // Unticking "all sites" leaves its connection open (src/fclsFilter.3.cs:69-80).
-                using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(true)))
-                using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT pg_terminate_backend(pid) FROM pg_stat_activity WHERE datname=@db", conn))
+                // Drop fails while the sites query of "all sites" holds a connection.
+                TestDb.Drop(db);
+            }
+        }
+
+        [Fact]
+        public void AnAllBoxUncheckedWithNothingChosenRestrictsNothingAndBetBandsSplitAtTwoThirds()
+        {
+            string db = TestDb.Create();
+            try
+            {
+                long twoThirds;
+                using (NpgsqlConnection conn = Open())
                 {
-                    cmd.Parameters.AddWithValue("db", db);
-                    conn.Open();
-                    cmd.ExecuteNonQuery();
+                    int site = Site(conn, "Alpha", "PSN");
+                    Hand(conn, site, 0, 100);
+                    twoThirds = Hand(conn, site, -2, -50);
+                    // A flop bet of 60 into 100: between 1/2 and 2/3 pot.
+                    using (NpgsqlCommand cmd = new NpgsqlCommand("UPDATE hand_detail SET flop_pot=100; UPDATE hand_detail SET flop_bet_amt=60 WHERE hand_id=@id; " +
+                        "INSERT INTO tourney_master (site_id, tourney_start, tourney_end, bi_style, buyin) VALUES (@site, now(), now(), 'Cash', 1100)", conn))
+                    {
+                        cmd.Parameters.AddWithValue("id", twoThirds);
+                        cmd.Parameters.AddWithValue("site", site);
+                        cmd.ExecuteNonQuery();
+                    }
                 }
+                using (fclsFilter f = new fclsFilter())
+                {
+                    f.cbxNumPlayers.SelectedIndex = 0;
+                    foreach (string box in new[] { "cbAllGames", "cbAllLimits", "cbAllSeatings", "cbAllNets", "cbAllSites", "cbAllPos",
+                        "cbPFHAct", "cbPFOAct", "cbFHV", "cbFlopDraws", "cbTurnDraw", "cbAllWin", "cbAllBI", "cbBICash", "cbBIChip",
+                        "cbBIFree", "cbBISatCash", "cbBISatChip", "cbBICard" })
+                    {
+                        TestWork.Field<CheckBox>(f, box).Checked = false;
+                    }
+                    Call(f, "btnHCUnselectAll_Click");
+                    Assert.Equal(2, Query("SELECT hand_id" + J8 + Where(f)).Rows.Count);
+                    string tourneys = "SELECT tourney_id FROM tourney_master JOIN site_master USING (site_id) WHERE deleted_tourney=0::bit";
+                    Assert.Single(Query(tourneys + f.GetTResult()).Rows);
+
+                    // A cleared ceiling is no ceiling.
+                    f.cbBICash.Checked = true;
+                    f.txtBICashCeiling.Text = "";
+                    Assert.Single(Query(tourneys + f.GetTResult()).Rows);
+
+                    f.cbFBet.Checked = false;
+                    f.lbxFBet.SetSelected(1, true);
+                    DataTable dt = Query("SELECT hand_id" + J8 + Where(f));
+                    Assert.Single(dt.Rows);
+                    Assert.Equal(twoThirds, (long)dt.Rows[0][0]);
+                    f.lbxFBet.SetSelected(1, false);
+                    f.lbxFBet.SetSelected(2, true);
+                    Assert.Empty(Query("SELECT hand_id" + J8 + Where(f)).Rows);
+                }
+            }
+            finally
+            {
                 TestDb.Drop(db);
             }
         }
