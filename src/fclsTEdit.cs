@@ -466,21 +466,17 @@ namespace WelviTia
                             oTourney.buyin = int.Parse(d.ToString("F0"));
                             d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[6].Value.ToString()) * 100m;
                             oTourney.vig = int.Parse(d.ToString("F0"));
-                            d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[7].Value.ToString()) * 100m;
-                            oTourney.rebuy_cost = int.Parse(d.ToString("F0"));
                         }
                         catch
                         {
-                            // If any of buy-in, rake or rebuy cost fails to parse, buy-in and rake
-                            // are both reset to zero, so a blank rebuy cost also wipes a valid
-                            // buy-in and rake.
+                            // If buy-in or rake fails to parse, both are reset to zero.
                             oTourney.buyin = 0;
                             oTourney.vig = 0;
                         }
                         try
                         {
-                            // Rebuy cost is parsed again here on its own, so it keeps its value
-                            // even when the block above fell into its catch; a blank rebuy count
+                            // Rebuy cost is parsed on its own, as for gold chips, so a blank one
+                            // (a freezeout) leaves buy-in and rake alone; a blank rebuy count
                             // still zeroes the cost too.
                             decimal d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[7].Value.ToString()) * 100m;
                             oTourney.rebuy_cost = int.Parse(d.ToString("F0"));

@@ -240,6 +240,8 @@ namespace WelviTia.Tests
                 Assert.Equal("Tilt", ed.cbxSite.Text);
                 Assert.Equal("45.00", ed.dgvTEdit.Rows[0].Cells[13].Value);
                 ed.dgvTEdit.Rows[0].Cells[13].Value = "50.00";
+                // A freezeout's rebuy cost left blank keeps the buy-in and rake.
+                ed.dgvTEdit.Rows[0].Cells[7].Value = "";
                 TestBoxes.Get<Button>(ed, "btnSubmit").PerformClick();
             });
             Click(3, "btnEdit");
