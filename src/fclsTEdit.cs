@@ -973,6 +973,10 @@ namespace WelviTia
                     }
                 }
             }
+            npgsqlDataReader.Close();
+            npgsqlConnection.Close();
+            npgsqlCommand.Dispose();
+            npgsqlConnection.Dispose();
         }
     }
 }

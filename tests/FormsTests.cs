@@ -279,8 +279,6 @@ namespace WelviTia.Tests
             finally
             {
                 vFolders.Initialize();
-                // The editor's Load leaves its reader's connection open.
-                Exec("SELECT pg_terminate_backend(pid) FROM pg_stat_activity WHERE datname=@db AND pid<>pg_backend_pid();", "db", db);
                 TestDb.Drop(db);
             }
         }

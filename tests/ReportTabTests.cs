@@ -42,14 +42,6 @@ namespace WelviTia.Tests
                 f.Dispose();
             }
             main.Dispose();
-            // The tournament editor's Load leaves its reader's connection open.
-            using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin("postgres")))
-            {
-                conn.Open();
-                NpgsqlCommand cmd = new NpgsqlCommand("SELECT pg_terminate_backend(pid) FROM pg_stat_activity WHERE datname=:db;", conn);
-                cmd.Parameters.AddWithValue("db", db);
-                cmd.ExecuteNonQuery();
-            }
             TestDb.Drop(db);
             vFolders.Initialize();
         }
@@ -169,6 +161,26 @@ namespace WelviTia.Tests
             g.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["gnum"].Value == number).Selected = true;
         }
 
+        /// <summary>
+        /// The sessions still open on the test database once the pool has closed its idle ones.
+        /// </summary>
+        private long Sessions()
+        {
+            using (NpgsqlConnection pooled = new NpgsqlConnection(vLogin.GetLogin(false)))
+            {
+                NpgsqlConnection.ClearPool(pooled);
+            }
+            // A closed session leaves the server's list a moment after the client lets it go.
+            System.Threading.Thread.Sleep(200);
+            using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin("postgres")))
+            {
+                conn.Open();
+                NpgsqlCommand cmd = new NpgsqlCommand("SELECT count(*) FROM pg_stat_activity WHERE datname=:db;", conn);
+                cmd.Parameters.AddWithValue("db", db);
+                return (long)cmd.ExecuteScalar();
+            }
+        }
+
         private ZedGraph.CurveItem Curve(string label)
         {
             return Find<ZedGraph.ZedGraphControl>("zgcProfit").GraphPane.CurveList.Single(c => c.Label.Text == label);
@@ -247,6 +259,8 @@ namespace WelviTia.Tests
             Click(3, "btnEdit");
             Assert.Contains("$10 + $1 Sit & Go|$11.00|Tilt|9|1|$39.00|93145566", TRRows().Select(r => string.Join("|", r.Split('|').Where((c, i) => new[] { 1, 2, 3, 6, 7, 8, 9 }.Contains(i)))));
             Assert.Equal("$33.90", Text("txtTRProfit"));
+            // The editor has given back the connection it read the tournament with.
+            Assert.Equal(0L, Sessions());
 
             SelectTourney("112233445");
             Assert.Equal(new[] { "Are you sure?", "Tournament deleted" }, Click(3, "btnTRDelete", "Yes").Select(t => t.Split('\n').Last()));
