@@ -491,9 +491,10 @@ namespace WelviTia
                         {
                             decimal d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[9].Value.ToString()) * 100m;
                             oTourney.addon_cost = int.Parse(d.ToString("F0"));
-                            // The check-box cell holds a bool; its ToString gives "True" or
-                            // "False", hence the case-insensitive compare.
-                            if (string.Equals(this.dgvTEdit.Rows[0].Cells[10].Value.ToString(), "true", StringComparison.OrdinalIgnoreCase))
+                            // The check-box cell holds a bool, or null until it is first
+                            // clicked; Convert.ToString gives "True", "False" or "", hence the
+                            // case-insensitive compare.
+                            if (string.Equals(Convert.ToString(this.dgvTEdit.Rows[0].Cells[10].Value), "true", StringComparison.OrdinalIgnoreCase))
                             {
                                 oTourney.addon_bought = 1;
                             }
@@ -546,7 +547,7 @@ namespace WelviTia
                         try
                         {
                             oTourney.addon_cost = int.Parse(this.dgvTEdit.Rows[0].Cells[9].Value.ToString());
-                            if (string.Equals(this.dgvTEdit.Rows[0].Cells[10].Value.ToString(), "true", StringComparison.OrdinalIgnoreCase))
+                            if (string.Equals(Convert.ToString(this.dgvTEdit.Rows[0].Cells[10].Value), "true", StringComparison.OrdinalIgnoreCase))
                             {
                                 oTourney.addon_bought = 1;
                             }
@@ -725,11 +726,17 @@ namespace WelviTia
                 // The command is built without a connection, so it must be attached here before it
                 // can run.
                 npgsqlCommand.Connection = npgsqlConnection;
-                npgsqlConnection.Open();
-                npgsqlCommand.ExecuteNonQuery();
-                npgsqlConnection.Close();
-                npgsqlCommand.Dispose();
-                npgsqlConnection.Dispose();
+                try
+                {
+                    npgsqlConnection.Open();
+                    npgsqlCommand.ExecuteNonQuery();
+                    npgsqlConnection.Close();
+                }
+                finally
+                {
+                    npgsqlCommand.Dispose();
+                    npgsqlConnection.Dispose();
+                }
                 // The form only closes after the database write succeeds; an exception leaves it
                 // open with the data intact.
                 base.DialogResult = DialogResult.OK;
