@@ -187,6 +187,8 @@ namespace WelviTia
             catch (System.Exception e2)
             {
                 MessageBox.Show("Error creating database." + Environment.NewLine + e2.Message);
+                npsCommand.Dispose();
+                npsSQLConnection.Dispose();
                 return;
             }
             npsCommand.Dispose();

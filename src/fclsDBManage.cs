@@ -262,6 +262,8 @@ namespace WelviTia
             catch (Exception ex)
             {
                 MessageBox.Show("Database delete failed." + Environment.NewLine + ex.Message, "Command Failed");
+                cmd.Dispose();
+                con.Dispose();
                 return;
             }
             con.Close();
