@@ -34,11 +34,17 @@ namespace WelviTia
             var dbcmd = new NpgsqlCommand(strSQLInsert, db);
             dbcmd.Parameters.AddWithValue("@hand_notes", txtHHNote.Text.Trim());
             dbcmd.Parameters.AddWithValue("@hand_id", txtHID.Text);
-            db.Open();
-            dbcmd.ExecuteNonQuery();
-            db.Close();
-            dbcmd.Dispose();
-            db.Dispose();
+            try
+            {
+                db.Open();
+                dbcmd.ExecuteNonQuery();
+                db.Close();
+            }
+            finally
+            {
+                dbcmd.Dispose();
+                db.Dispose();
+            }
             return;
         }
 
@@ -50,11 +56,17 @@ namespace WelviTia
             var db = new NpgsqlConnection(vLogin.GetLogin(false));
             var dbcmd = new NpgsqlCommand(strSQL, db);
             dbcmd.Parameters.AddWithValue("@hand_id", txtHID.Text);
-            db.Open();
-            dbcmd.ExecuteNonQuery();
-            db.Close();
-            dbcmd.Dispose();
-            db.Dispose();
+            try
+            {
+                db.Open();
+                dbcmd.ExecuteNonQuery();
+                db.Close();
+            }
+            finally
+            {
+                dbcmd.Dispose();
+                db.Dispose();
+            }
 
             // The box is emptied only after the update has run, so a failed update leaves the text
             // on screen.
