@@ -80,36 +80,38 @@ namespace WelviTia
 
 			NpgsqlDataReader dr = Select.ExecuteReader ();
 
-			while (dr.Read () ) {
-				switch (dr.GetInt16 (1) )
-				{
-					// hero_position counts players off the button: 7 to 4 are EP, 3 and 2 MP, 1
-					// CO, 0 the button, -1 SB and -2 BB; any other value is skipped.
-					case 4: case 5: case 6: case 7: HandSeat = 0; break;
-					case 2: case 3: HandSeat = 1; break;
-					case 1: HandSeat = 2; break;
-					case 0: HandSeat = 3; break;
-					case -1: HandSeat = 4; break;
-					case -2: HandSeat = 5; break;
-					default: continue;
+			try {
+				while (dr.Read () ) {
+					switch (dr.GetInt16 (1) )
+					{
+						// hero_position counts players off the button: 7 to 4 are EP, 3 and 2 MP, 1
+						// CO, 0 the button, -1 SB and -2 BB; any other value is skipped.
+						case 4: case 5: case 6: case 7: HandSeat = 0; break;
+						case 2: case 3: HandSeat = 1; break;
+						case 1: HandSeat = 2; break;
+						case 0: HandSeat = 3; break;
+						case -1: HandSeat = 4; break;
+						case -2: HandSeat = 5; break;
+						default: continue;
+					}
+
+					string HoleCat = dr.GetString(0).Trim ();
+
+					// A hand stored without the hero's cards (an error hand) is skipped; every other
+					// trimmed hole_cat must be a key in HStrength.
+					if (HoleCat == "") continue;
+					StrengthTotals [HandSeat] += hs.HStrength [HoleCat];
+					TotalHands [HandSeat]++;
 				}
+			} finally {
+				dr.Close ();
 
-				string HoleCat = dr.GetString(0).Trim ();
+				Conn.Close ();
 
-				// A hand stored without the hero's cards (an error hand) is skipped; every other
-				// trimmed hole_cat must be a key in HStrength.
-				if (HoleCat == "") continue;
-				StrengthTotals [HandSeat] += hs.HStrength [HoleCat];
-				TotalHands [HandSeat]++;
+				dr.Dispose ();
+				Select.Dispose ();
+				Conn.Dispose ();
 			}
-
-			dr.Close ();
-
-			Conn.Close ();
-
-			dr.Dispose ();
-			Select.Dispose ();
-			Conn.Dispose ();
 
 			decimal GrandTotal = 0;
 

@@ -64,54 +64,60 @@ namespace WelviTia
             objCom.Parameters.AddWithValue("@network", txtNetwork.Text);
             string sFlop1, sFlop2, sFlop3, sTurn, sRiver;
 
-            objConn.Open();
-
-            NpgsqlDataReader objReadFlop = objCom.ExecuteReader();
-            while (objReadFlop.Read())
+            try
             {
-                sFlop1 = objReadFlop.GetString(0);
-                // Only the first character of a card string is used as the rank key. It must be
-                // one of the thirteen keys in Cards, or the dictionary indexer throws
-                // KeyNotFoundException.
-                dicFlop[sFlop1.Substring(0, 1)]++;
-                sFlop2 = objReadFlop.GetString(1);
-                dicFlop[sFlop2.Substring(0, 1)]++;
-                sFlop3 = objReadFlop.GetString(2);
-                dicFlop[sFlop3.Substring(0, 1)]++;
-            }
-            objReadFlop.Close();
-            // The connection is closed after each reader because the same connection object is
-            // reopened for the turn and river queries.
-            objConn.Close();
+                objConn.Open();
 
-            objCom = new NpgsqlCommand("SELECT turncard FROM hand_gen JOIN site_master USING (site_id) WHERE site_network=@network AND turncard<>'' AND hand_game='HE' ", objConn);
-            objCom.Parameters.AddWithValue("@network", txtNetwork.Text);
-            objConn.Open();
-            NpgsqlDataReader objReadTurn = objCom.ExecuteReader();
-            while (objReadTurn.Read())
+                NpgsqlDataReader objReadFlop = objCom.ExecuteReader();
+                while (objReadFlop.Read())
+                {
+                    sFlop1 = objReadFlop.GetString(0);
+                    // Only the first character of a card string is used as the rank key. It must be
+                    // one of the thirteen keys in Cards, or the dictionary indexer throws
+                    // KeyNotFoundException.
+                    dicFlop[sFlop1.Substring(0, 1)]++;
+                    sFlop2 = objReadFlop.GetString(1);
+                    dicFlop[sFlop2.Substring(0, 1)]++;
+                    sFlop3 = objReadFlop.GetString(2);
+                    dicFlop[sFlop3.Substring(0, 1)]++;
+                }
+                objReadFlop.Close();
+                // The connection is closed after each reader because the same connection object is
+                // reopened for the turn and river queries.
+                objConn.Close();
+
+                objCom = new NpgsqlCommand("SELECT turncard FROM hand_gen JOIN site_master USING (site_id) WHERE site_network=@network AND turncard<>'' AND hand_game='HE' ", objConn);
+                objCom.Parameters.AddWithValue("@network", txtNetwork.Text);
+                objConn.Open();
+                NpgsqlDataReader objReadTurn = objCom.ExecuteReader();
+                while (objReadTurn.Read())
+                {
+                    sTurn = objReadTurn.GetString(0);
+                    dicTurn[sTurn.Substring(0, 1)]++;
+                }
+                objReadTurn.Close();
+                objConn.Close();
+
+                objCom = new NpgsqlCommand("SELECT rivercard FROM hand_gen JOIN site_master USING (site_id) WHERE site_network=@network AND rivercard<>'' AND hand_game='HE' ", objConn);
+                objCom.Parameters.AddWithValue("@network", txtNetwork.Text);
+                objConn.Open();
+                NpgsqlDataReader objReadRiver = objCom.ExecuteReader();
+                while (objReadRiver.Read())
+                {
+                    sRiver = objReadRiver.GetString(0);
+                    dicRiver[sRiver.Substring(0, 1)]++;
+                }
+
+                objReadRiver.Close();
+
+                objConn.Close();
+                objReadRiver.Dispose();
+                objCom.Dispose();
+            }
+            finally
             {
-                sTurn = objReadTurn.GetString(0);
-                dicTurn[sTurn.Substring(0, 1)]++;
+                objConn.Dispose();
             }
-            objReadTurn.Close();
-            objConn.Close();
-
-            objCom = new NpgsqlCommand("SELECT rivercard FROM hand_gen JOIN site_master USING (site_id) WHERE site_network=@network AND rivercard<>'' AND hand_game='HE' ", objConn);
-            objCom.Parameters.AddWithValue("@network", txtNetwork.Text);
-            objConn.Open();
-            NpgsqlDataReader objReadRiver = objCom.ExecuteReader();
-            while (objReadRiver.Read())
-            {
-                sRiver = objReadRiver.GetString(0);
-                dicRiver[sRiver.Substring(0, 1)]++;
-            }
-
-            objReadRiver.Close();
-
-            objConn.Close();
-            objReadRiver.Dispose();
-            objCom.Dispose();
-            objConn.Dispose();
 
             int iCount;
             decimal dResult;

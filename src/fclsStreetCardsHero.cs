@@ -85,74 +85,80 @@ namespace WelviTia
             // The network comes from the hidden txtNetwork box, so the caller must set its Text
             // before the form loads; an empty box matches only rows whose network is empty.
             sqlCmd.Parameters.AddWithValue("@network", this.txtNetwork.Text);
-            conn.Open();
-            sqlRdr = sqlCmd.ExecuteReader();
-            while (sqlRdr.Read())
+            try
             {
-                String sCard = sqlRdr.GetString(0);
+                conn.Open();
+                sqlRdr = sqlCmd.ExecuteReader();
+                while (sqlRdr.Read())
+                {
+                    String sCard = sqlRdr.GetString(0);
 
-                // Only the first character of the card text is used as the rank key. Any first
-                // character outside the thirteen prepopulated keys makes the indexer throw
-                // KeyNotFoundException and aborts the whole load.
-                this.dicFlop[sCard.Substring(0, 1)]++;
+                    // Only the first character of the card text is used as the rank key. Any first
+                    // character outside the thirteen prepopulated keys makes the indexer throw
+                    // KeyNotFoundException and aborts the whole load.
+                    this.dicFlop[sCard.Substring(0, 1)]++;
 
-                sCard = sqlRdr.GetString(1);
+                    sCard = sqlRdr.GetString(1);
 
-                this.dicFlop[sCard.Substring(0, 1)]++;
+                    this.dicFlop[sCard.Substring(0, 1)]++;
 
-                sCard = sqlRdr.GetString(2);
+                    sCard = sqlRdr.GetString(2);
 
-                this.dicFlop[sCard.Substring(0, 1)]++;
+                    this.dicFlop[sCard.Substring(0, 1)]++;
 
 
+                }
+                sqlRdr.Close();
+                conn.Close();
+
+                // The turn and river queries reopen the same connection object, which was closed after
+                // the previous reader. Each reader must be closed before the next Open, or the reopen
+                // fails.
+                sQuery = "SELECT turncard "
+                       + "   FROM hand_gen "
+                       + "   JOIN site_master USING (site_id) "
+                       + "   JOIN hand_stats USING (hand_id) "
+                       + "   WHERE site_network=@network AND turncard<>'' AND hand_game='HE' AND saw_turn=1::bit";
+
+                sqlCmd = new NS.NpgsqlCommand(sQuery, conn);
+                sqlCmd.Parameters.AddWithValue("@network", this.txtNetwork.Text);
+                conn.Open();
+                sqlRdr = sqlCmd.ExecuteReader();
+                while (sqlRdr.Read())
+                {
+                    String sCard = sqlRdr.GetString(0);
+
+                    this.dicTurn[sCard.Substring(0, 1)]++;
+                }
+                sqlRdr.Close();
+                conn.Close();
+
+                sQuery = "SELECT rivercard "
+                       + "   FROM hand_gen "
+                       + "   JOIN site_master USING (site_id) "
+                       + "   JOIN hand_stats USING (hand_id) "
+                       + "   WHERE site_network=@network AND rivercard<>'' AND hand_game='HE' AND saw_river=1::bit";
+
+                sqlCmd = new NS.NpgsqlCommand(sQuery, conn);
+                sqlCmd.Parameters.AddWithValue("@network", this.txtNetwork.Text);
+                conn.Open();
+                sqlRdr = sqlCmd.ExecuteReader();
+                while (sqlRdr.Read())
+                {
+                    String sCard = sqlRdr.GetString(0);
+
+                    this.dicRiver[sCard.Substring(0, 1)]++;
+                }
+                sqlRdr.Close();
+                conn.Close();
+
+                sqlRdr.Dispose();
+                sqlCmd.Dispose();
             }
-            sqlRdr.Close();
-            conn.Close();
-
-            // The turn and river queries reopen the same connection object, which was closed after
-            // the previous reader. Each reader must be closed before the next Open, or the reopen
-            // fails.
-            sQuery = "SELECT turncard "
-                   + "   FROM hand_gen "
-                   + "   JOIN site_master USING (site_id) "
-                   + "   JOIN hand_stats USING (hand_id) "
-                   + "   WHERE site_network=@network AND turncard<>'' AND hand_game='HE' AND saw_turn=1::bit";
-
-            sqlCmd = new NS.NpgsqlCommand(sQuery, conn);
-            sqlCmd.Parameters.AddWithValue("@network", this.txtNetwork.Text);
-            conn.Open();
-            sqlRdr = sqlCmd.ExecuteReader();
-            while (sqlRdr.Read())
+            finally
             {
-                String sCard = sqlRdr.GetString(0);
-
-                this.dicTurn[sCard.Substring(0, 1)]++;
+                conn.Dispose();
             }
-            sqlRdr.Close();
-            conn.Close();
-
-            sQuery = "SELECT rivercard "
-                   + "   FROM hand_gen "
-                   + "   JOIN site_master USING (site_id) "
-                   + "   JOIN hand_stats USING (hand_id) "
-                   + "   WHERE site_network=@network AND rivercard<>'' AND hand_game='HE' AND saw_river=1::bit";
-
-            sqlCmd = new NS.NpgsqlCommand(sQuery, conn);
-            sqlCmd.Parameters.AddWithValue("@network", this.txtNetwork.Text);
-            conn.Open();
-            sqlRdr = sqlCmd.ExecuteReader();
-            while (sqlRdr.Read())
-            {
-                String sCard = sqlRdr.GetString(0);
-
-                this.dicRiver[sCard.Substring(0, 1)]++;
-            }
-            sqlRdr.Close();
-            conn.Close();
-
-            sqlRdr.Dispose();
-            sqlCmd.Dispose();
-            conn.Dispose();
 
             // Totals are summed from the per-rank counts rather than counted separately, so each
             // street's percentages always add up to 100% when its total is nonzero.
