@@ -129,7 +129,7 @@ namespace WelviTia
                 dTotalTurn += dicTurn[Cards[iCount]];
                 dTotalRiver += dicRiver[Cards[iCount]];
             }
-            lblMainFlop.Text = dTotalFlop.ToString("F0") + " FLOPS";
+            lblMainFlop.Text = (dTotalFlop / 3).ToString("F0") + " FLOPS";
             lblMainTurn.Text = dTotalTurn.ToString("F0") + " TURNS";
             lblMainRiver.Text = dTotalRiver.ToString("F0") + " RIVERS";
             for (iCount = 0; iCount < 13; iCount++)
@@ -150,7 +150,7 @@ namespace WelviTia
                 // A new ToolTip is made for every bar; the title shows the rank with an "s", such
                 // as "As".
                 ttFlops[iCount] = new ToolTip();
-                ttFlops[iCount].SetToolTip(pbFlops[iCount], dicFlop[Cards[iCount]].ToString("F0") + " out of " + dTotalFlop.ToString("F0") + " flop cards (" + dPerc.ToString("F2") + "%");
+                ttFlops[iCount].SetToolTip(pbFlops[iCount], dicFlop[Cards[iCount]].ToString("F0") + " out of " + dTotalFlop.ToString("F0") + " flop cards (" + dPerc.ToString("F2") + "%)");
                 ttFlops[iCount].ToolTipTitle = Cards[iCount] + "s";
                 lblFlops[iCount].Text = dPerc.ToString("F2") + "%";
             }
@@ -162,7 +162,7 @@ namespace WelviTia
                     dResult = 1200;
                 pbTurns[iCount].Increment(int.Parse(dResult.ToString("F0")));
                 ttTurns[iCount] = new ToolTip();
-                ttTurns[iCount].SetToolTip(pbTurns[iCount], dicTurn[Cards[iCount]].ToString("F0") + " out of " + dTotalTurn.ToString("F0") + " turn cards (" + dPerc.ToString("F2") + "%");
+                ttTurns[iCount].SetToolTip(pbTurns[iCount], dicTurn[Cards[iCount]].ToString("F0") + " out of " + dTotalTurn.ToString("F0") + " turn cards (" + dPerc.ToString("F2") + "%)");
                 ttTurns[iCount].ToolTipTitle = Cards[iCount] + "s";
                 lblTurns[iCount].Text = dPerc.ToString("F2") + "%";
             }
@@ -174,7 +174,7 @@ namespace WelviTia
                     dResult = 1200;
                 pbRivers[iCount].Increment(int.Parse(dResult.ToString("F0")));
                 ttRivers[iCount] = new ToolTip();
-                ttRivers[iCount].SetToolTip(pbRivers[iCount], dicRiver[Cards[iCount]].ToString("F0") + " out of " + dTotalRiver.ToString("F0") + " river cards (" + dPerc.ToString("F2") + "%");
+                ttRivers[iCount].SetToolTip(pbRivers[iCount], dicRiver[Cards[iCount]].ToString("F0") + " out of " + dTotalRiver.ToString("F0") + " river cards (" + dPerc.ToString("F2") + "%)");
                 ttRivers[iCount].ToolTipTitle = Cards[iCount] + "s";
                 lblRivers[iCount].Text = dPerc.ToString("F2") + "%";
             }

@@ -173,7 +173,7 @@ namespace WelviTia
                 this.dTotalRiver += this.dicRiver[this.Cards[i]];
             }
 
-            this.lblMainFlop.Text = this.dTotalFlop.ToString("F0") + " FLOPS";
+            this.lblMainFlop.Text = (this.dTotalFlop / 3).ToString("F0") + " FLOPS";
             this.lblMainTurn.Text = this.dTotalTurn.ToString("F0") + " TURNS";
             this.lblMainRiver.Text = this.dTotalRiver.ToString("F0") + " RIVERS";
 
@@ -203,7 +203,7 @@ namespace WelviTia
                 this.ttFlops[i] = new ToolTip();
                 this.ttFlops[i].SetToolTip(
                     this.pbFlops[i],
-                    (this.dicFlop[this.Cards[i]]).ToString("F0") + " out of " + dTotalFlop.ToString("F0") + " flop cards (" + dPerc2.ToString("F2") + "%"
+                    (this.dicFlop[this.Cards[i]]).ToString("F0") + " out of " + dTotalFlop.ToString("F0") + " flop cards (" + dPerc2.ToString("F2") + "%)"
                 );
                 this.ttFlops[i].ToolTipTitle = this.Cards[i] + "s";
                 this.lblFlops[i].Text = dPerc2.ToString("F2") + "%";
@@ -218,7 +218,7 @@ namespace WelviTia
                 this.ttTurns[i] = new ToolTip();
                 this.ttTurns[i].SetToolTip(
                     this.pbTurns[i],
-                    (this.dicTurn[this.Cards[i]]).ToString("F0") + " out of " + dTotalTurn.ToString("F0") + " turn cards (" + dPerc2.ToString("F2") + "%"
+                    (this.dicTurn[this.Cards[i]]).ToString("F0") + " out of " + dTotalTurn.ToString("F0") + " turn cards (" + dPerc2.ToString("F2") + "%)"
                 );
                 this.ttTurns[i].ToolTipTitle = this.Cards[i] + "s";
                 this.lblTurns[i].Text = dPerc2.ToString("F2") + "%";
@@ -233,7 +233,7 @@ namespace WelviTia
                 this.ttRivers[i] = new ToolTip();
                 this.ttRivers[i].SetToolTip(
                     this.pbRivers[i],
-                   this.dicRiver[this.Cards[i]].ToString("F0") + " out of " + dTotalRiver.ToString("F0") + " river cards (" + dPerc2.ToString("F2") + "%"
+                   this.dicRiver[this.Cards[i]].ToString("F0") + " out of " + dTotalRiver.ToString("F0") + " river cards (" + dPerc2.ToString("F2") + "%)"
                 );
                 this.ttRivers[i].ToolTipTitle = this.Cards[i] + "s";
                 this.lblRivers[i].Text = dPerc2.ToString("F2") + "%";

@@ -137,7 +137,7 @@ namespace WelviTia.Tests
                 {
                     f.txtNetwork.Text = "PSN";
                     f.Show();
-                    Assert.Equal("6 FLOPS", TestWork.Field<Label>(f, "lblMainFlop").Text);
+                    Assert.Equal("2 FLOPS", TestWork.Field<Label>(f, "lblMainFlop").Text);
                     Assert.Equal("1 TURNS", TestWork.Field<Label>(f, "lblMainTurn").Text);
                     Assert.Equal("1 RIVERS", TestWork.Field<Label>(f, "lblMainRiver").Text);
                     Assert.Equal("50.00%", TestWork.Field<Label>(f, "lblFlopA").Text);
@@ -150,7 +150,7 @@ namespace WelviTia.Tests
                 {
                     f.txtNetwork.Text = "PSN";
                     f.Show();
-                    Assert.Equal("3 FLOPS", TestWork.Field<Label>(f, "lblMainFlop").Text);
+                    Assert.Equal("1 FLOPS", TestWork.Field<Label>(f, "lblMainFlop").Text);
                     Assert.Equal("33.33%", TestWork.Field<Label>(f, "lblFlopA").Text);
                     Assert.Equal("100.00%", TestWork.Field<Label>(f, "lblRiver9").Text);
                 }

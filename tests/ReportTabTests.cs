@@ -349,9 +349,9 @@ namespace WelviTia.Tests
             Assert.Equal("Total # of Hands:  4", TestBoxes.Get<Label>(pos, "lblHeader").Text);
             // Three flops of nine cards, all seen by the hero.
             Click(4, "btnBoardCard");
-            Assert.Equal("9 FLOPS", TestBoxes.Get<Label>(Open<fclsStreetCards>(), "lblMainFlop").Text);
+            Assert.Equal("3 FLOPS", TestBoxes.Get<Label>(Open<fclsStreetCards>(), "lblMainFlop").Text);
             Click(4, "btnBoardCardHero");
-            Assert.Equal("9 FLOPS", TestBoxes.Get<Label>(Open<fclsStreetCardsHero>(), "lblMainFlop").Text);
+            Assert.Equal("3 FLOPS", TestBoxes.Get<Label>(Open<fclsStreetCardsHero>(), "lblMainFlop").Text);
         }
 
         [Fact]
