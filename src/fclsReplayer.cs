@@ -124,6 +124,7 @@ namespace WelviTia {
         private PictureBox pbChipBet9;
         private PictureBox pbChipBet10;
         private PictureBox pbxPot;
+        private ToolTip PotAmt;
         private Button btnExit;
 
 
@@ -165,12 +166,15 @@ namespace WelviTia {
             cmdSelect.Parameters.AddWithValue("@hid", Convert.ToInt64(txtHID.Text));
             NpgsqlDataAdapter da = new NpgsqlDataAdapter(cmdSelect);
             DataTable dt = new DataTable();
-            cnnDB.Open();
-            da.Fill(dt);
-            cnnDB.Close();
-            da.Dispose();
-            cmdSelect.Dispose();
-            cnnDB.Dispose();
+            try {
+                cnnDB.Open();
+                da.Fill(dt);
+                cnnDB.Close();
+            } finally {
+                da.Dispose();
+                cmdSelect.Dispose();
+                cnnDB.Dispose();
+            }
 
             // Only histories already converted to the markup form are replayed. The converted text
             // is recognised by the "<Info" tag in the first column. The raw text in the second
@@ -813,7 +817,7 @@ namespace WelviTia {
                 for (int i = 0; i < CannedTopHand; i++) {
                     CurrentAction = i;
                     UpdateTable();
-                    pbarFlow.Increment(1);
+                    pbarFlow.Value = i;
                 }
             }
         }
@@ -829,7 +833,6 @@ namespace WelviTia {
             oReplayLine opl = HandAction[CurrentAction];
             this.txtCurrentAction.Text = opl.ActionLine;
             this.pbxPot.Image = GetPotImage(opl.PotSize);
-            ToolTip PotAmt = new ToolTip();
             PotAmt.SetToolTip(this.pbxPot, strCurrency + opl.PotSize.ToString("F2"));
             for (int i = 0; i < 10; i++) {
                 Roster[i].BetPic.Image = GetChipImage(opl.Player[i].BetSize);
@@ -1146,9 +1149,10 @@ namespace WelviTia {
                     iY = 5 * 30;
                     break;
             }
-            TextureBrush tb = new TextureBrush(this.ilCards.Images[0],
-                                               new Rectangle(iX, iY, CardWidth, CardHeight));
-            return tb.Image;
+            using (TextureBrush tb = new TextureBrush(this.ilCards.Images[0],
+                                                      new Rectangle(iX, iY, CardWidth, CardHeight))) {
+                return tb.Image;
+            }
         }
 
         /// <summary>
@@ -1162,6 +1166,8 @@ namespace WelviTia {
             // Zero gives no image, so a seat with no bet shows an empty box.
             if (BetAmount == 0) {
                 //BetAmount is zero, nothing more to do here.
+                gSnaps.Dispose();
+                bBet.Dispose();
                 return null;
             } else {
                 //earning
@@ -1431,6 +1437,8 @@ namespace WelviTia {
             Graphics gSnaps = Graphics.FromImage(bBet);
             if (BetAmount == 0) {
                 //BetAmount is zero, nothing more to do here.
+                gSnaps.Dispose();
+                bBet.Dispose();
                 return null;
             } else {
                 //earning
@@ -1699,8 +1707,8 @@ namespace WelviTia {
 
         #region Windows Form Designer generated code
         /// <summary>
-        /// Releases the components container, which holds the two image lists and the controls that
-        /// were built.
+        /// Releases the components container, which holds the two image lists, the pot's tooltip and
+        /// the controls that were built.
         /// </summary>
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
@@ -1805,6 +1813,7 @@ namespace WelviTia {
             this.pbxFlop1 = new PictureBox();
             this.ilCards = new ImageList(this.components);
             this.ilSeats = new ImageList(this.components);
+            this.PotAmt = new ToolTip(this.components);
             this.pbxDealer4 = new PictureBox();
             this.pbxDealer5 = new PictureBox();
             this.pbxDealer6 = new PictureBox();
