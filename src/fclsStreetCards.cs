@@ -64,54 +64,60 @@ namespace WelviTia
             objCom.Parameters.AddWithValue("@network", txtNetwork.Text);
             string sFlop1, sFlop2, sFlop3, sTurn, sRiver;
 
-            objConn.Open();
-
-            NpgsqlDataReader objReadFlop = objCom.ExecuteReader();
-            while (objReadFlop.Read())
+            try
             {
-                sFlop1 = objReadFlop.GetString(0);
-                // Only the first character of a card string is used as the rank key. It must be
-                // one of the thirteen keys in Cards, or the dictionary indexer throws
-                // KeyNotFoundException.
-                dicFlop[sFlop1.Substring(0, 1)]++;
-                sFlop2 = objReadFlop.GetString(1);
-                dicFlop[sFlop2.Substring(0, 1)]++;
-                sFlop3 = objReadFlop.GetString(2);
-                dicFlop[sFlop3.Substring(0, 1)]++;
-            }
-            objReadFlop.Close();
-            // The connection is closed after each reader because the same connection object is
-            // reopened for the turn and river queries.
-            objConn.Close();
+                objConn.Open();
 
-            objCom = new NpgsqlCommand("SELECT turncard FROM hand_gen JOIN site_master USING (site_id) WHERE site_network=@network AND turncard<>'' AND hand_game='HE' ", objConn);
-            objCom.Parameters.AddWithValue("@network", txtNetwork.Text);
-            objConn.Open();
-            NpgsqlDataReader objReadTurn = objCom.ExecuteReader();
-            while (objReadTurn.Read())
+                NpgsqlDataReader objReadFlop = objCom.ExecuteReader();
+                while (objReadFlop.Read())
+                {
+                    sFlop1 = objReadFlop.GetString(0);
+                    // Only the first character of a card string is used as the rank key. It must be
+                    // one of the thirteen keys in Cards, or the dictionary indexer throws
+                    // KeyNotFoundException.
+                    dicFlop[sFlop1.Substring(0, 1)]++;
+                    sFlop2 = objReadFlop.GetString(1);
+                    dicFlop[sFlop2.Substring(0, 1)]++;
+                    sFlop3 = objReadFlop.GetString(2);
+                    dicFlop[sFlop3.Substring(0, 1)]++;
+                }
+                objReadFlop.Close();
+                // The connection is closed after each reader because the same connection object is
+                // reopened for the turn and river queries.
+                objConn.Close();
+
+                objCom = new NpgsqlCommand("SELECT turncard FROM hand_gen JOIN site_master USING (site_id) WHERE site_network=@network AND turncard<>'' AND hand_game='HE' ", objConn);
+                objCom.Parameters.AddWithValue("@network", txtNetwork.Text);
+                objConn.Open();
+                NpgsqlDataReader objReadTurn = objCom.ExecuteReader();
+                while (objReadTurn.Read())
+                {
+                    sTurn = objReadTurn.GetString(0);
+                    dicTurn[sTurn.Substring(0, 1)]++;
+                }
+                objReadTurn.Close();
+                objConn.Close();
+
+                objCom = new NpgsqlCommand("SELECT rivercard FROM hand_gen JOIN site_master USING (site_id) WHERE site_network=@network AND rivercard<>'' AND hand_game='HE' ", objConn);
+                objCom.Parameters.AddWithValue("@network", txtNetwork.Text);
+                objConn.Open();
+                NpgsqlDataReader objReadRiver = objCom.ExecuteReader();
+                while (objReadRiver.Read())
+                {
+                    sRiver = objReadRiver.GetString(0);
+                    dicRiver[sRiver.Substring(0, 1)]++;
+                }
+
+                objReadRiver.Close();
+
+                objConn.Close();
+                objReadRiver.Dispose();
+                objCom.Dispose();
+            }
+            finally
             {
-                sTurn = objReadTurn.GetString(0);
-                dicTurn[sTurn.Substring(0, 1)]++;
+                objConn.Dispose();
             }
-            objReadTurn.Close();
-            objConn.Close();
-
-            objCom = new NpgsqlCommand("SELECT rivercard FROM hand_gen JOIN site_master USING (site_id) WHERE site_network=@network AND rivercard<>'' AND hand_game='HE' ", objConn);
-            objCom.Parameters.AddWithValue("@network", txtNetwork.Text);
-            objConn.Open();
-            NpgsqlDataReader objReadRiver = objCom.ExecuteReader();
-            while (objReadRiver.Read())
-            {
-                sRiver = objReadRiver.GetString(0);
-                dicRiver[sRiver.Substring(0, 1)]++;
-            }
-
-            objReadRiver.Close();
-
-            objConn.Close();
-            objReadRiver.Dispose();
-            objCom.Dispose();
-            objConn.Dispose();
 
             int iCount;
             decimal dResult;
@@ -123,7 +129,7 @@ namespace WelviTia
                 dTotalTurn += dicTurn[Cards[iCount]];
                 dTotalRiver += dicRiver[Cards[iCount]];
             }
-            lblMainFlop.Text = dTotalFlop.ToString("F0") + " FLOPS";
+            lblMainFlop.Text = (dTotalFlop / 3).ToString("F0") + " FLOPS";
             lblMainTurn.Text = dTotalTurn.ToString("F0") + " TURNS";
             lblMainRiver.Text = dTotalRiver.ToString("F0") + " RIVERS";
             for (iCount = 0; iCount < 13; iCount++)
@@ -144,7 +150,7 @@ namespace WelviTia
                 // A new ToolTip is made for every bar; the title shows the rank with an "s", such
                 // as "As".
                 ttFlops[iCount] = new ToolTip();
-                ttFlops[iCount].SetToolTip(pbFlops[iCount], dicFlop[Cards[iCount]].ToString("F0") + " out of " + dTotalFlop.ToString("F0") + " flop cards (" + dPerc.ToString("F2") + "%");
+                ttFlops[iCount].SetToolTip(pbFlops[iCount], dicFlop[Cards[iCount]].ToString("F0") + " out of " + dTotalFlop.ToString("F0") + " flop cards (" + dPerc.ToString("F2") + "%)");
                 ttFlops[iCount].ToolTipTitle = Cards[iCount] + "s";
                 lblFlops[iCount].Text = dPerc.ToString("F2") + "%";
             }
@@ -156,7 +162,7 @@ namespace WelviTia
                     dResult = 1200;
                 pbTurns[iCount].Increment(int.Parse(dResult.ToString("F0")));
                 ttTurns[iCount] = new ToolTip();
-                ttTurns[iCount].SetToolTip(pbTurns[iCount], dicTurn[Cards[iCount]].ToString("F0") + " out of " + dTotalTurn.ToString("F0") + " turn cards (" + dPerc.ToString("F2") + "%");
+                ttTurns[iCount].SetToolTip(pbTurns[iCount], dicTurn[Cards[iCount]].ToString("F0") + " out of " + dTotalTurn.ToString("F0") + " turn cards (" + dPerc.ToString("F2") + "%)");
                 ttTurns[iCount].ToolTipTitle = Cards[iCount] + "s";
                 lblTurns[iCount].Text = dPerc.ToString("F2") + "%";
             }
@@ -168,7 +174,7 @@ namespace WelviTia
                     dResult = 1200;
                 pbRivers[iCount].Increment(int.Parse(dResult.ToString("F0")));
                 ttRivers[iCount] = new ToolTip();
-                ttRivers[iCount].SetToolTip(pbRivers[iCount], dicRiver[Cards[iCount]].ToString("F0") + " out of " + dTotalRiver.ToString("F0") + " river cards (" + dPerc.ToString("F2") + "%");
+                ttRivers[iCount].SetToolTip(pbRivers[iCount], dicRiver[Cards[iCount]].ToString("F0") + " out of " + dTotalRiver.ToString("F0") + " river cards (" + dPerc.ToString("F2") + "%)");
                 ttRivers[iCount].ToolTipTitle = Cards[iCount] + "s";
                 lblRivers[iCount].Text = dPerc.ToString("F2") + "%";
             }

@@ -85,74 +85,80 @@ namespace WelviTia
             // The network comes from the hidden txtNetwork box, so the caller must set its Text
             // before the form loads; an empty box matches only rows whose network is empty.
             sqlCmd.Parameters.AddWithValue("@network", this.txtNetwork.Text);
-            conn.Open();
-            sqlRdr = sqlCmd.ExecuteReader();
-            while (sqlRdr.Read())
+            try
             {
-                String sCard = sqlRdr.GetString(0);
+                conn.Open();
+                sqlRdr = sqlCmd.ExecuteReader();
+                while (sqlRdr.Read())
+                {
+                    String sCard = sqlRdr.GetString(0);
 
-                // Only the first character of the card text is used as the rank key. Any first
-                // character outside the thirteen prepopulated keys makes the indexer throw
-                // KeyNotFoundException and aborts the whole load.
-                this.dicFlop[sCard.Substring(0, 1)]++;
+                    // Only the first character of the card text is used as the rank key. Any first
+                    // character outside the thirteen prepopulated keys makes the indexer throw
+                    // KeyNotFoundException and aborts the whole load.
+                    this.dicFlop[sCard.Substring(0, 1)]++;
 
-                sCard = sqlRdr.GetString(1);
+                    sCard = sqlRdr.GetString(1);
 
-                this.dicFlop[sCard.Substring(0, 1)]++;
+                    this.dicFlop[sCard.Substring(0, 1)]++;
 
-                sCard = sqlRdr.GetString(2);
+                    sCard = sqlRdr.GetString(2);
 
-                this.dicFlop[sCard.Substring(0, 1)]++;
+                    this.dicFlop[sCard.Substring(0, 1)]++;
 
 
+                }
+                sqlRdr.Close();
+                conn.Close();
+
+                // The turn and river queries reopen the same connection object, which was closed after
+                // the previous reader. Each reader must be closed before the next Open, or the reopen
+                // fails.
+                sQuery = "SELECT turncard "
+                       + "   FROM hand_gen "
+                       + "   JOIN site_master USING (site_id) "
+                       + "   JOIN hand_stats USING (hand_id) "
+                       + "   WHERE site_network=@network AND turncard<>'' AND hand_game='HE' AND saw_turn=1::bit";
+
+                sqlCmd = new NS.NpgsqlCommand(sQuery, conn);
+                sqlCmd.Parameters.AddWithValue("@network", this.txtNetwork.Text);
+                conn.Open();
+                sqlRdr = sqlCmd.ExecuteReader();
+                while (sqlRdr.Read())
+                {
+                    String sCard = sqlRdr.GetString(0);
+
+                    this.dicTurn[sCard.Substring(0, 1)]++;
+                }
+                sqlRdr.Close();
+                conn.Close();
+
+                sQuery = "SELECT rivercard "
+                       + "   FROM hand_gen "
+                       + "   JOIN site_master USING (site_id) "
+                       + "   JOIN hand_stats USING (hand_id) "
+                       + "   WHERE site_network=@network AND rivercard<>'' AND hand_game='HE' AND saw_river=1::bit";
+
+                sqlCmd = new NS.NpgsqlCommand(sQuery, conn);
+                sqlCmd.Parameters.AddWithValue("@network", this.txtNetwork.Text);
+                conn.Open();
+                sqlRdr = sqlCmd.ExecuteReader();
+                while (sqlRdr.Read())
+                {
+                    String sCard = sqlRdr.GetString(0);
+
+                    this.dicRiver[sCard.Substring(0, 1)]++;
+                }
+                sqlRdr.Close();
+                conn.Close();
+
+                sqlRdr.Dispose();
+                sqlCmd.Dispose();
             }
-            sqlRdr.Close();
-            conn.Close();
-
-            // The turn and river queries reopen the same connection object, which was closed after
-            // the previous reader. Each reader must be closed before the next Open, or the reopen
-            // fails.
-            sQuery = "SELECT turncard "
-                   + "   FROM hand_gen "
-                   + "   JOIN site_master USING (site_id) "
-                   + "   JOIN hand_stats USING (hand_id) "
-                   + "   WHERE site_network=@network AND turncard<>'' AND hand_game='HE' AND saw_turn=1::bit";
-
-            sqlCmd = new NS.NpgsqlCommand(sQuery, conn);
-            sqlCmd.Parameters.AddWithValue("@network", this.txtNetwork.Text);
-            conn.Open();
-            sqlRdr = sqlCmd.ExecuteReader();
-            while (sqlRdr.Read())
+            finally
             {
-                String sCard = sqlRdr.GetString(0);
-
-                this.dicTurn[sCard.Substring(0, 1)]++;
+                conn.Dispose();
             }
-            sqlRdr.Close();
-            conn.Close();
-
-            sQuery = "SELECT rivercard "
-                   + "   FROM hand_gen "
-                   + "   JOIN site_master USING (site_id) "
-                   + "   JOIN hand_stats USING (hand_id) "
-                   + "   WHERE site_network=@network AND rivercard<>'' AND hand_game='HE' AND saw_river=1::bit";
-
-            sqlCmd = new NS.NpgsqlCommand(sQuery, conn);
-            sqlCmd.Parameters.AddWithValue("@network", this.txtNetwork.Text);
-            conn.Open();
-            sqlRdr = sqlCmd.ExecuteReader();
-            while (sqlRdr.Read())
-            {
-                String sCard = sqlRdr.GetString(0);
-
-                this.dicRiver[sCard.Substring(0, 1)]++;
-            }
-            sqlRdr.Close();
-            conn.Close();
-
-            sqlRdr.Dispose();
-            sqlCmd.Dispose();
-            conn.Dispose();
 
             // Totals are summed from the per-rank counts rather than counted separately, so each
             // street's percentages always add up to 100% when its total is nonzero.
@@ -167,7 +173,7 @@ namespace WelviTia
                 this.dTotalRiver += this.dicRiver[this.Cards[i]];
             }
 
-            this.lblMainFlop.Text = this.dTotalFlop.ToString("F0") + " FLOPS";
+            this.lblMainFlop.Text = (this.dTotalFlop / 3).ToString("F0") + " FLOPS";
             this.lblMainTurn.Text = this.dTotalTurn.ToString("F0") + " TURNS";
             this.lblMainRiver.Text = this.dTotalRiver.ToString("F0") + " RIVERS";
 
@@ -197,7 +203,7 @@ namespace WelviTia
                 this.ttFlops[i] = new ToolTip();
                 this.ttFlops[i].SetToolTip(
                     this.pbFlops[i],
-                    (this.dicFlop[this.Cards[i]]).ToString("F0") + " out of " + dTotalFlop.ToString("F0") + " flop cards (" + dPerc2.ToString("F2") + "%"
+                    (this.dicFlop[this.Cards[i]]).ToString("F0") + " out of " + dTotalFlop.ToString("F0") + " flop cards (" + dPerc2.ToString("F2") + "%)"
                 );
                 this.ttFlops[i].ToolTipTitle = this.Cards[i] + "s";
                 this.lblFlops[i].Text = dPerc2.ToString("F2") + "%";
@@ -212,7 +218,7 @@ namespace WelviTia
                 this.ttTurns[i] = new ToolTip();
                 this.ttTurns[i].SetToolTip(
                     this.pbTurns[i],
-                    (this.dicTurn[this.Cards[i]]).ToString("F0") + " out of " + dTotalTurn.ToString("F0") + " turn cards (" + dPerc2.ToString("F2") + "%"
+                    (this.dicTurn[this.Cards[i]]).ToString("F0") + " out of " + dTotalTurn.ToString("F0") + " turn cards (" + dPerc2.ToString("F2") + "%)"
                 );
                 this.ttTurns[i].ToolTipTitle = this.Cards[i] + "s";
                 this.lblTurns[i].Text = dPerc2.ToString("F2") + "%";
@@ -227,7 +233,7 @@ namespace WelviTia
                 this.ttRivers[i] = new ToolTip();
                 this.ttRivers[i].SetToolTip(
                     this.pbRivers[i],
-                   this.dicRiver[this.Cards[i]].ToString("F0") + " out of " + dTotalRiver.ToString("F0") + " river cards (" + dPerc2.ToString("F2") + "%"
+                   this.dicRiver[this.Cards[i]].ToString("F0") + " out of " + dTotalRiver.ToString("F0") + " river cards (" + dPerc2.ToString("F2") + "%)"
                 );
                 this.ttRivers[i].ToolTipTitle = this.Cards[i] + "s";
                 this.lblRivers[i].Text = dPerc2.ToString("F2") + "%";

@@ -466,21 +466,17 @@ namespace WelviTia
                             oTourney.buyin = int.Parse(d.ToString("F0"));
                             d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[6].Value.ToString()) * 100m;
                             oTourney.vig = int.Parse(d.ToString("F0"));
-                            d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[7].Value.ToString()) * 100m;
-                            oTourney.rebuy_cost = int.Parse(d.ToString("F0"));
                         }
                         catch
                         {
-                            // If any of buy-in, rake or rebuy cost fails to parse, buy-in and rake
-                            // are both reset to zero, so a blank rebuy cost also wipes a valid
-                            // buy-in and rake.
+                            // If buy-in or rake fails to parse, both are reset to zero.
                             oTourney.buyin = 0;
                             oTourney.vig = 0;
                         }
                         try
                         {
-                            // Rebuy cost is parsed again here on its own, so it keeps its value
-                            // even when the block above fell into its catch; a blank rebuy count
+                            // Rebuy cost is parsed on its own, as for gold chips, so a blank one
+                            // (a freezeout) leaves buy-in and rake alone; a blank rebuy count
                             // still zeroes the cost too.
                             decimal d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[7].Value.ToString()) * 100m;
                             oTourney.rebuy_cost = int.Parse(d.ToString("F0"));
@@ -495,9 +491,10 @@ namespace WelviTia
                         {
                             decimal d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[9].Value.ToString()) * 100m;
                             oTourney.addon_cost = int.Parse(d.ToString("F0"));
-                            // The check-box cell holds a bool; its ToString gives "True" or
-                            // "False", hence the case-insensitive compare.
-                            if (string.Equals(this.dgvTEdit.Rows[0].Cells[10].Value.ToString(), "true", StringComparison.OrdinalIgnoreCase))
+                            // The check-box cell holds a bool, or null until it is first
+                            // clicked; Convert.ToString gives "True", "False" or "", hence the
+                            // case-insensitive compare.
+                            if (string.Equals(Convert.ToString(this.dgvTEdit.Rows[0].Cells[10].Value), "true", StringComparison.OrdinalIgnoreCase))
                             {
                                 oTourney.addon_bought = 1;
                             }
@@ -550,7 +547,7 @@ namespace WelviTia
                         try
                         {
                             oTourney.addon_cost = int.Parse(this.dgvTEdit.Rows[0].Cells[9].Value.ToString());
-                            if (string.Equals(this.dgvTEdit.Rows[0].Cells[10].Value.ToString(), "true", StringComparison.OrdinalIgnoreCase))
+                            if (string.Equals(Convert.ToString(this.dgvTEdit.Rows[0].Cells[10].Value), "true", StringComparison.OrdinalIgnoreCase))
                             {
                                 oTourney.addon_bought = 1;
                             }
@@ -729,11 +726,17 @@ namespace WelviTia
                 // The command is built without a connection, so it must be attached here before it
                 // can run.
                 npgsqlCommand.Connection = npgsqlConnection;
-                npgsqlConnection.Open();
-                npgsqlCommand.ExecuteNonQuery();
-                npgsqlConnection.Close();
-                npgsqlCommand.Dispose();
-                npgsqlConnection.Dispose();
+                try
+                {
+                    npgsqlConnection.Open();
+                    npgsqlCommand.ExecuteNonQuery();
+                    npgsqlConnection.Close();
+                }
+                finally
+                {
+                    npgsqlCommand.Dispose();
+                    npgsqlConnection.Dispose();
+                }
                 // The form only closes after the database write succeeds; an exception leaves it
                 // open with the data intact.
                 base.DialogResult = DialogResult.OK;
@@ -977,6 +980,10 @@ namespace WelviTia
                     }
                 }
             }
+            npgsqlDataReader.Close();
+            npgsqlConnection.Close();
+            npgsqlCommand.Dispose();
+            npgsqlConnection.Dispose();
         }
     }
 }

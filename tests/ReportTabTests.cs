@@ -42,14 +42,6 @@ namespace WelviTia.Tests
                 f.Dispose();
             }
             main.Dispose();
-            // The tournament editor's Load leaves its reader's connection open.
-            using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin("postgres")))
-            {
-                conn.Open();
-                NpgsqlCommand cmd = new NpgsqlCommand("SELECT pg_terminate_backend(pid) FROM pg_stat_activity WHERE datname=:db;", conn);
-                cmd.Parameters.AddWithValue("db", db);
-                cmd.ExecuteNonQuery();
-            }
             TestDb.Drop(db);
             vFolders.Initialize();
         }
@@ -169,6 +161,26 @@ namespace WelviTia.Tests
             g.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["gnum"].Value == number).Selected = true;
         }
 
+        /// <summary>
+        /// The sessions still open on the test database once the pool has closed its idle ones.
+        /// </summary>
+        private long Sessions()
+        {
+            using (NpgsqlConnection pooled = new NpgsqlConnection(vLogin.GetLogin(false)))
+            {
+                NpgsqlConnection.ClearPool(pooled);
+            }
+            // A closed session leaves the server's list a moment after the client lets it go.
+            System.Threading.Thread.Sleep(200);
+            using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin("postgres")))
+            {
+                conn.Open();
+                NpgsqlCommand cmd = new NpgsqlCommand("SELECT count(*) FROM pg_stat_activity WHERE datname=:db;", conn);
+                cmd.Parameters.AddWithValue("db", db);
+                return (long)cmd.ExecuteScalar();
+            }
+        }
+
         private ZedGraph.CurveItem Curve(string label)
         {
             return Find<ZedGraph.ZedGraphControl>("zgcProfit").GraphPane.CurveList.Single(c => c.Label.Text == label);
@@ -240,11 +252,15 @@ namespace WelviTia.Tests
                 Assert.Equal("Tilt", ed.cbxSite.Text);
                 Assert.Equal("45.00", ed.dgvTEdit.Rows[0].Cells[13].Value);
                 ed.dgvTEdit.Rows[0].Cells[13].Value = "50.00";
+                // A freezeout's rebuy cost left blank keeps the buy-in and rake.
+                ed.dgvTEdit.Rows[0].Cells[7].Value = "";
                 TestBoxes.Get<Button>(ed, "btnSubmit").PerformClick();
             });
             Click(3, "btnEdit");
             Assert.Contains("$10 + $1 Sit & Go|$11.00|Tilt|9|1|$39.00|93145566", TRRows().Select(r => string.Join("|", r.Split('|').Where((c, i) => new[] { 1, 2, 3, 6, 7, 8, 9 }.Contains(i)))));
             Assert.Equal("$33.90", Text("txtTRProfit"));
+            // The editor has given back the connection it read the tournament with.
+            Assert.Equal(0L, Sessions());
 
             SelectTourney("112233445");
             Assert.Equal(new[] { "Are you sure?", "Tournament deleted" }, Click(3, "btnTRDelete", "Yes").Select(t => t.Split('\n').Last()));
@@ -333,9 +349,9 @@ namespace WelviTia.Tests
             Assert.Equal("Total # of Hands:  4", TestBoxes.Get<Label>(pos, "lblHeader").Text);
             // Three flops of nine cards, all seen by the hero.
             Click(4, "btnBoardCard");
-            Assert.Equal("9 FLOPS", TestBoxes.Get<Label>(Open<fclsStreetCards>(), "lblMainFlop").Text);
+            Assert.Equal("3 FLOPS", TestBoxes.Get<Label>(Open<fclsStreetCards>(), "lblMainFlop").Text);
             Click(4, "btnBoardCardHero");
-            Assert.Equal("9 FLOPS", TestBoxes.Get<Label>(Open<fclsStreetCardsHero>(), "lblMainFlop").Text);
+            Assert.Equal("3 FLOPS", TestBoxes.Get<Label>(Open<fclsStreetCardsHero>(), "lblMainFlop").Text);
         }
 
         [Fact]
