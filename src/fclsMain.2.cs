@@ -921,8 +921,6 @@ namespace WelviTia
                         fileIn = Directory.GetFiles(fInfo[i].fDir, @"*.xml", sSearch);
                     }
 
-                    TotFiles = TotFiles + fileIn.Length;
-
                     for (int j = 0; j < fileIn.Length; j++)
                     {
                         // Only the file name after the last separator is checked, so words like
@@ -934,6 +932,7 @@ namespace WelviTia
                         {
                             lbxImpFile.Items.Add(fileIn[j]);
                             lbxImpNetwork.Items.Add(fInfo[i].fDesc);
+                            TotFiles++;
                             // Every matching file is listed, but only the first nudMaxImport files
                             // across all sites are queued; a limit of 0 means no limit.
                             if (import.Count < nudMaxImport.Value || nudMaxImport.Value == 0)

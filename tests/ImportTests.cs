@@ -247,14 +247,16 @@ namespace WelviTia.Tests
             Assert.Single(boxes);
             Assert.False(Find<BackgroundWorker>("bgwImport1").IsBusy);
             Assert.True(Find<Button>("btnImport").Enabled);
+            // So does one whose only file is left out by its name.
+            string src = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            File.Copy(Path.Combine(src, "Stars", "limit9max_eur.txt"), stars + "Kamikaze 2.txt");
+            Assert.Single(Click("btnImport", "No hand histories found"));
 
             // Kamikaze and lightning are looked for in the file's own name, not in its folder's;
             // sub-folders count only where the folder says so; the limit counts files over all
             // folders.
-            string src = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
             File.Copy(Path.Combine(src, "Stars", "cash6max.txt"), stars + "cash6max.txt");
             File.Copy(Path.Combine(src, "Stars", "omaha.txt"), stars + "sub/omaha.txt");
-            File.Copy(Path.Combine(src, "Stars", "limit9max_eur.txt"), stars + "Kamikaze 2.txt");
             string tilt = Folder("Tilt", "FTP", "Tilt", "FT20100314 Aqua (6 max) - NL Holdem.txt");
             Directory.CreateDirectory(tilt + "sub");
             File.Copy(Path.Combine(src, "Tilt", "FT20100314 Deck (6 max) - PL Omaha.txt"), tilt + "sub/deck.txt");
