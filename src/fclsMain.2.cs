@@ -784,16 +784,16 @@ namespace WelviTia
                         pbImport.Increment(1);
                         try
                         {
-                            // The box shows the next file name, and the catch covers the last
-                            // step, where Value + 1 passes the end of the list.
-                            if (pbImport.Value < lbxImpFile.Items.Count)
+                            // The box shows the next file name, the one at the count of files
+                            // done; after the last queued file there is none.
+                            if (pbImport.Value < pbImport.Maximum)
                             {
-                                this.txtCurrentFile.Text = lbxImpFile.Items[pbImport.Value + 1].ToString();
+                                this.txtCurrentFile.Text = lbxImpFile.Items[pbImport.Value].ToString();
                             }
                         }
                         catch
                         {
-                            //Do Nothing - just catch if we go over
+                            //Do Nothing
                         }
                     }
                     break;
