@@ -716,11 +716,6 @@ namespace WelviTia
                 }
                 Command.Dispose();
 
-                if (dgvTRMain.Rows.Count < 2)
-                {
-                    return;
-                }
-
                 txtGCProfit.Text = (ChipWon).ToString();
                 txtGCUsed.Text = ChipInv.ToString();
                 txtTRProfit.Text = "$" + (MonWon - Buyin_Sum).ToString("F2");
@@ -732,7 +727,7 @@ namespace WelviTia
                     ROI = 0;
                 txtROI.Text = (ROI * 100).ToString("F2");
 
-                decimal ITM = (decimal)Win / (decimal)iTotal;
+                decimal ITM = iTotal == 0 ? 0 : (decimal)Win / (decimal)iTotal;
                 txtITM.Text = (ITM * 100).ToString("F2");
                 decimal ChipVals;
                 if (ChipCashed != 0)

@@ -250,6 +250,11 @@ namespace WelviTia.Tests
             Assert.Equal(new[] { "Are you sure?", "Tournament deleted" }, Click(3, "btnTRDelete", "Yes").Select(t => t.Split('\n').Last()));
             Assert.Single(TRRows());
             Assert.Equal(new[] { "$39.00", "354.55", "100.00", "$1.00" }, new[] { Text("txtTRProfit"), Text("txtROI"), Text("txtITM"), Text("txtVig") });
+
+            // Once the last one is deleted, the totals are those of no tournament.
+            SelectTourney("93145566");
+            Click(3, "btnTRDelete", "Yes");
+            Assert.Equal(new[] { "$0.00", "0.00", "0.00", "$0.00" }, new[] { Text("txtTRProfit"), Text("txtROI"), Text("txtITM"), Text("txtVig") });
         }
 
         [Fact]
