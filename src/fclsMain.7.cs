@@ -54,12 +54,13 @@ namespace WelviTia
         private void btnTRDelete_Click(object sender, EventArgs e)
         {
             if (dgvTRMain.SelectedRows.Count < 1) { return; }
+            if (dgvTRMain.SelectedRows[0].Cells[0].Value == null) { return; }
 
             if (MessageBox.Show("This operation cannot be undone." + Environment.NewLine +
                 "Are you sure?", "Confirmation Required", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
             { return; }
 
-            // Parsing assumes the first cell holds a numeric id. A null cell would throw here.
+            // Parsing assumes the first cell holds a numeric id.
             long lTID = long.Parse(dgvTRMain.SelectedRows[0].Cells[0].Value.ToString());
             // A soft delete: the row is only flagged, and other queries must filter on
             // deleted_tourney.
