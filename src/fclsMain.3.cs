@@ -291,26 +291,35 @@ namespace WelviTia
 			List<oHand> newlist = (List<oHand>)oHandInf;
 
 			using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false))) {
+				try {
+					NpgsqlCommand cmd = new NpgsqlCommand("BEGIN", conn);
+					conn.Open();
+					cmd.ExecuteNonQuery();
 
-				NpgsqlCommand cmd = new NpgsqlCommand("BEGIN", conn);
-				conn.Open();
-				cmd.ExecuteNonQuery();
+					for (int i = 0; i < newlist.Count; i++)
+					{
+						if (newlist[i].IsError) {
+							mParser.mErrorParse(newlist[i], conn);
+						}
 
-				for (int i = 0; i < newlist.Count; i++)
-				{
-					if (newlist[i].IsError) {
-						mParser.mErrorParse(newlist[i], conn);
+						else {
+							mParser.mParse(newlist[i], conn);
+						}
 					}
 
-					else {
-						mParser.mParse(newlist[i], conn);
+					cmd = new NpgsqlCommand("COMMIT", conn);
+					cmd.ExecuteNonQuery();
+					cmd.Dispose();
+					conn.Close();
+				} catch (Exception ex) {
+					// The file's hands are rolled back and the error shown, as the street equity
+					// threads show theirs, rather than the exception ending the program.
+					if (conn.State == ConnectionState.Open) {
+						new NpgsqlCommand("ROLLBACK", conn).ExecuteNonQuery();
 					}
+					MessageBox.Show(ex.ToString(), ex.Message,
+						MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				}
-
-				cmd = new NpgsqlCommand("COMMIT", conn);
-				cmd.ExecuteNonQuery();
-				cmd.Dispose();
-				conn.Close();
 			}
 		}
 
