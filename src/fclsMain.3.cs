@@ -347,19 +347,22 @@ namespace WelviTia
 			cmd.CommandTimeout = 100000;
 			NpgsqlDataAdapter da = new NpgsqlDataAdapter(cmd);
 
-			// Retries opening every two seconds with no limit, so the UI thread blocks until the
-			// database is reachable.
+			// A database that cannot be reached or read is reported and the update not started,
+			// rather than the UI thread retrying forever.
 			while (true) {
 				try {
 					conn.Open();
-				} catch {
-					Thread.Sleep(2000);
-                    continue;
+					da.Fill(dt);
+				} catch (Exception ex) {
+					conn.Close();
+					btnSessions.Text = "Update Sessions";
+					MessageBox.Show(ex.Message, "Session Update Failed",
+						MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    return;
                 }
                 break;
             }
             
-			da.Fill(dt);
 			conn.Close();
 			da.Dispose();
 			cmd.Dispose();
@@ -634,12 +637,14 @@ namespace WelviTia
 			NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false));
 			NpgsqlCommand cmd = new NpgsqlCommand("VACUUM FULL ANALYZE ;", conn);
 			cmd.CommandTimeout = 300000;
+			// A failed open is reported, rather than retried forever on the UI thread.
 			while (true) {
 				try {
 					conn.Open();
-				} catch {
-					Thread.Sleep(2000);
-                    continue;
+				} catch (Exception ex) {
+					MessageBox.Show(ex.Message, "Vacuum Failed",
+						MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    return;
                 }
                 break;
             }

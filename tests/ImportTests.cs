@@ -361,5 +361,41 @@ namespace WelviTia.Tests
             Assert.Equal(new[] { "Cake", "Merge", "Stars", "Tilt" }, Directory.GetDirectories(dir).Select(Path.GetFileName).OrderBy(x => x).ToArray());
             Assert.Equal(dir + "/", File.ReadAllText(Path.Combine(home, "SSPT", "SSDir.ssd")).Replace('\\', '/'));
         }
+
+        [Fact]
+        public void SessionUpdateAndVacuumReportAMissingDatabaseAndStop()
+        {
+            string gone = db + "_gone";
+            vLogin.Database = gone;
+            System.Threading.ManualResetEvent done = new System.Threading.ManualResetEvent(false);
+            // Should a click retry the open for ever, the database made after a while ends it.
+            System.Threading.Thread late = new System.Threading.Thread(() =>
+            {
+                if (!done.WaitOne(5000))
+                {
+                    using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(true)))
+                    {
+                        conn.Open();
+                        new NpgsqlCommand("CREATE DATABASE \"" + gone + "\";", conn).ExecuteNonQuery();
+                    }
+                }
+            });
+            late.Start();
+            List<string> boxes;
+            try
+            {
+                boxes = Click("btnSessions", null);
+                boxes.AddRange(Click("btnVacuum", null));
+            }
+            finally
+            {
+                done.Set();
+                late.Join();
+                TestDb.Drop(gone);
+                vLogin.Database = db;
+            }
+            Assert.Equal(2, boxes.Count(b => b.Contains("does not exist")));
+            Assert.Equal("Update Sessions", Find<Button>("btnSessions").Text);
+        }
     }
 }
