@@ -600,17 +600,25 @@ namespace WelviTia
 			}
 
 			int cnt = 0;
+			List<Thread> eqThreads = new List<Thread>();
 			for (int i = 0; i < dt.Rows.Count; i++) {
 				if (worker.CancellationPending) {
 					break;
 				}
 
-				// One thread per hand, started without waiting, so the completion message and the
-				// reported count can appear before the updates finish.
+				// One thread per hand, but no more running than there are processors, so the
+				// open connections stay few; the completion message waits for the last one.
+				while (eqThreads.FindAll(t => t.IsAlive).Count >= Environment.ProcessorCount) {
+					Thread.Sleep(100);
+				}
 				Thread newThread = new Thread(EQCalc);
 				newThread.Start(dt.Rows[i]);
+				eqThreads.Add(newThread);
 				cnt++;
 				worker.ReportProgress(1);
+			}
+			while (eqThreads.Exists(t => t.IsAlive)) {
+				Thread.Sleep(100);
 			}
 			MessageBox.Show(cnt.ToString() + " hands updated.", "Operation Complete",
 				MessageBoxButtons.OK, MessageBoxIcon.Information);
