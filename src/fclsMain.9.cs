@@ -54,11 +54,14 @@ namespace WelviTia
     private void dgvCStats_SortCompare(object sender, DataGridViewSortCompareEventArgs e)
     {
       DataGridView dgv = sender as DataGridView;
-      // The "Total:" row must stay in place: any comparison involving it reports equal and is
-      // marked handled. Cell 0 must hold a value, or ToString throws on null.
+      // The "Total:" row must stay last: it compares greater than any other row, or smaller in a
+      // descending sort, whose results the grid turns round. Cell 0 must hold a value, or
+      // ToString throws on null.
       if (dgv.Rows[e.RowIndex1].Cells[0].Value.ToString() == "Total:" || dgv.Rows[e.RowIndex2].Cells[0].Value.ToString() == "Total:")
       {
-        e.SortResult = 0;
+        e.SortResult = (dgv.Rows[e.RowIndex1].Cells[0].Value.ToString() == "Total:" ? 1 : 0) - (dgv.Rows[e.RowIndex2].Cells[0].Value.ToString() == "Total:" ? 1 : 0);
+        if (dgv.SortOrder == SortOrder.Descending)
+          e.SortResult = -e.SortResult;
         e.Handled = true;
         return;
       }
