@@ -379,6 +379,15 @@ namespace WelviTia.Tests
             view.SelectedIndex = 4;
             Assert.Equal(179.50, Last(Curve("ROI%")), 2);
             Assert.Equal(50, Last(Curve("ITM%")), 2);
+            // Played as a freeroll, the $45 win counts and its $11 cost does not: $39.90 on $5.10.
+            using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
+            {
+                conn.Open();
+                new NpgsqlCommand("UPDATE tourney_master SET bi_style='Free' WHERE game_number='93145566';", conn).ExecuteNonQuery();
+            }
+            view.SelectedIndex = 3;
+            view.SelectedIndex = 4;
+            Assert.Equal(782.35, Last(Curve("ROI%")), 2);
         }
 
         [Fact]
