@@ -212,10 +212,10 @@ namespace WelviTia
                 // pairs gives 23.6 expected sets.
                 decimal dET = 0.118M * lNumPF;
                 txtExpectSets.Text = dET.ToString("F1");
-                // Each rate is only written when its divisor is non-zero. Otherwise the textbox
-                // keeps its previous text.
-                if (lNumSF != 0) { txtSetWins.Text = ((decimal)lNumSW / lNumSF * 100).ToString("F2") + "%"; }
-                if (lNumPF != 0) { txtPPWins.Text = ((decimal)lNumPFW / lNumPF * 100).ToString("F2") + "%"; }
+                // Each rate is only worked out when its divisor is non-zero. Otherwise the textbox
+                // is emptied, so no earlier range's rate stays.
+                if (lNumSF != 0) { txtSetWins.Text = ((decimal)lNumSW / lNumSF * 100).ToString("F2") + "%"; } else { txtSetWins.Text = ""; }
+                if (lNumPF != 0) { txtPPWins.Text = ((decimal)lNumPFW / lNumPF * 100).ToString("F2") + "%"; } else { txtPPWins.Text = ""; }
 
                 NPSQLR.Dispose();
                 NPSQLC2.Dispose();
@@ -284,15 +284,19 @@ namespace WelviTia
 
                 txtTotalSessions.Text = lTotalSessions.ToString();
                 // Stops before any division by zero session counts. In that case the other boxes
-                // keep their old values.
-                if (lTotalSessions == 0) { return; }
+                // are emptied, so no earlier range's figures stay.
+                if (lTotalSessions == 0)
+                {
+                    txtSessionWinPercent.Text = txtAvgSessionHands.Text = txtAvgSessionWin.Text = txtAvgSessionLength.Text = txtOverallHourly.Text = "";
+                    return;
+                }
                 txtSessionWinPercent.Text = ((decimal)lWins*100 / lTotalSessions).ToString("F2") + "%";
                 txtAvgSessionHands.Text = ((decimal)ihandsum / (decimal)lTotalSessions).ToString("F2");
                 txtAvgSessionWin.Text = "$" + (dWinSum / (double)lTotalSessions).ToString("F2");
                 txtAvgSessionLength.Text = (MinuteBeforeDiv / (double)lTotalSessions).ToString("F2") + " minutes";
-                // Sessions whose hands all share one timestamp add no time, so a zero total skips
+                // Sessions whose hands all share one timestamp add no time, so a zero total empties
                 // the hourly rate rather than dividing by zero.
-                if (timeTotal.TotalHours == 0) { return; }
+                if (timeTotal.TotalHours == 0) { txtOverallHourly.Text = ""; return; }
                 txtOverallHourly.Text = "$" + (dWinSum / timeTotal.TotalHours).ToString("F2") + " per hour";
 
             }

@@ -316,6 +316,13 @@ namespace WelviTia.Tests
             Click(4, "btnSessionStatRefresh");
             Assert.Equal(new[] { "16", "50.00%", "1.00", "$125.79", "0.00 minutes" }, new[] { Text("txtTotalSessions"),
                 Text("txtSessionWinPercent"), Text("txtAvgSessionHands"), Text("txtAvgSessionWin"), Text("txtAvgSessionLength") });
+            // Last month has no hands, and so none of those rates.
+            Find<ComboBox>("cbxMainDateFilter").SelectedIndex = 5;
+            Click(4, "btnSetMineRefresh");
+            Click(4, "btnSessionStatRefresh");
+            Assert.Equal(new[] { "0", "", "", "0", "", "" }, new[] { Text("txtPPFlop"), Text("txtSetWins"), Text("txtPPWins"), Text("txtTotalSessions"),
+                Text("txtSessionWinPercent"), Text("txtAvgSessionWin") });
+            Find<ComboBox>("cbxMainDateFilter").SelectedIndex = 10;
 
             // A hand played today counts up to the end of the range, which is today.
             using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
