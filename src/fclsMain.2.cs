@@ -784,16 +784,16 @@ namespace WelviTia
                         pbImport.Increment(1);
                         try
                         {
-                            // The box shows the next file name, and the catch covers the last
-                            // step, where Value + 1 passes the end of the list.
-                            if (pbImport.Value < lbxImpFile.Items.Count)
+                            // The box shows the next file name, the one at the count of files
+                            // done; after the last queued file there is none.
+                            if (pbImport.Value < pbImport.Maximum)
                             {
-                                this.txtCurrentFile.Text = lbxImpFile.Items[pbImport.Value + 1].ToString();
+                                this.txtCurrentFile.Text = lbxImpFile.Items[pbImport.Value].ToString();
                             }
                         }
                         catch
                         {
-                            //Do Nothing - just catch if we go over
+                            //Do Nothing
                         }
                     }
                     break;
@@ -921,8 +921,6 @@ namespace WelviTia
                         fileIn = Directory.GetFiles(fInfo[i].fDir, @"*.xml", sSearch);
                     }
 
-                    TotFiles = TotFiles + fileIn.Length;
-
                     for (int j = 0; j < fileIn.Length; j++)
                     {
                         // Only the file name after the last separator is checked, so words like
@@ -934,6 +932,7 @@ namespace WelviTia
                         {
                             lbxImpFile.Items.Add(fileIn[j]);
                             lbxImpNetwork.Items.Add(fInfo[i].fDesc);
+                            TotFiles++;
                             // Every matching file is listed, but only the first nudMaxImport files
                             // across all sites are queued; a limit of 0 means no limit.
                             if (import.Count < nudMaxImport.Value || nudMaxImport.Value == 0)

@@ -291,26 +291,35 @@ namespace WelviTia
 			List<oHand> newlist = (List<oHand>)oHandInf;
 
 			using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false))) {
+				try {
+					NpgsqlCommand cmd = new NpgsqlCommand("BEGIN", conn);
+					conn.Open();
+					cmd.ExecuteNonQuery();
 
-				NpgsqlCommand cmd = new NpgsqlCommand("BEGIN", conn);
-				conn.Open();
-				cmd.ExecuteNonQuery();
+					for (int i = 0; i < newlist.Count; i++)
+					{
+						if (newlist[i].IsError) {
+							mParser.mErrorParse(newlist[i], conn);
+						}
 
-				for (int i = 0; i < newlist.Count; i++)
-				{
-					if (newlist[i].IsError) {
-						mParser.mErrorParse(newlist[i], conn);
+						else {
+							mParser.mParse(newlist[i], conn);
+						}
 					}
 
-					else {
-						mParser.mParse(newlist[i], conn);
+					cmd = new NpgsqlCommand("COMMIT", conn);
+					cmd.ExecuteNonQuery();
+					cmd.Dispose();
+					conn.Close();
+				} catch (Exception ex) {
+					// The file's hands are rolled back and the error shown, as the street equity
+					// threads show theirs, rather than the exception ending the program.
+					if (conn.State == ConnectionState.Open) {
+						new NpgsqlCommand("ROLLBACK", conn).ExecuteNonQuery();
 					}
+					MessageBox.Show(ex.ToString(), ex.Message,
+						MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				}
-
-				cmd = new NpgsqlCommand("COMMIT", conn);
-				cmd.ExecuteNonQuery();
-				cmd.Dispose();
-				conn.Close();
 			}
 		}
 
@@ -338,19 +347,22 @@ namespace WelviTia
 			cmd.CommandTimeout = 100000;
 			NpgsqlDataAdapter da = new NpgsqlDataAdapter(cmd);
 
-			// Retries opening every two seconds with no limit, so the UI thread blocks until the
-			// database is reachable.
+			// A database that cannot be reached or read is reported and the update not started,
+			// rather than the UI thread retrying forever.
 			while (true) {
 				try {
 					conn.Open();
-				} catch {
-					Thread.Sleep(2000);
-                    continue;
+					da.Fill(dt);
+				} catch (Exception ex) {
+					conn.Close();
+					btnSessions.Text = "Update Sessions";
+					MessageBox.Show(ex.Message, "Session Update Failed",
+						MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    return;
                 }
                 break;
             }
             
-			da.Fill(dt);
 			conn.Close();
 			da.Dispose();
 			cmd.Dispose();
@@ -588,17 +600,25 @@ namespace WelviTia
 			}
 
 			int cnt = 0;
+			List<Thread> eqThreads = new List<Thread>();
 			for (int i = 0; i < dt.Rows.Count; i++) {
 				if (worker.CancellationPending) {
 					break;
 				}
 
-				// One thread per hand, started without waiting, so the completion message and the
-				// reported count can appear before the updates finish.
+				// One thread per hand, but no more running than there are processors, so the
+				// open connections stay few; the completion message waits for the last one.
+				while (eqThreads.FindAll(t => t.IsAlive).Count >= Environment.ProcessorCount) {
+					Thread.Sleep(100);
+				}
 				Thread newThread = new Thread(EQCalc);
 				newThread.Start(dt.Rows[i]);
+				eqThreads.Add(newThread);
 				cnt++;
 				worker.ReportProgress(1);
+			}
+			while (eqThreads.Exists(t => t.IsAlive)) {
+				Thread.Sleep(100);
 			}
 			MessageBox.Show(cnt.ToString() + " hands updated.", "Operation Complete",
 				MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -625,12 +645,14 @@ namespace WelviTia
 			NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false));
 			NpgsqlCommand cmd = new NpgsqlCommand("VACUUM FULL ANALYZE ;", conn);
 			cmd.CommandTimeout = 300000;
+			// A failed open is reported, rather than retried forever on the UI thread.
 			while (true) {
 				try {
 					conn.Open();
-				} catch {
-					Thread.Sleep(2000);
-                    continue;
+				} catch (Exception ex) {
+					MessageBox.Show(ex.Message, "Vacuum Failed",
+						MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                    return;
                 }
                 break;
             }

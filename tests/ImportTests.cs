@@ -247,14 +247,16 @@ namespace WelviTia.Tests
             Assert.Single(boxes);
             Assert.False(Find<BackgroundWorker>("bgwImport1").IsBusy);
             Assert.True(Find<Button>("btnImport").Enabled);
+            // So does one whose only file is left out by its name.
+            string src = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            File.Copy(Path.Combine(src, "Stars", "limit9max_eur.txt"), stars + "Kamikaze 2.txt");
+            Assert.Single(Click("btnImport", "No hand histories found"));
 
             // Kamikaze and lightning are looked for in the file's own name, not in its folder's;
             // sub-folders count only where the folder says so; the limit counts files over all
             // folders.
-            string src = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
             File.Copy(Path.Combine(src, "Stars", "cash6max.txt"), stars + "cash6max.txt");
             File.Copy(Path.Combine(src, "Stars", "omaha.txt"), stars + "sub/omaha.txt");
-            File.Copy(Path.Combine(src, "Stars", "limit9max_eur.txt"), stars + "Kamikaze 2.txt");
             string tilt = Folder("Tilt", "FTP", "Tilt", "FT20100314 Aqua (6 max) - NL Holdem.txt");
             Directory.CreateDirectory(tilt + "sub");
             File.Copy(Path.Combine(src, "Tilt", "FT20100314 Deck (6 max) - PL Omaha.txt"), tilt + "sub/deck.txt");
@@ -358,6 +360,42 @@ namespace WelviTia.Tests
             Assert.Equal(dir, Find<TextBox>("txtArchive").Text);
             Assert.Equal(new[] { "Cake", "Merge", "Stars", "Tilt" }, Directory.GetDirectories(dir).Select(Path.GetFileName).OrderBy(x => x).ToArray());
             Assert.Equal(dir + "/", File.ReadAllText(Path.Combine(home, "SSPT", "SSDir.ssd")).Replace('\\', '/'));
+        }
+
+        [Fact]
+        public void SessionUpdateAndVacuumReportAMissingDatabaseAndStop()
+        {
+            string gone = db + "_gone";
+            vLogin.Database = gone;
+            System.Threading.ManualResetEvent done = new System.Threading.ManualResetEvent(false);
+            // Should a click retry the open for ever, the database made after a while ends it.
+            System.Threading.Thread late = new System.Threading.Thread(() =>
+            {
+                if (!done.WaitOne(5000))
+                {
+                    using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(true)))
+                    {
+                        conn.Open();
+                        new NpgsqlCommand("CREATE DATABASE \"" + gone + "\";", conn).ExecuteNonQuery();
+                    }
+                }
+            });
+            late.Start();
+            List<string> boxes;
+            try
+            {
+                boxes = Click("btnSessions", null);
+                boxes.AddRange(Click("btnVacuum", null));
+            }
+            finally
+            {
+                done.Set();
+                late.Join();
+                TestDb.Drop(gone);
+                vLogin.Database = db;
+            }
+            Assert.Equal(2, boxes.Count(b => b.Contains("does not exist")));
+            Assert.Equal("Update Sessions", Find<Button>("btnSessions").Text);
         }
     }
 }

@@ -266,6 +266,11 @@ namespace WelviTia.Tests
             Assert.Equal(new[] { "Are you sure?", "Tournament deleted" }, Click(3, "btnTRDelete", "Yes").Select(t => t.Split('\n').Last()));
             Assert.Single(TRRows());
             Assert.Equal(new[] { "$39.00", "354.55", "100.00", "$1.00" }, new[] { Text("txtTRProfit"), Text("txtROI"), Text("txtITM"), Text("txtVig") });
+
+            // Once the last one is deleted, the totals are those of no tournament.
+            SelectTourney("93145566");
+            Click(3, "btnTRDelete", "Yes");
+            Assert.Equal(new[] { "$0.00", "0.00", "0.00", "$0.00" }, new[] { Text("txtTRProfit"), Text("txtROI"), Text("txtITM"), Text("txtVig") });
         }
 
         [Fact]
@@ -327,6 +332,13 @@ namespace WelviTia.Tests
             Click(4, "btnSessionStatRefresh");
             Assert.Equal(new[] { "16", "50.00%", "1.00", "$125.79", "0.00 minutes" }, new[] { Text("txtTotalSessions"),
                 Text("txtSessionWinPercent"), Text("txtAvgSessionHands"), Text("txtAvgSessionWin"), Text("txtAvgSessionLength") });
+            // Last month has no hands, and so none of those rates.
+            Find<ComboBox>("cbxMainDateFilter").SelectedIndex = 5;
+            Click(4, "btnSetMineRefresh");
+            Click(4, "btnSessionStatRefresh");
+            Assert.Equal(new[] { "0", "", "", "0", "", "" }, new[] { Text("txtPPFlop"), Text("txtSetWins"), Text("txtPPWins"), Text("txtTotalSessions"),
+                Text("txtSessionWinPercent"), Text("txtAvgSessionWin") });
+            Find<ComboBox>("cbxMainDateFilter").SelectedIndex = 10;
 
             // A hand played today counts up to the end of the range, which is today.
             using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
@@ -390,6 +402,15 @@ namespace WelviTia.Tests
             view.SelectedIndex = 4;
             Assert.Equal(179.50, Last(Curve("ROI%")), 2);
             Assert.Equal(50, Last(Curve("ITM%")), 2);
+            // Played as a freeroll, the $45 win counts and its $11 cost does not: $39.90 on $5.10.
+            using (NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false)))
+            {
+                conn.Open();
+                new NpgsqlCommand("UPDATE tourney_master SET bi_style='Free' WHERE game_number='93145566';", conn).ExecuteNonQuery();
+            }
+            view.SelectedIndex = 3;
+            view.SelectedIndex = 4;
+            Assert.Equal(782.35, Last(Curve("ROI%")), 2);
         }
 
         [Fact]
