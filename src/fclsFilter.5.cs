@@ -17,9 +17,9 @@ namespace WelviTia
         {
             // Joins the hero's selected actions to each other. The OR radio button switches it, so
             // hands need only one of the selected actions instead of all of them.
-            string qry1 = " AND ";
+            string strJoiner = " AND ";
             if (rbPFHOr.Checked)
-                qry1 = " OR ";
+                strJoiner = " OR ";
             // Set by any section whose "all" box is unchecked. When it stays false, the builder's
             // contents are thrown away and an empty string is returned.
             bool atLeastOne = false;
@@ -41,49 +41,49 @@ namespace WelviTia
                             if (i == 0)
                                 sbPF.Append(" limp=1::bit ");
                             else
-                                sbPF.Append(qry1 + "limp=1::bit ");
+                                sbPF.Append(strJoiner + "limp=1::bit ");
                             break;
                         case "PFR":
                             if (i == 0)
                                 sbPF.Append(" pfr=1::bit ");
                             else
-                                sbPF.Append(qry1 + "pfr=1::bit ");
+                                sbPF.Append(strJoiner + "pfr=1::bit ");
                             break;
                         case "CCPF":
                             if (i == 0)
                                 sbPF.Append(" ccpf=1::bit ");
                             else
-                                sbPF.Append(qry1 + "ccpf=1::bit ");
+                                sbPF.Append(strJoiner + "ccpf=1::bit ");
                             break;
                         case "3-Bet":
                             if (i == 0)
                                 sbPF.Append(" tbet=1::bit ");
                             else
-                                sbPF.Append(qry1 + "tbet=1::bit ");
+                                sbPF.Append(strJoiner + "tbet=1::bit ");
                             break;
                         case "Fold to 3-Bet":
                             if (i == 0)
                                 sbPF.Append(" fold=3 ");
                             else
-                                sbPF.Append(qry1 + "fold=3 ");
+                                sbPF.Append(strJoiner + "fold=3 ");
                             break;
                         case "4-Bet":
                             if (i == 0)
                                 sbPF.Append(" fbet=1::bit ");
                             else
-                                sbPF.Append(qry1 + "fbet=1::bit ");
+                                sbPF.Append(strJoiner + "fbet=1::bit ");
                             break;
                         case "Fold to 4-Bet":
                             if (i == 0)
                                 sbPF.Append(" fold=4 ");
                             else
-                                sbPF.Append(qry1 + "fold=4 ");
+                                sbPF.Append(strJoiner + "fold=4 ");
                             break;
                         case "5-Bet+":
                             if (i == 0)
                                 sbPF.Append(" vbet=1::bit ");
                             else
-                                sbPF.Append(qry1 + "vbet=1::bit ");
+                                sbPF.Append(strJoiner + "vbet=1::bit ");
                             break;
                         // A steal attempt only counts when the hero was first in and raised. All
                         // three flags must hold, whatever joiner the user picked.
@@ -91,7 +91,7 @@ namespace WelviTia
                             if (i == 0)
                                 sbPF.Append(" (steal_att=1::bit AND first_in=1::bit AND pfr=1::bit) ");
                             else
-                                sbPF.Append(qry1 + " (steal_att=1::bit AND first_in=1::bit AND pfr=1::bit) ");
+                                sbPF.Append(strJoiner + " (steal_att=1::bit AND first_in=1::bit AND pfr=1::bit) ");
                             break;
                         // A negative hero_pos together with fold=2 selects the defending side of a
                         // steal attempt.
@@ -99,13 +99,13 @@ namespace WelviTia
                             if (i == 0)
                                 sbPF.Append(" (steal_att=1::bit AND hero_pos<0 AND fold=2) ");
                             else
-                                sbPF.Append(qry1 + " (steal_att=1::bit AND hero_pos<0 AND fold=2) ");
+                                sbPF.Append(strJoiner + " (steal_att=1::bit AND hero_pos<0 AND fold=2) ");
                             break;
                         case "Squeeze":
                             if (i == 0)
                                 sbPF.Append(" squeeze=1::bit ");
                             else
-                                sbPF.Append(qry1 + " squeeze=1::bit ");
+                                sbPF.Append(strJoiner + " squeeze=1::bit ");
                             break;
                     }
                 }
@@ -114,8 +114,8 @@ namespace WelviTia
 
             // The opponent group has its own AND/OR choice, so the joiner is reset before it is
             // read again.
-            qry1 = " AND ";
-            if (rbPFOOr.Checked) qry1 = " OR ";
+            strJoiner = " AND ";
+            if (rbPFOOr.Checked) strJoiner = " OR ";
             if (!cbPFOAct.Checked)
             {
                 sbPF.Append(" AND ( ");
@@ -128,25 +128,25 @@ namespace WelviTia
                             if (i == 0)
                                 sbPF.Append(" opp_pfr=1::bit ");
                             else
-                                sbPF.Append(qry1 + "opp_pfr=1::bit ");
+                                sbPF.Append(strJoiner + "opp_pfr=1::bit ");
                             break;
                         case "3-Bet":
                             if (i == 0)
                                 sbPF.Append(" opp_tbet=1::bit ");
                             else
-                                sbPF.Append(qry1 + "opp_tbet=1::bit ");
+                                sbPF.Append(strJoiner + "opp_tbet=1::bit ");
                             break;
                         case "4-Bet":
                             if (i == 0)
                                 sbPF.Append(" opp_fbet=1::bit ");
                             else
-                                sbPF.Append(qry1 + "opp_fbet=1::bit ");
+                                sbPF.Append(strJoiner + "opp_fbet=1::bit ");
                             break;
                         case "Steal Attempt":
                             if (i == 0)
                                 sbPF.Append(" (steal_att=1::bit AND opp_pfr=1::bit) ");
                             else
-                                sbPF.Append(qry1 + " (steal_att=1::bit AND opp_pfr=1::bit) ");
+                                sbPF.Append(strJoiner + " (steal_att=1::bit AND opp_pfr=1::bit) ");
                             break;
                     }
                 }
@@ -251,9 +251,9 @@ namespace WelviTia
         /// </summary>
         public string GetFlop()
         {
-            string qry1 = " AND ";
+            string strJoiner = " AND ";
             if (rbFHOr.Checked)
-                qry1 = " OR ";
+                strJoiner = " OR ";
             bool atLeastOne = false;
             StringBuilder sbFlop = new StringBuilder();
             
@@ -269,55 +269,55 @@ namespace WelviTia
                             if (i == 0)
                                 sbFlop.Append(" flop_check=1::bit ");
                             else
-                                sbFlop.Append(qry1 + "flop_check=1::bit ");
+                                sbFlop.Append(strJoiner + "flop_check=1::bit ");
                             break;
                         case "Bet":
                             if (i == 0)
                                 sbFlop.Append(" flop_bet=1::bit ");
                             else
-                                sbFlop.Append(qry1 + "flop_bet=1::bit ");
+                                sbFlop.Append(strJoiner + "flop_bet=1::bit ");
                             break;
                         case "Raise":
                             if (i == 0)
                                 sbFlop.Append(" flop_raise=1::bit ");
                             else
-                                sbFlop.Append(qry1 + "flop_raise=1::bit ");
+                                sbFlop.Append(strJoiner + "flop_raise=1::bit ");
                             break;
                         case "Fold to Raise":
                             if (i == 0)
                                 sbFlop.Append(" flop_fold=2 ");
                             else
-                                sbFlop.Append(qry1 + "flop_fold=2 ");
+                                sbFlop.Append(strJoiner + "flop_fold=2 ");
                             break;
                         case "3-Bet":
                             if (i == 0)
                                 sbFlop.Append(" flop_tbet=1::bit ");
                             else
-                                sbFlop.Append(qry1 + "flop_tbet=1::bit ");
+                                sbFlop.Append(strJoiner + "flop_tbet=1::bit ");
                             break;
                         case "Fold to 3-Bet":
                             if (i == 0)
                                 sbFlop.Append(" flop_fold=3 ");
                             else
-                                sbFlop.Append(qry1 + "flop_fold=3 ");
+                                sbFlop.Append(strJoiner + "flop_fold=3 ");
                             break;
                         case "4-Bet":
                             if (i == 0)
                                 sbFlop.Append(" flop_fbet=1::bit ");
                             else
-                                sbFlop.Append(qry1 + "flop_fbet=1::bit ");
+                                sbFlop.Append(strJoiner + "flop_fbet=1::bit ");
                             break;
                         case "Fold to 4-Bet":
                             if (i == 0)
                                 sbFlop.Append(" flop_fold=4 ");
                             else
-                                sbFlop.Append(qry1 + "flop_fold=4 ");
+                                sbFlop.Append(strJoiner + "flop_fold=4 ");
                             break;
                         case "5-Bet+":
                             if (i == 0)
                                 sbFlop.Append(" flop_vbet=1::bit ");
                             else
-                                sbFlop.Append(qry1 + "flop_vbet=1::bit ");
+                                sbFlop.Append(strJoiner + "flop_vbet=1::bit ");
                             break;
                         // Check/raise needs both flags on the same street. It is grouped in
                         // parentheses so that an OR joiner cannot split it.
@@ -325,7 +325,7 @@ namespace WelviTia
                             if (i == 0)
                                 sbFlop.Append(" (flop_check=1::bit AND flop_raise=1::bit) ");
                             else
-                                sbFlop.Append(qry1 + " (flop_check=1::bit AND flop_raise=1::bit) ");
+                                sbFlop.Append(strJoiner + " (flop_check=1::bit AND flop_raise=1::bit) ");
                             break;
                         // A continuation bet is a flop bet by the preflop aggressor. Folding to or
                         // raising one is read from the non-aggressor side, pfAggressor=0.
@@ -333,19 +333,19 @@ namespace WelviTia
                             if (i == 0)
                                 sbFlop.Append(" (pfAggressor=1::bit AND flop_bet=1::bit) ");
                             else
-                                sbFlop.Append(qry1 + " (pfAggressor=1::bit AND flop_bet=1::bit) ");
+                                sbFlop.Append(strJoiner + " (pfAggressor=1::bit AND flop_bet=1::bit) ");
                             break;
                         case "Fold to Continuation Bet":
                             if (i == 0)
                                 sbFlop.Append(" (pfAggressor=0::bit AND flop_fold=1) ");
                             else
-                                sbFlop.Append(qry1 + " (pfAggressor=0::bit AND flop_fold=1) ");
+                                sbFlop.Append(strJoiner + " (pfAggressor=0::bit AND flop_fold=1) ");
                             break;
                         case "Raise Continuation Bet":
                             if (i == 0)
                                 sbFlop.Append(" (pfAggressor=0::bit AND flop_raise=1::bit AND flop_opp_bet=1::bit) ");
                             else
-                                sbFlop.Append(qry1 + " (pfAggressor=0::bit AND flop_raise=1::bit AND flop_opp_bet=1::bit) ");
+                                sbFlop.Append(strJoiner + " (pfAggressor=0::bit AND flop_raise=1::bit AND flop_opp_bet=1::bit) ");
                             break;
                     }
                 }
@@ -353,9 +353,9 @@ namespace WelviTia
             }
 
             // Reset for the opponent group, which has its own AND/OR radio buttons.
-            qry1 = " AND ";
+            strJoiner = " AND ";
             if (rbFOOr.Checked)
-                qry1 = " OR ";
+                strJoiner = " OR ";
             if (!cbFOAct.Checked)
             {
                 sbFlop.Append(" AND ( ");
@@ -368,25 +368,25 @@ namespace WelviTia
                             if (i == 0)
                                 sbFlop.Append(" flop_opp_bet=1::bit ");
                             else
-                                sbFlop.Append(qry1 + "flop_opp_bet=1::bit ");
+                                sbFlop.Append(strJoiner + "flop_opp_bet=1::bit ");
                             break;
                         case "Raise":
                             if (i == 0)
                                 sbFlop.Append(" flop_opp_raise=1::bit ");
                             else
-                                sbFlop.Append(qry1 + " flop_opp_raise=1::bit ");
+                                sbFlop.Append(strJoiner + " flop_opp_raise=1::bit ");
                             break;
                         case "3-Bet":
                             if (i == 0)
                                 sbFlop.Append(" flop_opp_tbet=1::bit ");
                             else
-                                sbFlop.Append(qry1 + "flop_opp_tbet=1::bit ");
+                                sbFlop.Append(strJoiner + "flop_opp_tbet=1::bit ");
                             break;
                         case "4-Bet":
                             if (i == 0)
                                 sbFlop.Append(" flop_opp_fbet=1::bit ");
                             else
-                                sbFlop.Append(qry1 + "flop_opp_fbet=1::bit ");
+                                sbFlop.Append(strJoiner + "flop_opp_fbet=1::bit ");
                             break;
                     }
                 }
@@ -467,9 +467,9 @@ namespace WelviTia
         /// </summary>
         public string GetTurn()
         {
-            string qry1 = " AND ";
+            string strJoiner = " AND ";
             if (rbTHOr.Checked)
-                qry1 = " OR ";
+                strJoiner = " OR ";
             bool atLeastOne = false;
             StringBuilder sbTurn = new StringBuilder();
 
@@ -485,55 +485,55 @@ namespace WelviTia
                             if (i == 0)
                                 sbTurn.Append(" turn_check=1::bit ");
                             else
-                                sbTurn.Append(qry1 + "turn_check=1::bit ");
+                                sbTurn.Append(strJoiner + "turn_check=1::bit ");
                             break;
                         case "Bet":
                             if (i == 0)
                                 sbTurn.Append(" turn_bet=1::bit ");
                             else
-                                sbTurn.Append(qry1 + "turn_bet=1::bit ");
+                                sbTurn.Append(strJoiner + "turn_bet=1::bit ");
                             break;
                         case "Raise":
                             if (i == 0)
                                 sbTurn.Append(" turn_raise=1::bit ");
                             else
-                                sbTurn.Append(qry1 + "turn_raise=1::bit ");
+                                sbTurn.Append(strJoiner + "turn_raise=1::bit ");
                             break;
                         case "Fold to Raise":
                             if (i == 0)
                                 sbTurn.Append(" turn_fold=2 ");
                             else
-                                sbTurn.Append(qry1 + "turn_fold=2 ");
+                                sbTurn.Append(strJoiner + "turn_fold=2 ");
                             break;
                         case "3-Bet":
                             if (i == 0)
                                 sbTurn.Append(" turn_tbet=1::bit ");
                             else
-                                sbTurn.Append(qry1 + "turn_tbet=1::bit ");
+                                sbTurn.Append(strJoiner + "turn_tbet=1::bit ");
                             break;
                         case "Fold to 3-Bet":
                             if (i == 0)
                                 sbTurn.Append(" turn_fold=3 ");
                             else
-                                sbTurn.Append(qry1 + "turn_fold=3 ");
+                                sbTurn.Append(strJoiner + "turn_fold=3 ");
                             break;
                         case "4-Bet":
                             if (i == 0)
                                 sbTurn.Append(" turn_fbet=1::bit ");
                             else
-                                sbTurn.Append(qry1 + "turn_fbet=1::bit ");
+                                sbTurn.Append(strJoiner + "turn_fbet=1::bit ");
                             break;
                         case "Fold to 4-Bet":
                             if (i == 0)
                                 sbTurn.Append(" turn_fold=4 ");
                             else
-                                sbTurn.Append(qry1 + "turn_fold=4 ");
+                                sbTurn.Append(strJoiner + "turn_fold=4 ");
                             break;
                         case "5-Bet+":
                             if (i == 0)
                                 sbTurn.Append(" turn_vbet=1::bit ");
                             else
-                                sbTurn.Append(qry1 + "turn_vbet=1::bit ");
+                                sbTurn.Append(strJoiner + "turn_vbet=1::bit ");
                             break;
                         // Check/raise is kept in parentheses so that an OR joiner cannot split its
                         // two required flags.
@@ -541,7 +541,7 @@ namespace WelviTia
                             if (i == 0)
                                 sbTurn.Append(" (turn_check=1::bit AND turn_raise=1::bit) ");
                             else
-                                sbTurn.Append(qry1 + " (turn_check=1::bit AND turn_raise=1::bit) ");
+                                sbTurn.Append(strJoiner + " (turn_check=1::bit AND turn_raise=1::bit) ");
                             break;
                     }
                 }
@@ -549,9 +549,9 @@ namespace WelviTia
             }
 
             // Reset for the opponent group, which has its own AND/OR radio buttons.
-            qry1 = " AND ";
+            strJoiner = " AND ";
             if (rbTOOr.Checked)
-                qry1 = " OR ";
+                strJoiner = " OR ";
             if (!cbTOAct.Checked)
             {
                 sbTurn.Append(" AND ( ");
@@ -564,25 +564,25 @@ namespace WelviTia
                             if (i == 0)
                                 sbTurn.Append(" turn_opp_bet=1::bit ");
                             else
-                                sbTurn.Append(qry1 + "turn_opp_bet=1::bit ");
+                                sbTurn.Append(strJoiner + "turn_opp_bet=1::bit ");
                             break;
                         case "Raise":
                             if (i == 0)
                                 sbTurn.Append(" turn_opp_raise=1::bit ");
                             else
-                                sbTurn.Append(qry1 + " turn_opp_raise=1::bit ");
+                                sbTurn.Append(strJoiner + " turn_opp_raise=1::bit ");
                             break;
                         case "3-Bet":
                             if (i == 0)
                                 sbTurn.Append(" turn_opp_tbet=1::bit ");
                             else
-                                sbTurn.Append(qry1 + "turn_opp_tbet=1::bit ");
+                                sbTurn.Append(strJoiner + "turn_opp_tbet=1::bit ");
                             break;
                         case "4-Bet":
                             if (i == 0)
                                 sbTurn.Append(" turn_opp_fbet=1::bit ");
                             else
-                                sbTurn.Append(qry1 + "turn_opp_fbet=1::bit ");
+                                sbTurn.Append(strJoiner + "turn_opp_fbet=1::bit ");
                             break;
                     }
                 }
@@ -661,9 +661,9 @@ namespace WelviTia
         /// </summary>
         public string GetRiver()
         {
-            string qry1 = " AND ";
+            string strJoiner = " AND ";
             if (rbRHOr.Checked)
-                qry1 = " OR ";
+                strJoiner = " OR ";
             bool atLeastOne = false;
             StringBuilder sbRiver = new StringBuilder();
 
@@ -679,61 +679,61 @@ namespace WelviTia
                             if (i == 0)
                                 sbRiver.Append(" river_check=1::bit ");
                             else
-                                sbRiver.Append(qry1 + "river_check=1::bit ");
+                                sbRiver.Append(strJoiner + "river_check=1::bit ");
                             break;
                         case "Bet":
                             if (i == 0)
                                 sbRiver.Append(" river_bet=1::bit ");
                             else
-                                sbRiver.Append(qry1 + "river_bet=1::bit ");
+                                sbRiver.Append(strJoiner + "river_bet=1::bit ");
                             break;
                         case "Raise":
                             if (i == 0)
                                 sbRiver.Append(" river_raise=1::bit ");
                             else
-                                sbRiver.Append(qry1 + "river_raise=1::bit ");
+                                sbRiver.Append(strJoiner + "river_raise=1::bit ");
                             break;
                         case "Fold to Raise":
                             if (i == 0)
                                 sbRiver.Append(" river_fold=2 ");
                             else
-                                sbRiver.Append(qry1 + "river_fold=2 ");
+                                sbRiver.Append(strJoiner + "river_fold=2 ");
                             break;
                         case "3-Bet":
                             if (i == 0)
                                 sbRiver.Append(" river_tbet=1::bit ");
                             else
-                                sbRiver.Append(qry1 + "river_tbet=1::bit ");
+                                sbRiver.Append(strJoiner + "river_tbet=1::bit ");
                             break;
                         case "Fold to 3-Bet":
                             if (i == 0)
                                 sbRiver.Append(" river_fold=3 ");
                             else
-                                sbRiver.Append(qry1 + "river_fold=3 ");
+                                sbRiver.Append(strJoiner + "river_fold=3 ");
                             break;
                         case "4-Bet":
                             if (i == 0)
                                 sbRiver.Append(" river_fbet=1::bit ");
                             else
-                                sbRiver.Append(qry1 + "river_fbet=1::bit ");
+                                sbRiver.Append(strJoiner + "river_fbet=1::bit ");
                             break;
                         case "Fold to 4-Bet":
                             if (i == 0)
                                 sbRiver.Append(" river_fold=4 ");
                             else
-                                sbRiver.Append(qry1 + "river_fold=4 ");
+                                sbRiver.Append(strJoiner + "river_fold=4 ");
                             break;
                         case "5-Bet+":
                             if (i == 0)
                                 sbRiver.Append(" river_vbet=1::bit ");
                             else
-                                sbRiver.Append(qry1 + "river_vbet=1::bit ");
+                                sbRiver.Append(strJoiner + "river_vbet=1::bit ");
                             break;
                         case "Check/Raise":
                             if (i == 0)
                                 sbRiver.Append(" (river_check=1::bit AND river_raise=1::bit) ");
                             else
-                                sbRiver.Append(qry1 + " (river_check=1::bit AND river_raise=1::bit) ");
+                                sbRiver.Append(strJoiner + " (river_check=1::bit AND river_raise=1::bit) ");
                             break;
                     }
                 }
@@ -741,9 +741,9 @@ namespace WelviTia
             }
 
             // Reset for the opponent group, which has its own AND/OR radio buttons.
-            qry1 = " AND ";
+            strJoiner = " AND ";
             if (rbROOr.Checked)
-                qry1 = " OR ";
+                strJoiner = " OR ";
             if (!cbROAct.Checked)
             {
                 sbRiver.Append(" AND ( ");
@@ -756,25 +756,25 @@ namespace WelviTia
                             if (i == 0)
                                 sbRiver.Append(" river_opp_bet=1::bit ");
                             else
-                                sbRiver.Append(qry1 + "river_opp_bet=1::bit ");
+                                sbRiver.Append(strJoiner + "river_opp_bet=1::bit ");
                             break;
                         case "Raise":
                             if (i == 0)
                                 sbRiver.Append(" river_opp_raise=1::bit ");
                             else
-                                sbRiver.Append(qry1 + " river_opp_raise=1::bit ");
+                                sbRiver.Append(strJoiner + " river_opp_raise=1::bit ");
                             break;
                         case "3-Bet":
                             if (i == 0)
                                 sbRiver.Append(" river_opp_tbet=1::bit ");
                             else
-                                sbRiver.Append(qry1 + "river_opp_tbet=1::bit ");
+                                sbRiver.Append(strJoiner + "river_opp_tbet=1::bit ");
                             break;
                         case "4-Bet":
                             if (i == 0)
                                 sbRiver.Append(" river_opp_fbet=1::bit ");
                             else
-                                sbRiver.Append(qry1 + "river_opp_fbet=1::bit ");
+                                sbRiver.Append(strJoiner + "river_opp_fbet=1::bit ");
                             break;
                     }
                 }
