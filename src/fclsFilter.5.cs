@@ -176,7 +176,7 @@ namespace WelviTia
                     // Scales by 10 and rounds with F0, so 45.5 is compared as 455. decimal.Parse
                     // uses the current culture, so the item text must use that culture's decimal
                     // separator.
-                    decimal num2 = decimal.Parse(num) * Convert.ToDecimal(10);
+                    decimal num2 = decimal.Parse(num) * 10m;
                     sbPF.Append(" AND pf_equity<=" + num2.ToString("F0") + " ");
                 }
 
@@ -187,7 +187,7 @@ namespace WelviTia
                     int start = comp.IndexOf("Than") + 5;
                     int length = (comp.Length - 1) - start;
                     string num = comp.Substring(start, length);
-                    decimal num2 = decimal.Parse(num) * Convert.ToDecimal(10);
+                    decimal num2 = decimal.Parse(num) * 10m;
                     sbPF.Append(" AND pf_equity>=" + num2.ToString("F0") + " ");
                 }
 
@@ -411,7 +411,7 @@ namespace WelviTia
                     int start = comp.IndexOf("Than") + 5;
                     int length = (comp.Length - 1) - start;
                     string num = comp.Substring(start, length);
-                    decimal num2 = decimal.Parse(num) * Convert.ToDecimal(10);
+                    decimal num2 = decimal.Parse(num) * 10m;
                     sbFlop.Append(" AND f_equity<=" + num2.ToString("F0") + " ");
                 }
 
@@ -421,7 +421,7 @@ namespace WelviTia
                     int start = comp.IndexOf("Than") + 5;
                     int length = (comp.Length - 1) - start;
                     string num = comp.Substring(start, length);
-                    decimal num2 = decimal.Parse(num) * Convert.ToDecimal(10);
+                    decimal num2 = decimal.Parse(num) * 10m;
                     sbFlop.Append(" AND f_equity>=" + num2.ToString("F0") + " ");
                 }
 
@@ -607,7 +607,7 @@ namespace WelviTia
                     int start = comp.IndexOf("Than") + 5;
                     int length = (comp.Length - 1) - start;
                     string num = comp.Substring(start, length);
-                    decimal num2 = decimal.Parse(num) * Convert.ToDecimal(10);
+                    decimal num2 = decimal.Parse(num) * 10m;
                     sbTurn.Append(" AND t_equity<=" + num2.ToString("F0") + " ");
                 }
 
@@ -617,7 +617,7 @@ namespace WelviTia
                     int start = comp.IndexOf("Than") + 5;
                     int length = (comp.Length - 1) - start;
                     string num = comp.Substring(start, length);
-                    decimal num2 = decimal.Parse(num) * Convert.ToDecimal(10);
+                    decimal num2 = decimal.Parse(num) * 10m;
                     sbTurn.Append(" AND t_equity>=" + num2.ToString("F0") + " ");
                 }
 
