@@ -169,26 +169,26 @@ namespace WelviTia
                     // The number is taken from the item's own text: it starts five characters
                     // after "Than" (the word plus one space) and runs up to, but not including,
                     // the last character. For example, "Less Than 45.5%" gives "45.5".
-                    string comp = lbxPFMisc.Items[2].ToString();
-                    int start = comp.IndexOf("Than") + 5;
-                    int length = (comp.Length - 1) - start;
-                    string num = comp.Substring(start, length);
+                    string strItem = lbxPFMisc.Items[2].ToString();
+                    int start = strItem.IndexOf("Than") + 5;
+                    int length = (strItem.Length - 1) - start;
+                    string strEquity = strItem.Substring(start, length);
                     // Scales by 10 and rounds with F0, so 45.5 is compared as 455. decimal.Parse
                     // uses the current culture, so the item text must use that culture's decimal
                     // separator.
-                    decimal num2 = decimal.Parse(num) * 10m;
-                    sbPF.Append(" AND pf_equity<=" + num2.ToString("F0") + " ");
+                    decimal dEquity = decimal.Parse(strEquity) * 10m;
+                    sbPF.Append(" AND pf_equity<=" + dEquity.ToString("F0") + " ");
                 }
 
                 if (lbxPFMisc.GetSelected(3))
                 {
                     // Same text layout as item 2, but it becomes a lower bound on pf_equity.
-                    string comp = lbxPFMisc.Items[3].ToString();
-                    int start = comp.IndexOf("Than") + 5;
-                    int length = (comp.Length - 1) - start;
-                    string num = comp.Substring(start, length);
-                    decimal num2 = decimal.Parse(num) * 10m;
-                    sbPF.Append(" AND pf_equity>=" + num2.ToString("F0") + " ");
+                    string strItem = lbxPFMisc.Items[3].ToString();
+                    int start = strItem.IndexOf("Than") + 5;
+                    int length = (strItem.Length - 1) - start;
+                    string strEquity = strItem.Substring(start, length);
+                    decimal dEquity = decimal.Parse(strEquity) * 10m;
+                    sbPF.Append(" AND pf_equity>=" + dEquity.ToString("F0") + " ");
                 }
 
                 if (lbxPFMisc.GetSelected(4))
@@ -407,22 +407,22 @@ namespace WelviTia
                 {
                     // Same parse as the preflop equity items: the number after "Than " with the
                     // last character dropped, then multiplied by 10.
-                    string comp = lbxFMisc.Items[2].ToString();
-                    int start = comp.IndexOf("Than") + 5;
-                    int length = (comp.Length - 1) - start;
-                    string num = comp.Substring(start, length);
-                    decimal num2 = decimal.Parse(num) * 10m;
-                    sbFlop.Append(" AND f_equity<=" + num2.ToString("F0") + " ");
+                    string strItem = lbxFMisc.Items[2].ToString();
+                    int start = strItem.IndexOf("Than") + 5;
+                    int length = (strItem.Length - 1) - start;
+                    string strEquity = strItem.Substring(start, length);
+                    decimal dEquity = decimal.Parse(strEquity) * 10m;
+                    sbFlop.Append(" AND f_equity<=" + dEquity.ToString("F0") + " ");
                 }
 
                 if (lbxFMisc.GetSelected(3))
                 {
-                    string comp = lbxFMisc.Items[3].ToString();
-                    int start = comp.IndexOf("Than") + 5;
-                    int length = (comp.Length - 1) - start;
-                    string num = comp.Substring(start, length);
-                    decimal num2 = decimal.Parse(num) * 10m;
-                    sbFlop.Append(" AND f_equity>=" + num2.ToString("F0") + " ");
+                    string strItem = lbxFMisc.Items[3].ToString();
+                    int start = strItem.IndexOf("Than") + 5;
+                    int length = (strItem.Length - 1) - start;
+                    string strEquity = strItem.Substring(start, length);
+                    decimal dEquity = decimal.Parse(strEquity) * 10m;
+                    sbFlop.Append(" AND f_equity>=" + dEquity.ToString("F0") + " ");
                 }
 
                 if (lbxFMisc.GetSelected(4))
@@ -603,22 +603,22 @@ namespace WelviTia
                 {
                     // The number after "Than " with the final character dropped, scaled by 10 as
                     // on the other streets.
-                    string comp = lbxTMisc.Items[2].ToString();
-                    int start = comp.IndexOf("Than") + 5;
-                    int length = (comp.Length - 1) - start;
-                    string num = comp.Substring(start, length);
-                    decimal num2 = decimal.Parse(num) * 10m;
-                    sbTurn.Append(" AND t_equity<=" + num2.ToString("F0") + " ");
+                    string strItem = lbxTMisc.Items[2].ToString();
+                    int start = strItem.IndexOf("Than") + 5;
+                    int length = (strItem.Length - 1) - start;
+                    string strEquity = strItem.Substring(start, length);
+                    decimal dEquity = decimal.Parse(strEquity) * 10m;
+                    sbTurn.Append(" AND t_equity<=" + dEquity.ToString("F0") + " ");
                 }
 
                 if (lbxTMisc.GetSelected(3))
                 {
-                    string comp = lbxTMisc.Items[3].ToString();
-                    int start = comp.IndexOf("Than") + 5;
-                    int length = (comp.Length - 1) - start;
-                    string num = comp.Substring(start, length);
-                    decimal num2 = decimal.Parse(num) * 10m;
-                    sbTurn.Append(" AND t_equity>=" + num2.ToString("F0") + " ");
+                    string strItem = lbxTMisc.Items[3].ToString();
+                    int start = strItem.IndexOf("Than") + 5;
+                    int length = (strItem.Length - 1) - start;
+                    string strEquity = strItem.Substring(start, length);
+                    decimal dEquity = decimal.Parse(strEquity) * 10m;
+                    sbTurn.Append(" AND t_equity>=" + dEquity.ToString("F0") + " ");
                 }
 
                 if (lbxTMisc.GetSelected(4))
