@@ -129,12 +129,12 @@ namespace WelviTia
 				// control in that range makes this cast throw.
 				for (int i=0; i<169; i++)
 				{
-					CheckBox tmpcb = (CheckBox)this.gbHoleCards.Controls[i];
-					if (tmpcb.Checked == true)
+					CheckBox cbHoleCard = (CheckBox)this.gbHoleCards.Controls[i];
+					if (cbHoleCard.Checked == true)
 					{
 						// Only checked cards are written, as their text. There is no count ahead
 						// of them, so the list is closed by a sentinel string instead.
-						bwWriter.Write(tmpcb.Text);
+						bwWriter.Write(cbHoleCard.Text);
 					}
 				}
 				// "Done" marks the end of the hole-card strings. LoadFilter reads strings until it
@@ -685,15 +685,15 @@ namespace WelviTia
 				EventArgs ea = new EventArgs();
 				//clear all the checks
 				this.btnHCUnselectAll_Click(true,ea);
-				string strTemp = "";
+				string strCard = "";
 				// Reads card names until the "Done" sentinel the writer put after the last checked
 				// card.
-				while((strTemp = brReader.ReadString()) != "Done")
+				while((strCard = brReader.ReadString()) != "Done")
 				{
 					// Each name is compared against all 169 card boxes by their text.
 					for (int i=0; i<169; i++)
 					{
-						if (this.gbHoleCards.Controls[i].Text == strTemp)
+						if (this.gbHoleCards.Controls[i].Text == strCard)
 						{
 							((CheckBox)this.gbHoleCards.Controls[i]).Checked = true;
 						}
