@@ -762,32 +762,32 @@ namespace WelviTia
 				int iCount = brReader.ReadInt32();
 				for (int i=0; i<iCount; i++)
 				{	
-					string tmpString = brReader.ReadString();
+					string strEntry = brReader.ReadString();
 					// Looks at the first character of each saved entry. Entries starting with "E"
 					// carry user-specific text, so their list slot is replaced with the saved text
 					// before it is selected, letting the string match.
-					switch(tmpString.Substring(0,1))
+					switch(strEntry.Substring(0,1))
 					{
 						case "E":
 							// Saved text containing "Less" belongs in slot 2; any other "E" entry
 							// belongs in slot 3. Changing the list box's item order would misplace
 							// these.
-							if (tmpString.Contains("Less"))
+							if (strEntry.Contains("Less"))
 							{
-								lbxPFMisc.Items[2] = tmpString;
-								lbxPFMisc.SelectedItems.Add(tmpString);
+								lbxPFMisc.Items[2] = strEntry;
+								lbxPFMisc.SelectedItems.Add(strEntry);
 							}
 							else
 							{
-								lbxPFMisc.Items[3] = tmpString;
-								lbxPFMisc.SelectedItems.Add(tmpString);
+								lbxPFMisc.Items[3] = strEntry;
+								lbxPFMisc.SelectedItems.Add(strEntry);
 							}
 						break;
 
 						default:
 							// Every other entry is fixed text and is selected by matching it
 							// directly.
-							lbxPFMisc.SelectedItems.Add(tmpString);
+							lbxPFMisc.SelectedItems.Add(strEntry);
 						break;
 					}
 				}
@@ -804,29 +804,29 @@ namespace WelviTia
 				int iCount = brReader.ReadInt32();
 				for (int i=0; i<iCount; i++)
 				{	
-					string tmpString = brReader.ReadString();
+					string strEntry = brReader.ReadString();
 					// Bet entries are placed by their first character: "P" goes to slot 0, and
 					// "3", "4" and "5" go to slots 1 to 3. Each slot is overwritten with the saved
 					// text first so the selection matches.
-					switch(tmpString.Substring(0,1))
+					switch(strEntry.Substring(0,1))
 					{
 						case "P":
-							lbxPFBet.Items[0] = tmpString;
-							lbxPFBet.SelectedItems.Add(tmpString);
+							lbxPFBet.Items[0] = strEntry;
+							lbxPFBet.SelectedItems.Add(strEntry);
 						break;
 						case "3":
-							lbxPFBet.Items[1] = tmpString;
-							lbxPFBet.SelectedItems.Add(tmpString);
+							lbxPFBet.Items[1] = strEntry;
+							lbxPFBet.SelectedItems.Add(strEntry);
 						break;
 						case "4":
-							lbxPFBet.Items[2] = tmpString;
-							lbxPFBet.SelectedItems.Add(tmpString);
+							lbxPFBet.Items[2] = strEntry;
+							lbxPFBet.SelectedItems.Add(strEntry);
 						break;
 						case "5":
-							lbxPFBet.Items[3] = tmpString;
+							lbxPFBet.Items[3] = strEntry;
 							// An entry with any other first character is read but not selected. It
 							// is still consumed, so the stream stays aligned.
-							lbxPFBet.SelectedItems.Add(tmpString);
+							lbxPFBet.SelectedItems.Add(strEntry);
 						break;										
 					}					
 				}
@@ -892,23 +892,23 @@ namespace WelviTia
 				int iCount = brReader.ReadInt32();
 				for (int i=0; i<iCount; i++)
 				{	
-					string tmpString = brReader.ReadString();
-					switch(tmpString.Substring(0,1))
+					string strEntry = brReader.ReadString();
+					switch(strEntry.Substring(0,1))
 					{
 						case "E":
-							if (tmpString.Contains("Less"))
+							if (strEntry.Contains("Less"))
 							{
-								lbxFMisc.Items[2] = tmpString;
-								lbxFMisc.SelectedItems.Add(tmpString);
+								lbxFMisc.Items[2] = strEntry;
+								lbxFMisc.SelectedItems.Add(strEntry);
 							}
 							else
 							{
-								lbxFMisc.Items[3] = tmpString;
-								lbxFMisc.SelectedItems.Add(tmpString);
+								lbxFMisc.Items[3] = strEntry;
+								lbxFMisc.SelectedItems.Add(strEntry);
 							}
 						break;
 						default:
-							lbxFMisc.SelectedItems.Add(tmpString);
+							lbxFMisc.SelectedItems.Add(strEntry);
 						break;
 					}
 				}
@@ -925,10 +925,10 @@ namespace WelviTia
 				int iCount = brReader.ReadInt32();
 				for (int i=0; i<iCount; i++)
 				{	
-					string tmpString = brReader.ReadString();
+					string strEntry = brReader.ReadString();
 					// Unlike the preflop bet list, these entries are selected by plain text, with
 					// no slot rewrite.
-					lbxFBet.SelectedItems.Add(tmpString);								
+					lbxFBet.SelectedItems.Add(strEntry);								
 				}
 			}
 
@@ -991,23 +991,23 @@ namespace WelviTia
 				int iCount = brReader.ReadInt32();
 				for (int i=0; i<iCount; i++)
 				{
-					string tmpString = brReader.ReadString();
-					switch(tmpString.Substring(0,1))
+					string strEntry = brReader.ReadString();
+					switch(strEntry.Substring(0,1))
 					{
 						case "E":
-							if (tmpString.Contains("Less"))
+							if (strEntry.Contains("Less"))
 							{
-								lbxTMisc.Items[2] = tmpString;
-								lbxTMisc.SelectedItems.Add(tmpString);
+								lbxTMisc.Items[2] = strEntry;
+								lbxTMisc.SelectedItems.Add(strEntry);
 							}
 							else
 							{
-								lbxTMisc.Items[3] = tmpString;
-								lbxTMisc.SelectedItems.Add(tmpString);
+								lbxTMisc.Items[3] = strEntry;
+								lbxTMisc.SelectedItems.Add(strEntry);
 							}
 						break;
 						default:
-							lbxTMisc.SelectedItems.Add(tmpString);
+							lbxTMisc.SelectedItems.Add(strEntry);
 						break;
 					}
 				}
@@ -1024,8 +1024,8 @@ namespace WelviTia
 				int iCount = brReader.ReadInt32();
 				for (int i=0; i<iCount; i++)
 				{	
-					string tmpString = brReader.ReadString();
-					lbxTBet.SelectedItems.Add(tmpString);						
+					string strEntry = brReader.ReadString();
+					lbxTBet.SelectedItems.Add(strEntry);						
 				}
 			}
 
@@ -1088,23 +1088,23 @@ namespace WelviTia
 				int iCount = brReader.ReadInt32();
 				for (int i=0; i<iCount; i++)
 				{
-					string tmpString = brReader.ReadString();
-					switch(tmpString.Substring(0,1))
+					string strEntry = brReader.ReadString();
+					switch(strEntry.Substring(0,1))
 					{
 						case "E":
-							if (tmpString.Contains("Less"))
+							if (strEntry.Contains("Less"))
 							{
-								lbxRMisc.Items[2] = tmpString;
-								lbxRMisc.SelectedItems.Add(tmpString);
+								lbxRMisc.Items[2] = strEntry;
+								lbxRMisc.SelectedItems.Add(strEntry);
 							}
 							else
 							{
-								lbxRMisc.Items[3] = tmpString;
-								lbxRMisc.SelectedItems.Add(tmpString);
+								lbxRMisc.Items[3] = strEntry;
+								lbxRMisc.SelectedItems.Add(strEntry);
 							}
 						break;
 						default:
-							lbxRMisc.SelectedItems.Add(tmpString);
+							lbxRMisc.SelectedItems.Add(strEntry);
 						break;
 					}
 				}
@@ -1121,8 +1121,8 @@ namespace WelviTia
 				int iCount = brReader.ReadInt32();
 				for (int i=0; i<iCount; i++)
 				{	
-					string tmpString = brReader.ReadString();
-					lbxRBet.SelectedItems.Add(tmpString);								
+					string strEntry = brReader.ReadString();
+					lbxRBet.SelectedItems.Add(strEntry);								
 				}
 			}
 
