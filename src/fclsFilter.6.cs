@@ -21,7 +21,7 @@ namespace WelviTia
             // result is never empty, even with every "All" box checked.
             System.Text.StringBuilder sBuilder = new System.Text.StringBuilder();
             int i, j, k, l;
-            string sBITemp;
+            string sWinCondition;
             bool bFirst;
             decimal dMinTemp;
             decimal dMaxTemp;
@@ -111,24 +111,24 @@ namespace WelviTia
                 {
                     // This is reset for each item so that an unmatched label contributes no
                     // condition of its own.
-                    sBITemp = "";
+                    sWinCondition = "";
 
                     switch (lbxTWinnings.SelectedItems[l].ToString())
                     {
                         case "Cash":
-                            sBITemp = " win_style='Cash' ";
+                            sWinCondition = " win_style='Cash' ";
                             break;
                         case "Gold Chips / FPPs":
-                            sBITemp =  " win_style='Chip' ";
+                            sWinCondition =  " win_style='Chip' ";
                             break;
                         case "Satellite Ticket (Cash Value)":
-                            sBITemp =  " win_style='CSat' ";
+                            sWinCondition =  " win_style='CSat' ";
                             break;
                         case "Satellite Ticket (FPP Value)":
-                            sBITemp =  " win_style='GSat' ";
+                            sWinCondition =  " win_style='GSat' ";
                             break;
                     }
-                    if(l == 0) { sBuilder.Append(sBITemp); } else { sBuilder.Append(" OR " + sBITemp); }
+                    if(l == 0) { sBuilder.Append(sWinCondition); } else { sBuilder.Append(" OR " + sWinCondition); }
                 }
                 sBuilder.Append(" ) ");
             }
