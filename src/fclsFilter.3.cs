@@ -530,8 +530,8 @@ namespace WelviTia {
 			// Every control in gbHoleCards must be a CheckBox. Any other control type makes the
 			// cast throw InvalidCastException.
 			for (int i=0; i < gbHoleCards.Controls.Count; i++) {
-				CheckBox test = (CheckBox)gbHoleCards.Controls[i];
-				if (test.Checked == false) {
+				CheckBox cbHoleCard = (CheckBox)gbHoleCards.Controls[i];
+				if (cbHoleCard.Checked == false) {
 					cbHCAll.Checked = false;
 					break;
 				}
@@ -644,19 +644,19 @@ namespace WelviTia {
 			// Items 0 to 3 must stay in the order PFR, 3-Bet, 4-Bet, 5-Bet, because each index
 			// rewrites its own item. For example, 2.5 on item 0 gives "PFR=2.5 bbs".
 			if (myForm.ShowDialog() == DialogResult.OK) {
-				string tempText = myForm.txtValue.Text;
+				string strBetSize = myForm.txtValue.Text;
 				switch (lbxPFBet.SelectedIndex) {
 					case 0:
-						lbxPFBet.Items[0] = "PFR=" + tempText + " bbs";
+						lbxPFBet.Items[0] = "PFR=" + strBetSize + " bbs";
 						break;
 					case 1:
-						lbxPFBet.Items[1] = "3-Bet=" + tempText + " bbs";
+						lbxPFBet.Items[1] = "3-Bet=" + strBetSize + " bbs";
 						break;
 					case 2:
-						lbxPFBet.Items[2] = "4-Bet=" + tempText + " bbs";
+						lbxPFBet.Items[2] = "4-Bet=" + strBetSize + " bbs";
 						break;
 					case 3:
-						lbxPFBet.Items[3] = "5-Bet=" + tempText + " bbs";
+						lbxPFBet.Items[3] = "5-Bet=" + strBetSize + " bbs";
 						break;
 				};
 			}
