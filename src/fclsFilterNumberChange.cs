@@ -136,10 +136,10 @@ namespace WelviTia
             // other unit is only checked and left as typed. Parsing uses the current culture.
             if (lblUnit.Text == "%")
             {
-                decimal dTemp = 0;
+                decimal dValue = 0;
                 try
                 {
-                    dTemp = decimal.Parse(txtValue.Text);
+                    dValue = decimal.Parse(txtValue.Text);
                 }
                 catch
                 {
@@ -148,7 +148,7 @@ namespace WelviTia
                     txtValue.Text = "";
                     return;
                 }
-                txtValue.Text = dTemp.ToString("F1");
+                txtValue.Text = dValue.ToString("F1");
             }
             else
             {
