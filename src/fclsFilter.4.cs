@@ -682,9 +682,8 @@ namespace WelviTia
 			else
 			{
 				cbHCAll.Checked = false;
-				EventArgs ea = new EventArgs();
 				//clear all the checks
-				this.btnHCUnselectAll_Click(true,ea);
+				this.btnHCUnselectAll_Click(true,new EventArgs());
 				string strCard = "";
 				// Reads card names until the "Done" sentinel the writer put after the last checked
 				// card.
@@ -1566,9 +1565,7 @@ namespace WelviTia
 			
 			// An "all" box unchecked with nothing chosen leaves an empty " AND ( ) ", which is
 			// dropped, so it restricts nothing.
-			string strQuery = sbQuery.ToString().Replace(" AND ( ) ", "");
-
-			return strQuery;
+			return sbQuery.ToString().Replace(" AND ( ) ", "");
 		}
 		#endregion
 	}

@@ -853,8 +853,7 @@ namespace WelviTia
             // replace removes that leading OR. It only matches while the opening text stays " AND
             // (" with no space after the parenthesis.
             // With no box checked the group is empty, and it is dropped.
-            string ret = sb.ToString().Replace("( OR", "( ").Replace(" AND ( ) ", "");
-            return ret;
+            return sb.ToString().Replace("( OR", "( ").Replace(" AND ( ) ", "");
         }
         
         /// <summary>
@@ -904,8 +903,7 @@ namespace WelviTia
             // "(  OR" with two spaces. This is different from the pattern in GetHoleCard. Changing
             // either opening string breaks the replace that matches it.
             // A street with nothing chosen leaves an empty group, which is dropped.
-            string ret = sbHV.ToString().Replace("(  OR", "( ").Replace(" AND ( ) ", "");
-            return ret;
+            return sbHV.ToString().Replace("(  OR", "( ").Replace(" AND ( ) ", "");
         }
     }
 }

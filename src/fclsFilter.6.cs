@@ -233,7 +233,6 @@ namespace WelviTia
             // surplus OR after each opening parenthesis is removed at the end.
             System.Text.StringBuilder sBuilder = new System.Text.StringBuilder();
             int i, j;
-            string sRet;
 
             //Flop Draws
             if (!cbFlopDraws.Checked)
@@ -289,9 +288,7 @@ namespace WelviTia
             // becomes " AND (  flop_hero_oesd=1::bit ) ". Changing the spacing in either string
             // breaks the match. 1::bit casts the literal to a PostgreSQL bit value for comparison.
             // An empty group, " AND ( ) ", is dropped, so it restricts nothing.
-            sRet = sBuilder.ToString().Replace("(  OR", "( ").Replace(" AND ( ) ", "");
-
-            return sRet;
+            return sBuilder.ToString().Replace("(  OR", "( ").Replace(" AND ( ) ", "");
         }
 
         /// <summary>
