@@ -2,7 +2,6 @@ namespace WelviTia {
 	using System;
 	using System.Windows.Forms;
 	using System.Data;
-	using System.Data.SqlClient;
 	using Npgsql;
 	
 	public partial class fclsFilter : System.Windows.Forms.Form	{
