@@ -7,7 +7,7 @@ namespace WelviTia
 {
     public partial class fclsFilter : Form
     {
-        private void InitializeComponentPart3()
+        private void InitializeHoleCardsAndPreflopTab()
         {
             this.cbA6o.CheckState = System.Windows.Forms.CheckState.Checked;
             this.cbA6o.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -8,7 +8,7 @@ namespace WelviTia
         /// <summary>
         /// Grid cells step 37 px across and 25 px down: x = 6 + 37·column, so A2s sits at 450.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeHoleCardGrid()
         {
             this.cb98s.UseVisualStyleBackColor = true;
             this.cbQ7s.Appearance = System.Windows.Forms.Appearance.Button;

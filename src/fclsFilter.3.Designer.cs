@@ -12,7 +12,7 @@ namespace WelviTia
         /// <summary>
         /// Designer method - DO NOT MODIFY!
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializePostflopAndResultTabs()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(fclsFilter));
             this.lbxFHAct.Items.AddRange(new object[] {

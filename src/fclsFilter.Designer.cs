@@ -1139,11 +1139,11 @@ namespace WelviTia
             cb98s.Text = "98s";
             cb98s.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             //
-			// End of the first part of InitializeComponent
+			// The rest of the hole-card grid and the other tabs are set up in these methods, in this order
 			//
-			InitializeComponentPart2();
-			InitializeComponentPart3();
-			InitializeComponentPart4();
+			InitializeHoleCardGrid();
+			InitializeHoleCardsAndPreflopTab();
+			InitializePostflopAndResultTabs();
 		}
 	}
 }
