@@ -77,7 +77,7 @@ namespace WelviTia.Tests
             "JOIN site_master USING (site_id) JOIN pos_master USING (hero_position,num_players) ";
 
         // FilterBuilder (src/fclsMain.6.cs:202-234) with one fragment of every fclsFilter builder
-        // (src/fclsFilter.4.cs, .5.cs, .6.cs), so each column they name must resolve in J8.
+        // (src/fclsFilter.*.cs), so each column they name must resolve in J8.
         private const string Filter = "WHERE tournament_flag=0::bit AND hand_date::date>=:sd AND hand_date::date<=:ed AND wtsd=1::bit AND (" +
             " site_network='PSN' OR site_description='x' OR num_players=6 OR hand_game='HE' OR betting_type='N' OR hand_seating='F'" +
             " OR pos_area='EP' OR hole_cat='AKs' OR limp=1::bit OR pfr=1::bit OR ccpf=1::bit OR tbet=1::bit OR fold=3 OR fbet=1::bit" +
