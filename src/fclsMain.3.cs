@@ -406,14 +406,14 @@ namespace WelviTia
 				NpgsqlDataAdapter da = new NpgsqlDataAdapter(cmd);
 				da.Fill(dt);
 
-				NpgsqlConnection conn2 = new NpgsqlConnection(vLogin.GetLogin(false));
+				NpgsqlConnection connUpdate = new NpgsqlConnection(vLogin.GetLogin(false));
 				try {
-					cmd = new NpgsqlCommand("BEGIN", conn2);
-					conn2.Open();
+					cmd = new NpgsqlCommand("BEGIN", connUpdate);
+					connUpdate.Open();
 					cmd.ExecuteNonQuery();
 
 					TimeSpan timebetween = new TimeSpan(0,15,0);
-					for (int main = 0; main < dt.Rows.Count; main++) {
+					for (int iSession = 0; iSession < dt.Rows.Count; iSession++) {
 
 						sqlscript = @"SELECT hand_id, hand_date FROM hand_archive " 
 							 + Environment.NewLine
@@ -421,8 +421,8 @@ namespace WelviTia
 							 + Environment.NewLine
 							 + @"ORDER BY hand_date ";
 
-						cmd = new NpgsqlCommand(sqlscript, conn2);
-						cmd.Parameters.AddWithValue("ses", dt.Rows[main][0]);
+						cmd = new NpgsqlCommand(sqlscript, connUpdate);
+						cmd.Parameters.AddWithValue("ses", dt.Rows[iSession][0]);
 						DataTable handlist = new DataTable();
 						da = new NpgsqlDataAdapter(cmd);
 						da.Fill(handlist);
@@ -442,13 +442,13 @@ namespace WelviTia
 							// The sub-session number is appended as two digits to the raw id: raw
 							// session 5551234 with a third gap becomes 555123403. More than 99
 							// gaps would add a third digit.
-							string newhses = dt.Rows[main][0].ToString() + sappend.ToString("00");
+							string newhses = dt.Rows[iSession][0].ToString() + sappend.ToString("00");
 
 							sqlscript = @"UPDATE hand_archive SET hand_session=:ses"
 								+ Environment.NewLine
 								+ @"WHERE hand_id=:hid";
 							
-							cmd = new NpgsqlCommand(sqlscript, conn2);
+							cmd = new NpgsqlCommand(sqlscript, connUpdate);
 							// Int64 is needed because the appended digits push ids past the Int32
 							// range.
 							cmd.Parameters.AddWithValue("ses", Int64.Parse(newhses));
@@ -465,14 +465,14 @@ namespace WelviTia
 						}
 					}
 
-					cmd = new NpgsqlCommand("COMMIT", conn2);
+					cmd = new NpgsqlCommand("COMMIT", connUpdate);
 					cmd.ExecuteNonQuery();
-					conn2.Close();
+					connUpdate.Close();
 					cmd.Dispose();
 
 				} finally {
-					if (conn2 != null)
-						conn2.Dispose();
+					if (connUpdate != null)
+						connUpdate.Dispose();
 				}
 			}
 
@@ -526,12 +526,12 @@ namespace WelviTia
 							" WHERE hand_id=" + curhand.ToString();
 						// A second connection is needed because the first is still busy streaming
 						// the reader, which blocks other commands on it.
-						NpgsqlConnection conn2 = new NpgsqlConnection(vLogin.GetLogin(false));
-						NpgsqlCommand cmd2 = new NpgsqlCommand(sqlscript, conn2);
-						cmd2.CommandTimeout = 100000;
-						conn2.Open();
-						cmd2.ExecuteNonQuery();
-						conn2.Close();
+						NpgsqlConnection connUpdate = new NpgsqlConnection(vLogin.GetLogin(false));
+						NpgsqlCommand cmdUpdate = new NpgsqlCommand(sqlscript, connUpdate);
+						cmdUpdate.CommandTimeout = 100000;
+						connUpdate.Open();
+						cmdUpdate.ExecuteNonQuery();
+						connUpdate.Close();
 					} else {
 						curgrp = curses;
 					}
