@@ -24,11 +24,11 @@ namespace WelviTia
 			DateTime startProcessTime = DateTime.Now;
 			TimeSpan mintimearchive = new TimeSpan(24, 0, 0);
 			
-			List<ImportObject> io = (List<ImportObject>)e.Argument;
+			List<ImportObject> importList = (List<ImportObject>)e.Argument;
 			int endtrim = 0, fnlength = 0, totalErrors = 0;
 			int totalHands = 0, totalTourneys = 0;
 			string fileShortName = "";
-			int curFile = 0, maxFiles = io.Count;
+			int curFile = 0, maxFiles = importList.Count;
 			
 			List<Thread> endWatch = new List<Thread>();			
 			
@@ -39,8 +39,8 @@ namespace WelviTia
 
 			for (curFile = 0; curFile < maxFiles; curFile++)
 			{
-				vFolders lcFol = vFolders.GetDirectory(io[curFile].Network);
-				string fileFullName = io[curFile].FileName;
+				vFolders lcFol = vFolders.GetDirectory(importList[curFile].Network);
+				string fileFullName = importList[curFile].FileName;
 
 				endtrim = fileFullName.LastIndexOf(Path.DirectorySeparatorChar) + 1;
 				fnlength = fileFullName.Length - endtrim;
@@ -62,8 +62,7 @@ namespace WelviTia
 							continue;
 						}
 						if (cbDebug.Checked) {
-							int tmp = handlist.Count;
-							MessageBox.Show(tmp.ToString() + " hands found in file " + fileFullName,
+							MessageBox.Show(handlist.Count.ToString() + " hands found in file " + fileFullName,
 									"Debug Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
 						}
 
@@ -103,40 +102,39 @@ namespace WelviTia
 						break;
 					case ("MGN"):
 
-						List<oHand> hulhaList = clsMergeConvert.mExtractMerge(fileFullName, lcFol.fDesc);
-						if (hulhaList == null || hulhaList.Count <= 0) {
+						List<oHand> mergeList = clsMergeConvert.mExtractMerge(fileFullName, lcFol.fDesc);
+						if (mergeList == null || mergeList.Count <= 0) {
 							continue;
 						}
-						totalHands += hulhaList.Count;
+						totalHands += mergeList.Count;
 						if (cbDebug.Checked) {
-							int tmp = hulhaList.Count;
-							MessageBox.Show(tmp.ToString() + " hands found in file " + fileFullName, 
+							MessageBox.Show(mergeList.Count.ToString() + " hands found in file " + fileFullName, 
 								"Debug Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
 						}
 
-						DateTime idate = hulhaList[hulhaList.Count - 1].hand_info.hand_date;
+						DateTime lastHandDate = mergeList[mergeList.Count - 1].hand_info.hand_date;
 						// The archive subfolder is named from the last hand's date as yyyyMMdd, so
 						// hands from 5 March 2014 land under "20140305\".
-						string filepath = idate.Year.ToString("0000") + idate.Month.ToString("00") + idate.Day.ToString("00") + "\\";
+						string dateFolder = lastHandDate.Year.ToString("0000") + lastHandDate.Month.ToString("00") + lastHandDate.Day.ToString("00") + "\\";
 						
-						for (int i = 0; i < hulhaList.Count; i++) {
-							if (hulhaList[i].IsError) {
+						for (int i = 0; i < mergeList.Count; i++) {
+							if (mergeList[i].IsError) {
 								totalErrors++;
 							}
-							hulhaList[i].strFile = fileShortName;
+							mergeList[i].strFile = fileShortName;
 						}
 
-						if (!Directory.Exists(vDir.strArchiveDir + "Merge" + "\\" + filepath)) {
-							Directory.CreateDirectory(vDir.strArchiveDir + "Merge" + "\\" + filepath);
+						if (!Directory.Exists(vDir.strArchiveDir + "Merge" + "\\" + dateFolder)) {
+							Directory.CreateDirectory(vDir.strArchiveDir + "Merge" + "\\" + dateFolder);
 						}
 
-						if (!File.Exists(vDir.strArchiveDir + "Merge\\" + filepath + fileShortName) &&
-							mintimearchive < DateTime.Today - idate) {
-							File.Move(fileFullName, vDir.strArchiveDir + "Merge\\" + filepath + fileShortName);
+						if (!File.Exists(vDir.strArchiveDir + "Merge\\" + dateFolder + fileShortName) &&
+							mintimearchive < DateTime.Today - lastHandDate) {
+							File.Move(fileFullName, vDir.strArchiveDir + "Merge\\" + dateFolder + fileShortName);
 						}
 						
 						newThread = new Thread(InsertControl);
-						newThread.Start(hulhaList);
+						newThread.Start(mergeList);
 						endWatch.Add(newThread);
 
 						break;
@@ -149,8 +147,7 @@ namespace WelviTia
 						totalHands += PSNHands.Count;
 						
 						if (cbDebug.Checked) {
-							int tmp = PSNHands.Count;
-							MessageBox.Show(tmp.ToString() + " hands found in file " + fileFullName, 
+							MessageBox.Show(PSNHands.Count.ToString() + " hands found in file " + fileFullName, 
 								"Debug Information", MessageBoxButtons.OK, MessageBoxIcon.Information);						
 						}
 						
@@ -276,10 +273,9 @@ namespace WelviTia
 			pbImport.Value = 0;
 			btnImport.Enabled = true;
 			nudMaxImport.Enabled = true;
-			EventArgs ea = new EventArgs();
 			// Session grouping is started straight after every import so new hands get split into
 			// sessions.
-			this.btnSessions_Click(sender,ea);
+			this.btnSessions_Click(sender,new EventArgs());
 		}
 
 		/// <summary>
