@@ -463,16 +463,16 @@ namespace WelviTia
 			// After the change is saved, the hand's error and marked flags are both cleared, so it
 			// drops off the list on reload.
 			string strTempQ="UPDATE hand_gen SET rake=" + rake.ToString("F0") + " WHERE hand_id=@hid;";
-			string strTempQ2="UPDATE hand_archive SET hand_error=0::bit, hand_marked=0::bit WHERE hand_id=@hid;";
+			string strClearQ="UPDATE hand_archive SET hand_error=0::bit, hand_marked=0::bit WHERE hand_id=@hid;";
 			using (NpgsqlConnection conn=new NpgsqlConnection(vLogin.GetLogin(false)))
 			{
 				NpgsqlCommand cmd=new NpgsqlCommand(strTempQ,conn);
 				cmd.Parameters.Add(new NpgsqlParameter("@hid",long.Parse(strHID)));
-				NpgsqlCommand cmd2=new NpgsqlCommand(strTempQ2,conn);
-				cmd2.Parameters.Add(new NpgsqlParameter("@hid",long.Parse(strHID)));
+				NpgsqlCommand cmdClear=new NpgsqlCommand(strClearQ,conn);
+				cmdClear.Parameters.Add(new NpgsqlParameter("@hid",long.Parse(strHID)));
 				conn.Open();
 				cmd.ExecuteNonQuery();
-				cmd2.ExecuteNonQuery();
+				cmdClear.ExecuteNonQuery();
 				conn.Close();
 				this.rbErrorHH_CheckedChanged(sender,e);
 			}
@@ -516,16 +516,16 @@ namespace WelviTia
 			decimal eq_win=decimal.Parse(this.txtHHEQ.Text)*100;
 			string strHID=this.dgvHHList.SelectedRows[0].Cells["hid"].Value.ToString();
 			string strTempQ="UPDATE hand_hero SET ai_street='" + strStreet + "', eq_netwin=" + eq_win.ToString("F0") + " WHERE hand_id=@hid;";
-			string strTempQ2="UPDATE hand_archive SET hand_error=0::bit, hand_marked=0::bit WHERE hand_id=@hid;";
+			string strClearQ="UPDATE hand_archive SET hand_error=0::bit, hand_marked=0::bit WHERE hand_id=@hid;";
 			using (NpgsqlConnection conn=new NpgsqlConnection(vLogin.GetLogin(false)))
 			{
 				NpgsqlCommand cmd=new NpgsqlCommand(strTempQ,conn);
 				cmd.Parameters.Add(new NpgsqlParameter("@hid",long.Parse(strHID)));
-				NpgsqlCommand cmd2=new NpgsqlCommand(strTempQ2,conn);
-				cmd2.Parameters.Add(new NpgsqlParameter("@hid",long.Parse(strHID)));
+				NpgsqlCommand cmdClear=new NpgsqlCommand(strClearQ,conn);
+				cmdClear.Parameters.Add(new NpgsqlParameter("@hid",long.Parse(strHID)));
 				conn.Open();
 				cmd.ExecuteNonQuery();
-				cmd2.ExecuteNonQuery();
+				cmdClear.ExecuteNonQuery();
 				conn.Close();
 				this.rbErrorHH_CheckedChanged(sender,e);
 			}
@@ -536,13 +536,13 @@ namespace WelviTia
 			if (this.dgvHHList.SelectedRows.Count<1)
 				return;
 			string strHID=this.dgvHHList.SelectedRows[0].Cells["hid"].Value.ToString();
-			string strTempQ2="UPDATE hand_archive SET hand_error=0::bit, hand_marked=0::bit WHERE hand_id=@hid;";
+			string strClearQ="UPDATE hand_archive SET hand_error=0::bit, hand_marked=0::bit WHERE hand_id=@hid;";
 			using (NpgsqlConnection conn=new NpgsqlConnection(vLogin.GetLogin(false)))
 			{
-				NpgsqlCommand cmd2=new NpgsqlCommand(strTempQ2,conn);
-				cmd2.Parameters.Add(new NpgsqlParameter("@hid",long.Parse(strHID)));
+				NpgsqlCommand cmdClear=new NpgsqlCommand(strClearQ,conn);
+				cmdClear.Parameters.Add(new NpgsqlParameter("@hid",long.Parse(strHID)));
 				conn.Open();
-				cmd2.ExecuteNonQuery();
+				cmdClear.ExecuteNonQuery();
 				conn.Close();
 				this.rbErrorHH_CheckedChanged(sender,e);
 			}
@@ -558,17 +558,17 @@ namespace WelviTia
 			string strHID=this.dgvHHList.SelectedRows[0].Cells["hid"].Value.ToString();
 			// All five tables are cleared for this hand id in one batch sent over a single
 			// command.
-			string strTempQ2="DELETE from hand_archive WHERE hand_id=@hid;" + Environment.NewLine
+			string strDeleteQ="DELETE from hand_archive WHERE hand_id=@hid;" + Environment.NewLine
 				+ "DELETE from hand_gen WHERE hand_id=@hid;" + Environment.NewLine
 				+ "DELETE from hand_detail WHERE hand_id=@hid;" + Environment.NewLine
 				+ "DELETE from hand_hero WHERE hand_id=@hid;" + Environment.NewLine
 				+ "DELETE from hand_stats WHERE hand_id=@hid;" + Environment.NewLine;
 			using (NpgsqlConnection conn=new NpgsqlConnection(vLogin.GetLogin(false)))
 			{
-				NpgsqlCommand cmd2=new NpgsqlCommand(strTempQ2,conn);
-				cmd2.Parameters.Add(new NpgsqlParameter("@hid",long.Parse(strHID)));
+				NpgsqlCommand cmdDelete=new NpgsqlCommand(strDeleteQ,conn);
+				cmdDelete.Parameters.Add(new NpgsqlParameter("@hid",long.Parse(strHID)));
 				conn.Open();
-				cmd2.ExecuteNonQuery();
+				cmdDelete.ExecuteNonQuery();
 				conn.Close();
 				this.rbErrorHH_CheckedChanged(sender,e);
 			}
