@@ -167,12 +167,12 @@ namespace WelviTia
                 long lNumSF = 0;
                 long lNumSW = 0;
                 long lNumPFW = 0;
-                NpgsqlCommand NPSQLC2 = new NpgsqlCommand(sSQL, NPSQLC);
-                NPSQLC2.Parameters.Add("sd", NpgsqlTypes.NpgsqlDbType.Timestamp);
-                NPSQLC2.Parameters[0].Value = dtpMainStart.Value;
-                NPSQLC2.Parameters.Add("ed", NpgsqlTypes.NpgsqlDbType.Timestamp);
-                NPSQLC2.Parameters[1].Value = dtpMainEnd.Value;
-                NpgsqlDataReader NPSQLR = NPSQLC2.ExecuteReader();
+                NpgsqlCommand NPSQLCC = new NpgsqlCommand(sSQL, NPSQLC);
+                NPSQLCC.Parameters.Add("sd", NpgsqlTypes.NpgsqlDbType.Timestamp);
+                NPSQLCC.Parameters[0].Value = dtpMainStart.Value;
+                NPSQLCC.Parameters.Add("ed", NpgsqlTypes.NpgsqlDbType.Timestamp);
+                NPSQLCC.Parameters[1].Value = dtpMainEnd.Value;
+                NpgsqlDataReader NPSQLR = NPSQLCC.ExecuteReader();
 
                 string hc1, hc2, fc1, fc2, fc3;
                 int nw;
@@ -218,7 +218,7 @@ namespace WelviTia
                 if (lNumPF != 0) { txtPPWins.Text = ((decimal)lNumPFW / lNumPF * 100).ToString("F2") + "%"; } else { txtPPWins.Text = ""; }
 
                 NPSQLR.Dispose();
-                NPSQLC2.Dispose();
+                NPSQLCC.Dispose();
             }
         }
 
@@ -246,20 +246,20 @@ namespace WelviTia
                     "AND hand_date::date>=:sd AND hand_date::date<=:ed " +
                     "GROUP BY hand_session " +
                     "ORDER BY hand_session";
-                NpgsqlCommand NPSQLC2 = new NpgsqlCommand(sSQL, NPSQLC);
-                NPSQLC2.Parameters.Add("sd", NpgsqlTypes.NpgsqlDbType.Date);
-                NPSQLC2.Parameters[0].Value = dtpMainStart.Value;
-                NPSQLC2.Parameters.Add("ed", NpgsqlTypes.NpgsqlDbType.Date);
-                NPSQLC2.Parameters[1].Value = dtpMainEnd.Value;                            
+                NpgsqlCommand NPSQLCC = new NpgsqlCommand(sSQL, NPSQLC);
+                NPSQLCC.Parameters.Add("sd", NpgsqlTypes.NpgsqlDbType.Date);
+                NPSQLCC.Parameters[0].Value = dtpMainStart.Value;
+                NPSQLCC.Parameters.Add("ed", NpgsqlTypes.NpgsqlDbType.Date);
+                NPSQLCC.Parameters[1].Value = dtpMainEnd.Value;                            
                 NPSQLC.Open();
-                NpgsqlDataReader NPSQLR = NPSQLC2.ExecuteReader();
-                string tempi;
+                NpgsqlDataReader NPSQLR = NPSQLCC.ExecuteReader();
+                string strHandCount;
                 float dwondol;
                 while (NPSQLR.Read())
                 {
                     lTotalSessions += 1;
-                    tempi = NPSQLR.GetString(3);
-                    ihandsum += int.Parse(tempi);
+                    strHandCount = NPSQLR.GetString(3);
+                    ihandsum += int.Parse(strHandCount);
                     dwondol = NPSQLR.GetFloat(2);
                     dWinSum += dwondol;
                     if (dwondol > 0) { lWins += 1; }
