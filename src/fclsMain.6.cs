@@ -7,7 +7,6 @@ using ZedGraph;
 using SSLibrary;
 using Npgsql;
 using System.Data;
-using System.Runtime.InteropServices;
 
 namespace WelviTia
 {
@@ -17,13 +16,13 @@ namespace WelviTia
         // construct a query, display hand stats
         private void RefreshHands(ref DataGridView dgvStats, ref DataGridView dgvHands, int iTourney)
         {
-            DataTable DT2 = new DataTable();
+            DataTable dtHands = new DataTable();
             String RStatement = "";
             String SValue = "";
             String PValue = null;
-            String PValue2 = null;
+            String GNValue = null;
             decimal? NValue = null;
-            decimal dTemp;
+            decimal dBB;
             String StringToExecute;
             Int32 i;
             
@@ -31,8 +30,8 @@ namespace WelviTia
             {
                 case "Big Blind":           SValue = dgvStats.SelectedRows[0].Cells[0].Value.ToString();
                                            
-                                            dTemp = decimal.Parse(SValue.Replace("$", "")) * 100;
-                                            RStatement = FilterBuilder(iTourney, false) + " AND big_blind=" + dTemp.ToString("F0") + "  ";
+                                            dBB = decimal.Parse(SValue.Replace("$", "")) * 100;
+                                            RStatement = FilterBuilder(iTourney, false) + " AND big_blind=" + dBB.ToString("F0") + "  ";
                                             break;
                 case "Position":            SValue = dgvStats.SelectedRows[0].Cells[0].Value.ToString();
                                             PValue = SValue;
@@ -92,7 +91,7 @@ namespace WelviTia
 
                 case "Tournament ID":       SValue = dgvStats.SelectedRows[0].Cells["gnum"].Value.ToString();
                                             PValue = SValue.Replace("T", "");
-                                            PValue2 = SValue;
+                                            GNValue = SValue;
                                             RStatement = FilterBuilder(iTourney, false) + " AND (game_number=:sv OR game_number=:gn)  ";
                                             break;
 
@@ -143,9 +142,9 @@ namespace WelviTia
                 {
                     DCommand.Parameters.AddWithValue("sv", PValue);
                 }
-                if (PValue2 != null)
+                if (GNValue != null)
                 {
-                    DCommand.Parameters.AddWithValue("gn", PValue2);
+                    DCommand.Parameters.AddWithValue("gn", GNValue);
                 }
                 if (NValue != null)
                 {
@@ -154,15 +153,15 @@ namespace WelviTia
 
                 NpgsqlDataAdapter DA = new NpgsqlDataAdapter(DCommand);
                 oCon.Open();
-                DA.Fill(DT2);
+                DA.Fill(dtHands);
                 DA.Dispose();
                 DCommand.Dispose();
                 oCon.Close();
             }
 
-            for (i = 0; i < DT2.Rows.Count; i++)
+            for (i = 0; i < dtHands.Rows.Count; i++)
             {
-                dgvHands.Rows.Add(DT2.Rows[i].ItemArray);
+                dgvHands.Rows.Add(dtHands.Rows[i].ItemArray);
             }
             
         }
@@ -176,36 +175,36 @@ namespace WelviTia
         /// <returns></returns>
         private String FilterBuilder(Int32 iTourney, Boolean ViewByDate)
         {
-            StringBuilder instr = new StringBuilder();
-            instr.Append("WHERE ");
+            StringBuilder sbFilter = new StringBuilder();
+            sbFilter.Append("WHERE ");
             if (ViewByDate)
             {
-                instr.Append("tournament_flag=" + iTourney.ToString() + "::bit AND hand_date::date=:hd ");
+                sbFilter.Append("tournament_flag=" + iTourney.ToString() + "::bit AND hand_date::date=:hd ");
             }
             else
             {
-                instr.Append("tournament_flag=" + iTourney.ToString() + "::bit AND hand_date::date>=:sd AND hand_date::date<=:ed");
+                sbFilter.Append("tournament_flag=" + iTourney.ToString() + "::bit AND hand_date::date>=:sd AND hand_date::date<=:ed");
             }
 
             if (cbxMainView.SelectedIndex == 3 && !cbMainFolded.Checked)
             {
-                instr.Append(" AND wtsd=1::bit ");
+                sbFilter.Append(" AND wtsd=1::bit ");
             }
 
             // return all hands if there's nuthin in da box
             if (!cbFilterOn.Checked)
-                return instr.ToString();
+                return sbFilter.ToString();
 
             // Build a filter!  We're not finished until we filter!
-            instr.Append(fFE.GetGeneral());
-            instr.Append(fFE.GetHoleCard());
-            instr.Append(fFE.GetPF());
-            instr.Append(fFE.GetFlop());
-            instr.Append(fFE.GetTurn());
-            instr.Append(fFE.GetRiver());
-            instr.Append(fFE.GetHandValue());
-            instr.Append(fFE.GetHandDraws());
-            return instr.ToString() + Environment.NewLine;
+            sbFilter.Append(fFE.GetGeneral());
+            sbFilter.Append(fFE.GetHoleCard());
+            sbFilter.Append(fFE.GetPF());
+            sbFilter.Append(fFE.GetFlop());
+            sbFilter.Append(fFE.GetTurn());
+            sbFilter.Append(fFE.GetRiver());
+            sbFilter.Append(fFE.GetHandValue());
+            sbFilter.Append(fFE.GetHandDraws());
+            return sbFilter.ToString() + Environment.NewLine;
         }
         /// <summary>
         /// Shows the history and notes of the selected hand.
@@ -216,7 +215,7 @@ namespace WelviTia
             String StringToExecute = "SELECT raw_hand, hand_notes FROM hand_archive WHERE hand_id=:hid";
             fclsHH frmHH = new fclsHH();
             
-            DataTable DT2 = new DataTable();
+            DataTable dtHand = new DataTable();
 
             using (NpgsqlConnection oCon = new NpgsqlConnection(vLogin.GetLogin(false)))
             {
@@ -224,18 +223,18 @@ namespace WelviTia
                 DCommand.Parameters.AddWithValue("hid", dgvHands.SelectedRows[0].Cells[0].Value);
                 NpgsqlDataAdapter DA = new NpgsqlDataAdapter(DCommand);
                 oCon.Open();
-                DA.Fill(DT2);
+                DA.Fill(dtHand);
                 DA.Dispose();
                 DCommand.Dispose();
                 oCon.Close();
             }
-            if (DT2.Rows.Count < 1)
+            if (dtHand.Rows.Count < 1)
             {
                 MessageBox.Show("Please run the Beta3 Update Utility before attempting to view hand histories", "Operation Failed", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
-            frmHH.txtHH.Text = DT2.Rows[0][0].ToString();
-            frmHH.txtHHNote.Text = DT2.Rows[0][1].ToString();
+            frmHH.txtHH.Text = dtHand.Rows[0][0].ToString();
+            frmHH.txtHHNote.Text = dtHand.Rows[0][1].ToString();
             frmHH.txtHID.Text = dgvHands.SelectedRows[0].Cells[0].Value.ToString();
             frmHH.Show();
         }
@@ -249,7 +248,7 @@ namespace WelviTia
             String StringToExecute = "SELECT raw_hand, hand_history FROM hand_archive WHERE hand_id=:hid";
             fclsHH frmHH = new fclsHH();
             frmHH.gbHHNote.Visible = false;
-            DataTable DT2 = new DataTable();
+            DataTable dtHand = new DataTable();
 
             using (NpgsqlConnection oCon = new NpgsqlConnection(vLogin.GetLogin(false)))
             {
@@ -257,12 +256,12 @@ namespace WelviTia
                 DCommand.Parameters.AddWithValue("hid", dgvHands.SelectedRows[0].Cells[0].Value);
                 NpgsqlDataAdapter DA = new NpgsqlDataAdapter(DCommand);
                 oCon.Open();
-                DA.Fill(DT2);
+                DA.Fill(dtHand);
                 DA.Dispose();
                 DCommand.Dispose();
                 oCon.Close();
             }
-            if (DT2.Rows.Count < 1)
+            if (dtHand.Rows.Count < 1)
             {
                 MessageBox.Show("Please run the Beta3 Update Utility before attempting to convert hand histories", 
                                 "Operation Failed", 
@@ -270,7 +269,7 @@ namespace WelviTia
                 return;
             }
 
-            oHand cHand = new oHand(DT2.Rows[0][0].ToString(), DT2.Rows[0][1].ToString());
+            oHand cHand = new oHand(dtHand.Rows[0][0].ToString(), dtHand.Rows[0][1].ToString());
 
             frmHH.txtHH.Text = clsForumConvert.mForumConvert(cHand);
             frmHH.txtHID.Text = dgvHands.SelectedRows[0].Cells[0].Value.ToString();
@@ -293,16 +292,16 @@ namespace WelviTia
                     oCon.Close();
                 }
 
-                int c = -1;
+                int iMarkedCol = -1;
                 for (int j = 0; j < dgvHands.Columns.Count; j++)
                 {
                     if (dgvHands.Columns[j].HeaderText == "Marked")
                     {
-                        c = j;
+                        iMarkedCol = j;
                         break;
                     }
                 }
-                dgvHands.SelectedRows[i].Cells[c].Value = "X";
+                dgvHands.SelectedRows[i].Cells[iMarkedCol].Value = "X";
             }
         }
         // **************************************************************************
@@ -321,15 +320,15 @@ namespace WelviTia
                     oCon.Close();
                 }
 
-                int c = -1;
+                int iMarkedCol = -1;
                 for (int j = 0; j < dgvHands.Columns.Count; j++)
                 {
                     if (dgvHands.Columns[j].HeaderText == "Marked")
                     {
-                        c = j;
+                        iMarkedCol = j;
                     }
                 }
-                dgvHands.SelectedRows[i].Cells[c].Value = "";
+                dgvHands.SelectedRows[i].Cells[iMarkedCol].Value = "";
             }
         }
 
@@ -542,10 +541,9 @@ namespace WelviTia
                 Command.Parameters.Add("ed", NpgsqlTypes.NpgsqlDbType.Date);
                 Command.Parameters[1].Value = dtpMainEnd.Value;
 
-                DataTable sdt = new DataTable();
-                NpgsqlDataAdapter ndt = new NpgsqlDataAdapter(Command);
+                NpgsqlDataAdapter DA = new NpgsqlDataAdapter(Command);
                 oCon.Open();
-                ndt.Fill(DT);
+                DA.Fill(DT);
                 oCon.Close();
                 Int32 i;
                 Int32 iTotal = 0;
@@ -764,7 +762,7 @@ namespace WelviTia
 
             fclsHH frmHH = new fclsHH();
             String StringToExecute;
-            DataTable DT2 = new DataTable();
+            DataTable dtHand = new DataTable();
 
             using (NpgsqlConnection oCon = new NpgsqlConnection(vLogin.GetLogin(false)))
             {
@@ -773,19 +771,19 @@ namespace WelviTia
                 DCommand.Parameters.AddWithValue("hid", dgvTRHands.SelectedRows[0].Cells[0].Value);
                 NpgsqlDataAdapter DA = new NpgsqlDataAdapter(DCommand);
                 oCon.Open();
-                DA.Fill(DT2);
+                DA.Fill(dtHand);
                 oCon.Close();
                 DA.Dispose();
                 DCommand.Dispose();
             }
-            if (DT2.Rows.Count < 1)
+            if (dtHand.Rows.Count < 1)
             {
                 MessageBox.Show("Please run the Beta3 Update Utility before attempting to view hand histories", "Operation Failed", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
-            frmHH.txtHH.Text = DT2.Rows[0][0].ToString();
-            frmHH.txtHHNote.Text = DT2.Rows[0][1].ToString();
+            frmHH.txtHH.Text = dtHand.Rows[0][0].ToString();
+            frmHH.txtHHNote.Text = dtHand.Rows[0][1].ToString();
             frmHH.txtHID.Text = dgvTRHands.SelectedRows[0].Cells[0].Value.ToString();
             frmHH.btnExit.Focus();
             frmHH.Show();
