@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using ZedGraph;
 using SSLibrary;
-using System.Drawing.Printing;
 using Npgsql;
 
 namespace WelviTia
