@@ -692,10 +692,9 @@ namespace WelviTia
         private void btnImpAdd_Click(object sender, EventArgs e)
         {
             fclsImpDir fImpDir = new fclsImpDir();
-            DialogResult nResult = fImpDir.ShowDialog();
 
             // The grid is reloaded unless the dialog was cancelled.
-            if (nResult != DialogResult.Cancel)
+            if (fImpDir.ShowDialog() != DialogResult.Cancel)
             {
                 Import_Refresh();
             }
@@ -927,8 +926,8 @@ namespace WelviTia
                         // kamikaze or lightning in a folder name do not exclude a file.
                         int nLast = fileIn[j].LastIndexOf(Path.DirectorySeparatorChar) + 1;
                         int nEnd = fileIn[j].Length - nLast;
-                        string tmp = fileIn[j].Substring(nLast, nEnd);
-                        if (tmp.ToLower().Contains("kamikaze") == false && tmp.ToLower().Contains("lightning") == false)
+                        string fileName = fileIn[j].Substring(nLast, nEnd);
+                        if (fileName.ToLower().Contains("kamikaze") == false && fileName.ToLower().Contains("lightning") == false)
                         {
                             lbxImpFile.Items.Add(fileIn[j]);
                             lbxImpNetwork.Items.Add(fInfo[i].fDesc);
@@ -943,19 +942,18 @@ namespace WelviTia
                         }
                     }
 
-                    NpgsqlCommand nCom2 = new NpgsqlCommand("SELECT site_id FROM site_master WHERE site_description=:desc;", nc);
-                    nCom2.Parameters.AddWithValue("desc", fInfo[i].fDesc);
-                    DataTable GID = new DataTable();
-                    NpgsqlDataAdapter adap2 = new NpgsqlDataAdapter(nCom2);
+                    NpgsqlCommand nComID = new NpgsqlCommand("SELECT site_id FROM site_master WHERE site_description=:desc;", nc);
+                    nComID.Parameters.AddWithValue("desc", fInfo[i].fDesc);
+                    DataTable SiteIDTB = new DataTable();
+                    NpgsqlDataAdapter adaptID = new NpgsqlDataAdapter(nComID);
                     nc.Open();
-                    adap2.Fill(GID);
+                    adaptID.Fill(SiteIDTB);
                     nc.Close();
-                    adap2.Dispose();
-                    nCom2.Dispose();
+                    adaptID.Dispose();
+                    nComID.Dispose();
                     // The id is read back after the insert or update so the folder record holds
                     // the database id; an empty result would throw here.
-                    string strSiteID = GID.Rows[0][0].ToString();
-                    int nSiteID = int.Parse(strSiteID);
+                    int nSiteID = int.Parse(SiteIDTB.Rows[0][0].ToString());
                     SSLibrary.vFolders.UpdateSID(fInfo[i].fDesc, nSiteID);
                 }
             }
