@@ -124,17 +124,17 @@ namespace WelviTia
         // Any other column is taken as a number, with "$" and "%" stripped, so "12.5%" becomes
         // 12.5. A blank cell counts as zero and sorts with zero values.
         default:
-          decimal dupper = 0;
-          decimal dlower = 0;
+          decimal dValue1 = 0;
+          decimal dValue2 = 0;
           if (cstring1.Trim() != "")
           {
-            dupper = decimal.Parse(cstring1.Replace("$", "").Replace("%", ""));
+            dValue1 = decimal.Parse(cstring1.Replace("$", "").Replace("%", ""));
           }
           if (cstring2.Trim() != "")
           {
-            dlower = decimal.Parse(cstring2.Replace("$", "").Replace("%", ""));
+            dValue2 = decimal.Parse(cstring2.Replace("$", "").Replace("%", ""));
           }
-          e.SortResult = decimal.Compare(dupper, dlower);
+          e.SortResult = decimal.Compare(dValue1, dValue2);
           e.Handled = true;
           break;
       }
@@ -228,17 +228,17 @@ namespace WelviTia
           break;
         // Only "$" is stripped here, so a cell holding "%" makes decimal.Parse throw.
         default:
-          decimal dupper = 0;
-          decimal dlower = 0;
+          decimal dValue1 = 0;
+          decimal dValue2 = 0;
           if (cstring1.Trim() != "")
           {
-            dupper = decimal.Parse(cstring1.Replace("$", ""));
+            dValue1 = decimal.Parse(cstring1.Replace("$", ""));
           }
           if (cstring2.Trim() != "")
           {
-            dlower = decimal.Parse(cstring2.Replace("$", ""));
+            dValue2 = decimal.Parse(cstring2.Replace("$", ""));
           }
-          e.SortResult = decimal.Compare(dupper, dlower);
+          e.SortResult = decimal.Compare(dValue1, dValue2);
           e.Handled = true;
           break;
       }
