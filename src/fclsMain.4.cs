@@ -300,11 +300,11 @@ namespace WelviTia
         private void tsmiCReplay_Click(object sender, EventArgs e)
         {
             if (dgvCHands.SelectedRows.Count < 1) return;
-            fclsReplayer f = new fclsReplayer();
+            fclsReplayer frmReplay = new fclsReplayer();
             // The first cell of the selected hand row is passed to the replayer as the hand id.
             // The replayer works from that text alone.
-            f.txtHID.Text = dgvCHands.SelectedRows[0].Cells[0].Value.ToString();
-            f.Show();
+            frmReplay.txtHID.Text = dgvCHands.SelectedRows[0].Cells[0].Value.ToString();
+            frmReplay.Show();
         }
         #endregion
     }
