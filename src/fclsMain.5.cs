@@ -220,8 +220,7 @@ namespace WelviTia
                         for (k = 0; k < dgvStats.Rows.Count; k++)
                         {
                             string s = dgvStats.Rows[k].Cells[j].Value.ToString();
-                            decimal d = decimal.Parse(s);
-                            decFactor += d;
+                            decFactor += decimal.Parse(s);
                         }
                         objTotal[j] = decFactor.ToString();
                         break;
