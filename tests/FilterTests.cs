@@ -17,12 +17,12 @@ namespace WelviTia.Tests
     [Collection("WorkDir")]
     public class FilterTests
     {
-        // The statistics join of RefreshStats (src/fclsMain.5.cs:157-166).
+        // The statistics join of RefreshStats.
         private const string J8 = " FROM hand_archive JOIN hand_gen USING (hand_id) JOIN hand_detail USING (hand_id) " +
             "JOIN hand_stats USING (hand_id) JOIN board_master USING (hand_id) JOIN hand_hero USING (hand_id) " +
             "JOIN site_master USING (site_id) JOIN pos_master USING (hero_position,num_players) ";
 
-        // The hand-list join of RefreshHands (src/fclsMain.6.cs:129-136).
+        // The hand-list join of RefreshHands.
         private const string HandJoin = "SELECT {0} FROM hand_gen JOIN hand_stats USING (hand_id) JOIN hand_detail USING (hand_id)" +
             " JOIN hand_archive USING (hand_id) JOIN hand_hero USING (hand_id) JOIN board_master USING (hand_id)" +
             " JOIN pos_master USING (hero_position, num_players) JOIN site_master USING (site_id) ";
@@ -33,7 +33,7 @@ namespace WelviTia.Tests
         }
 
         /// <summary>
-        /// FilterBuilder of the main window with the filter switched on (src/fclsMain.6.cs:202-234).
+        /// FilterBuilder of the main window with the filter switched on.
         /// </summary>
         private static string Where(fclsFilter f)
         {

@@ -71,12 +71,12 @@ namespace WelviTia.Tests
     [Collection("WorkDir")]
     public class SchemaTests
     {
-        // The statistics join of RefreshStats (src/fclsMain.5.cs:157-166).
+        // The statistics join of RefreshStats.
         private const string J8 = "FROM hand_archive JOIN hand_gen USING (hand_id) JOIN hand_detail USING (hand_id) " +
             "JOIN hand_stats USING (hand_id) JOIN board_master USING (hand_id) JOIN hand_hero USING (hand_id) " +
             "JOIN site_master USING (site_id) JOIN pos_master USING (hero_position,num_players) ";
 
-        // FilterBuilder (src/fclsMain.6.cs:202-234) with one fragment of every fclsFilter builder
+        // FilterBuilder with one fragment of every fclsFilter builder
         // (src/fclsFilter.4.cs, .5.cs, .6.cs), so each column they name must resolve in J8.
         private const string Filter = "WHERE tournament_flag=0::bit AND hand_date::date>=:sd AND hand_date::date<=:ed AND wtsd=1::bit AND (" +
             " site_network='PSN' OR site_description='x' OR num_players=6 OR hand_game='HE' OR betting_type='N' OR hand_seating='F'" +
@@ -97,7 +97,7 @@ namespace WelviTia.Tests
             " OR flop_hero_flushdraw=1::bit OR flop_hero_bdfd=1::bit OR flop_hero_oesd=1::bit OR flop_hero_gssd=1::bit" +
             " OR turn_hero_flushdraw=1::bit OR turn_hero_oesd=1::bit OR turn_hero_gssd=1::bit ) ";
 
-        // The money columns of graph views 0-2 (src/fclsMain.7.cs:410-417); the street-EV columns are in the UPDATE below.
+        // The money columns of graph views 0-2 (GetGraphQuery); the street-EV columns are in the UPDATE below.
         private const string GraphSelect = "SELECT hand_id, netwin::text::real/100::real, case wtsd when 1::bit then netwin::text::real/100::real else 0 end, " +
             "eq_netwin::text::real/100::real, " +
             "netwin::text::real/100::real + case rakeback when 1::bit then (case site_network when 'MGN' then (rake::text::real*((pf_contrib::text::real+f_contrib::text::real+t_contrib::text::real+r_contrib::text::real)/total_pot::text::real)*rb_percent::text::real/10000::real) else rake::text::real*rb_percent::text::real/(10000::real*num_players::text::real) end) else 0 end, " +
@@ -124,7 +124,7 @@ namespace WelviTia.Tests
             "SELECT hand_id, hole_card1||' '||hole_card2, villain_cards, flop1card||' '||flop2card||' '||flop3card, turncard, rivercard FROM hand_gen JOIN hand_hero USING (hand_id) JOIN hand_detail USING (hand_id) JOIN hand_stats USING (hand_id) WHERE donk_set=0::bit AND wtsd=1::bit AND hand_game='HE' ",
             "UPDATE hand_hero SET pf_equity=500, f_equity=500, t_equity=500, r_equity=1000, donk_set=1::bit WHERE hand_id=:hid;",
             "UPDATE hand_hero SET street_eq_netwin=(case pf_contrib>0 when true then ((flop_pot::text::real/100::real)*(pf_equity::text::real/1000::real)-pf_contrib::text::real/100::real) else 0::real end + case f_contrib>0 when true then((turn_pot::text::real-flop_pot::text::real)/100::real*(f_equity::text::real/1000::real)-f_contrib::text::real/100::real) else 0::real end + case t_contrib>0 when true then((river_pot::text::real-turn_pot::text::real)/100::real*(t_equity::text::real/1000::real)-t_contrib::text::real/100::real) else 0::real end + case r_contrib>0 when true then((total_pot::text::real-river_pot::text::real)/100::real*(case netwin>((pf_contrib+f_contrib+t_contrib+r_contrib)*(-1)) when true then 1::real else 0::real end)-r_contrib/100::real) else 0::real end)*100 FROM hand_gen, hand_detail WHERE hand_hero.hand_id=:hid AND hand_gen.hand_id=:hid AND hand_detail.hand_id=:hid;",
-            // RefreshStats, one statement per view (src/fclsMain.5.cs:46-127).
+            // RefreshStats, one statement per view.
             "SELECT '$'||to_char(big_blind::text::real/100::real, '999990D00') , count(hand_id) " + J8 + Filter + " GROUP BY big_blind ORDER BY big_blind",
             "SELECT pos_area , count(hand_id) " + J8 + Filter + " GROUP BY pos_area ORDER BY pos_area",
             "SELECT hole_cat , count(hand_id) " + J8 + Filter + " GROUP BY hole_cat ORDER BY hole_cat",
@@ -135,7 +135,7 @@ namespace WelviTia.Tests
             "SELECT case hero_m_zone when 'G' then 'Green' else 'unknown' end, count(hand_id) " + J8 + Filter + " GROUP BY hero_m_zone ORDER BY hero_m_zone",
             "SELECT hand_file , count(hand_id) " + J8 + Filter + " GROUP BY hand_file ORDER BY hand_file",
             "SELECT EXTRACT(HOUR FROM hand_date) , count(hand_id) " + J8 + Filter + " GROUP BY EXTRACT(HOUR FROM hand_date) ORDER BY EXTRACT(HOUR FROM hand_date)",
-            // RefreshHands restrictions (src/fclsMain.6.cs:55-136).
+            // RefreshHands restrictions.
             "SELECT hand_id, hand_date " + J8 + Filter + " AND big_blind=200 AND r_hand=(SELECT madehand_id FROM madehand_master WHERE madehand_description=:sv) AND hand_session=:nv AND (game_number=:sv OR game_number=:gn) AND hand_file=:sv AND hero_m_zone=:sv AND EXTRACT(HOUR FROM hand_date)=:nv",
             "SELECT hand_id " + J8 + "WHERE tournament_flag=1::bit AND hand_date::date=:hd AND tournament_flag=1::bit ",
             "SELECT raw_hand, hand_history FROM hand_archive WHERE hand_id=:hid",
@@ -144,7 +144,7 @@ namespace WelviTia.Tests
             "UPDATE tourney_master SET deleted_tourney=1::bit WHERE tourney_id=:ltid;",
             "SELECT hole_card1, hole_card2, flop1card, flop2card, flop3card, netwin FROM hand_hero JOIN hand_gen USING (hand_id) JOIN hand_stats USING (hand_id) JOIN hand_archive USING (hand_id) WHERE hand_game='HE' AND saw_flop=1::bit AND hand_date::date>=:sd AND hand_date::date<=:ed AND flop1card<>'' ",
             "SELECT hand_session, max(hand_date)-min(hand_date), sum(netwin::text::real)/100::real, count(hand_id)::text FROM hand_archive JOIN hand_gen USING (hand_id) JOIN hand_hero USING (hand_id) WHERE tournament_flag=0::bit AND hand_date::date>=:sd AND hand_date<=:ed GROUP BY hand_session ORDER BY hand_session",
-            // Graph views 0-4 (src/fclsMain.7.cs:410-501).
+            // Graph views 0-4 (GetGraphQuery).
             GraphSelect + "FROM hand_hero JOIN hand_archive USING (hand_id) JOIN hand_stats USING (hand_id) JOIN hand_gen USING (hand_id) JOIN site_master USING (site_id) JOIN hand_detail USING (hand_id) JOIN board_master USING (hand_id) JOIN pos_master USING (hero_position,num_players) " + Filter + " AND big_blind=:bb AND (pf_ai=1::bit OR flop_ai=1::bit OR turn_ai=1::bit) ORDER BY hand_date ",
             "SELECT ( (case win_style when 'Cash' then (amount_won+bounty_value*bountys_won) when 'CSat' then (amount_won+bounty_value*bountys_won) else 0 end) - (case bi_style when 'Cash' then buyin +(rebuy_cost*rebuys_bought) + (addon_bought::text::real*addon_cost) + vig when 'CSat' then buyin + vig else 0 end))::text::real/100::real, (case bi_style when 'Cash' then buyin::text::real/100::real else 0 end), case rakeback when 1::bit then (vig::text::real*rb_percent::text::real)/10000::real else 0 end FROM tourney_master JOIN site_master USING (site_id) " + TourneyWhere + "ORDER BY tourney_start ",
             "SELECT case (bi_style='Cash' OR bi_style='CSat') when true then (amount_won+bounty_value*bountys_won) else 0 end, case (win_style='Cash' OR win_style='CSat') when true then (buyin+vig+(rebuy_cost*rebuys_bought)+(addon_cost*addon_bought::text::real)) else 0 end,  case amount_won>0 when true then 1 else 0 end FROM tourney_master WHERE deleted_tourney=0::bit AND tourney_start::date>=:sd AND tourney_start::date<=:ed ORDER BY tourney_start ",
@@ -327,14 +327,14 @@ namespace WelviTia.Tests
                         "INSERT INTO board_master (hand_id) VALUES (" + hid + "); COMMIT;");
                     Assert.Equal("BN", Scalar(conn, "SELECT pos_area " + J8));
 
-                    // DeleteHH removes only the archive row (src/fclsMain.6.cs:368).
+                    // DeleteHH removes only the archive row.
                     NpgsqlCommand del = new NpgsqlCommand("DELETE FROM hand_archive WHERE hand_id=:hid", conn);
                     del.Parameters.AddWithValue("hid", hid);
                     del.ExecuteNonQuery();
                     Assert.Equal(0L, Scalar(conn, "SELECT (SELECT count(*) FROM hand_gen)+(SELECT count(*) FROM hand_hero)+(SELECT count(*) FROM hand_stats)" +
                         "+(SELECT count(*) FROM hand_detail)+(SELECT count(*) FROM board_master)"));
 
-                    // A database from before board_master gets it from fclsMain_Load (src/fclsMain.2.cs:355-357).
+                    // A database from before board_master gets it from fclsMain_Load.
                     Scalar(conn, "DROP TABLE board_master;");
                     NpgsqlCommand dbCmd = clsDBInit.BoardMaster;
                     dbCmd.Connection = conn;
@@ -451,7 +451,7 @@ namespace WelviTia.Tests
                     ins.Connection = conn;
                     ins.ExecuteNonQuery();
 
-                    // The results list sees it as an active tournament (src/fclsMain.6.cs:529-550).
+                    // The results list sees it as an active tournament (btnTRRefresh_Click).
                     long tid = (long)new NpgsqlCommand("SELECT tourney_id FROM tourney_master JOIN site_master USING (site_id) WHERE deleted_tourney=0::bit;", conn).ExecuteScalar();
                     object[] row = ReadBack(conn, tid);
                     Assert.Equal(new object[] { "Stars", "Sunday's Million", "T123456", "HE", "Rebuy",
