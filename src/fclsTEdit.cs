@@ -390,14 +390,14 @@ namespace WelviTia
                 }
                 // Game, format and buy-in type are non-null here because the checks above ensured
                 // it.
-                string text = this.dgvTEdit.Rows[0].Cells[2].Value.ToString();
-                if (text != null)
+                string strGame = this.dgvTEdit.Rows[0].Cells[2].Value.ToString();
+                if (strGame != null)
                 {
-                    if (!(text == "Hold'em"))
+                    if (!(strGame == "Hold'em"))
                     {
-                        if (!(text == "Omaha"))
+                        if (!(strGame == "Omaha"))
                         {
-                            if (text == "Omaha Hi/Lo")
+                            if (strGame == "Omaha Hi/Lo")
                             {
                                 oTourney.tourney_game = "O8";
                             }
@@ -412,18 +412,18 @@ namespace WelviTia
                         oTourney.tourney_game = "HE";
                     }
                 }
-                string text2 = this.dgvTEdit.Rows[0].Cells[3].Value.ToString();
-                if (text2 != null)
+                string strFormat = this.dgvTEdit.Rows[0].Cells[3].Value.ToString();
+                if (strFormat != null)
                 {
-                    if (!(text2 == "Freezeout"))
+                    if (!(strFormat == "Freezeout"))
                     {
-                        if (!(text2 == "Shootout"))
+                        if (!(strFormat == "Shootout"))
                         {
-                            if (!(text2 == "Rebuy"))
+                            if (!(strFormat == "Rebuy"))
                             {
-                                if (!(text2 == "Bounty"))
+                                if (!(strFormat == "Bounty"))
                                 {
-                                    if (text2 == "Double-Up")
+                                    if (strFormat == "Double-Up")
                                     {
                                         oTourney.tourney_format = "Double-Up";
                                     }
@@ -451,10 +451,10 @@ namespace WelviTia
                         oTourney.tourney_format = "Freeze-Out";
                     }
                 }
-                string text3 = this.dgvTEdit.Rows[0].Cells[4].Value.ToString();
-                if (text3 != null)
+                string strBiStyle = this.dgvTEdit.Rows[0].Cells[4].Value.ToString();
+                if (strBiStyle != null)
                 {
-                    if (text3 == "Cash")
+                    if (strBiStyle == "Cash")
                     {
                         oTourney.bi_style = "Cash";
                         try
@@ -509,7 +509,7 @@ namespace WelviTia
                             oTourney.addon_bought = 0;
                         }
                     }
-                    else if (text3 == "Gold Chips/FPPs" || text3 == "Gold Cards")
+                    else if (strBiStyle == "Gold Chips/FPPs" || strBiStyle == "Gold Cards")
                     {
                         if (this.dgvTEdit.Rows[0].Cells[4].Value.ToString() == "Gold Cards")
                         {
@@ -562,7 +562,7 @@ namespace WelviTia
                             oTourney.addon_bought = 0;
                         }
                     }
-                    else if (text3 == "Cash Satellite Ticket")
+                    else if (strBiStyle == "Cash Satellite Ticket")
                     {
                         oTourney.bi_style = "CSat";
                         try
@@ -584,7 +584,7 @@ namespace WelviTia
                         oTourney.addon_cost = 0;
                         oTourney.addon_bought = 0;
                     }
-                    else if (text3 == "Gold Chip/FPP Satellite Ticket")
+                    else if (strBiStyle == "Gold Chip/FPP Satellite Ticket")
                     {
                         oTourney.bi_style = "GSat";
                         try
@@ -602,7 +602,7 @@ namespace WelviTia
                         oTourney.addon_cost = 0;
                         oTourney.addon_bought = 0;
                     }
-                    else if (text3 == "Freeroll")
+                    else if (strBiStyle == "Freeroll")
                     {
                         oTourney.bi_style = "Free";
                         oTourney.buyin = 0;
@@ -631,10 +631,10 @@ namespace WelviTia
                 {
                     oTourney.place = 0;
                 }
-                string text4 = this.dgvTEdit.Rows[0].Cells[14].Value.ToString();
-                if (text4 != null)
+                string strWinStyle = this.dgvTEdit.Rows[0].Cells[14].Value.ToString();
+                if (strWinStyle != null)
                 {
-                    if (text4 == "Cash")
+                    if (strWinStyle == "Cash")
                     {
                         oTourney.win_style = "Cash";
                         try
@@ -658,7 +658,7 @@ namespace WelviTia
                             oTourney.bountys_won = 0;
                         }
                     }
-                    else if (text4 == "Gold Chips/FPPs")
+                    else if (strWinStyle == "Gold Chips/FPPs")
                     {
                         oTourney.win_style = "Chip";
                         try
@@ -680,7 +680,7 @@ namespace WelviTia
                             oTourney.bountys_won = 0;
                         }
                     }
-                    else if (text4 == "Satellite Cash")
+                    else if (strWinStyle == "Satellite Cash")
                     {
                         oTourney.win_style = "CSat";
                         try
@@ -695,7 +695,7 @@ namespace WelviTia
                         oTourney.bounty_value = 0;
                         oTourney.bountys_won = 0;
                     }
-                    else if (text4 == "Satellite Gold Chips/FPPs")
+                    else if (strWinStyle == "Satellite Gold Chips/FPPs")
                     {
                         oTourney.win_style = "GSat";
                         try
@@ -774,14 +774,14 @@ namespace WelviTia
                 this.cbxSite.Text = npgsqlDataReader.GetString(0);
                 this.dgvTEdit.Rows[0].Cells[0].Value = npgsqlDataReader.GetString(1);
                 this.dgvTEdit.Rows[0].Cells[1].Value = npgsqlDataReader.GetString(2);
-                string text = npgsqlDataReader.GetString(3);
-                if (text != null)
+                string strGame = npgsqlDataReader.GetString(3);
+                if (strGame != null)
                 {
-                    if (!(text == "HE"))
+                    if (!(strGame == "HE"))
                     {
-                        if (!(text == "OH"))
+                        if (!(strGame == "OH"))
                         {
-                            if (text == "O8")
+                            if (strGame == "O8")
                             {
                                 this.dgvTEdit.Rows[0].Cells[2].Value = "Omaha Hi/Lo";
                             }
@@ -796,18 +796,18 @@ namespace WelviTia
                         this.dgvTEdit.Rows[0].Cells[2].Value = "Hold'em";
                     }
                 }
-                string text2 = npgsqlDataReader.GetString(4);
-                if (text2 != null)
+                string strFormat = npgsqlDataReader.GetString(4);
+                if (strFormat != null)
                 {
-                    if (!(text2 == "Freeze-Out"))
+                    if (!(strFormat == "Freeze-Out"))
                     {
-                        if (!(text2 == "Shoot-Out"))
+                        if (!(strFormat == "Shoot-Out"))
                         {
-                            if (!(text2 == "Rebuy"))
+                            if (!(strFormat == "Rebuy"))
                             {
-                                if (!(text2 == "Bounty"))
+                                if (!(strFormat == "Bounty"))
                                 {
-                                    if (text2 == "Double-Up")
+                                    if (strFormat == "Double-Up")
                                     {
                                         this.dgvTEdit.Rows[0].Cells[3].Value = "Double-Up";
                                     }
@@ -835,20 +835,20 @@ namespace WelviTia
                 // A stored time outside the picker's allowed range makes this assignment throw.
                 this.dtpStart.Value = npgsqlDataReader.GetDateTime(5);
                 this.dtpEnd.Value = npgsqlDataReader.GetDateTime(6);
-                string text3 = npgsqlDataReader.GetString(7);
-                if (text3 != null)
+                string strBiStyle = npgsqlDataReader.GetString(7);
+                if (strBiStyle != null)
                 {
-                    if (!(text3 == "Cash"))
+                    if (!(strBiStyle == "Cash"))
                     {
-                        if (!(text3 == "Chip"))
+                        if (!(strBiStyle == "Chip"))
                         {
-                            if (!(text3 == "Card"))
+                            if (!(strBiStyle == "Card"))
                             {
-                                if (!(text3 == "CSat"))
+                                if (!(strBiStyle == "CSat"))
                                 {
-                                    if (!(text3 == "GSat"))
+                                    if (!(strBiStyle == "GSat"))
                                     {
-                                        if (text3 == "Free")
+                                        if (strBiStyle == "Free")
                                         {
                                             // A freeroll shows zero for every cost cell so the
                                             // grid matches what submit will store.
@@ -929,16 +929,16 @@ namespace WelviTia
                 }
                 this.dgvTEdit.Rows[0].Cells[11].Value = npgsqlDataReader.GetInt32(14).ToString();
                 this.dgvTEdit.Rows[0].Cells[12].Value = npgsqlDataReader.GetInt32(15).ToString();
-                string text4 = npgsqlDataReader.GetString(16);
-                if (text4 != null)
+                string strWinStyle = npgsqlDataReader.GetString(16);
+                if (strWinStyle != null)
                 {
-                    if (!(text4 == "Cash"))
+                    if (!(strWinStyle == "Cash"))
                     {
-                        if (!(text4 == "Chip"))
+                        if (!(strWinStyle == "Chip"))
                         {
-                            if (!(text4 == "CSat"))
+                            if (!(strWinStyle == "CSat"))
                             {
-                                if (text4 == "GSat")
+                                if (strWinStyle == "GSat")
                                 {
                                     this.dgvTEdit.Rows[0].Cells[14].Value = "Satellite Gold Chips/FPPs";
                                     this.dgvTEdit.Rows[0].Cells[15].Value = npgsqlDataReader.GetInt32(17).ToString();
