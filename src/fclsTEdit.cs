@@ -81,7 +81,7 @@ namespace WelviTia
 
         private void InitializeComponent()
         {
-            ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(fclsTEdit));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(fclsTEdit));
             this.dgvTEdit = new DataGridView();
             this.Desc = new DataGridViewTextBoxColumn();
             this.gamenum = new DataGridViewTextBoxColumn();
@@ -307,7 +307,7 @@ namespace WelviTia
             base.Controls.Add(this.dtpEnd);
             base.Controls.Add(this.dtpStart);
             base.Controls.Add(this.dgvTEdit);
-            base.Icon = (Icon) componentResourceManager.GetObject("$this.Icon");
+            base.Icon = (Icon) resources.GetObject("$this.Icon");
             base.MaximizeBox = false;
             base.MaximumSize = new Size(800, 190);
             base.MinimizeBox = false;
