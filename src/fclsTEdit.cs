@@ -876,8 +876,8 @@ namespace WelviTia
                                     // Stored cents are shown as currency with two decimals, for
                                     // example 1235 becomes "12.35", which the submit path turns
                                     // back into 1235.
-                                    this.dgvTEdit.Rows[0].Cells[5].Value = ((decimal)npgsqlDataReader.GetInt32(8) / 100m).ToString("F2");
-                                    this.dgvTEdit.Rows[0].Cells[6].Value = ((decimal)npgsqlDataReader.GetInt32(9) / 100m).ToString("F2");
+                                    this.dgvTEdit.Rows[0].Cells[5].Value = (npgsqlDataReader.GetInt32(8) / 100m).ToString("F2");
+                                    this.dgvTEdit.Rows[0].Cells[6].Value = (npgsqlDataReader.GetInt32(9) / 100m).ToString("F2");
                                     this.dgvTEdit.Rows[0].Cells[7].Value = "0";
                                     this.dgvTEdit.Rows[0].Cells[8].Value = "0";
                                     this.dgvTEdit.Rows[0].Cells[9].Value = "0";
@@ -906,14 +906,14 @@ namespace WelviTia
                     else
                     {
                         this.dgvTEdit.Rows[0].Cells[4].Value = "Cash";
-                        this.dgvTEdit.Rows[0].Cells[5].Value = ((decimal)npgsqlDataReader.GetInt32(8) / 100m).ToString("F2");
-                        this.dgvTEdit.Rows[0].Cells[6].Value = ((decimal)npgsqlDataReader.GetInt32(9) / 100m).ToString("F2");
+                        this.dgvTEdit.Rows[0].Cells[5].Value = (npgsqlDataReader.GetInt32(8) / 100m).ToString("F2");
+                        this.dgvTEdit.Rows[0].Cells[6].Value = (npgsqlDataReader.GetInt32(9) / 100m).ToString("F2");
                         // Rebuy and add-on costs are cents for cash buy-ins and are shown in
                         // currency, while rebuy counts stay whole numbers.
-                        d = (decimal)npgsqlDataReader.GetInt32(10) / 100m;
+                        d = npgsqlDataReader.GetInt32(10) / 100m;
                         this.dgvTEdit.Rows[0].Cells[7].Value = d.ToString("F2");
                         this.dgvTEdit.Rows[0].Cells[8].Value = npgsqlDataReader.GetInt32(11).ToString();
-                        d = (decimal)npgsqlDataReader.GetInt32(12) / 100m;
+                        d = npgsqlDataReader.GetInt32(12) / 100m;
                         this.dgvTEdit.Rows[0].Cells[9].Value = d.ToString("F2");
                     }
                 }
@@ -954,10 +954,10 @@ namespace WelviTia
                                 // A satellite-cash win shows its bounty in currency like a cash
                                 // win, but the submit path always saves bounties as zero for
                                 // satellite win styles.
-                                d = (decimal)npgsqlDataReader.GetInt32(17) / 100m;
+                                d = npgsqlDataReader.GetInt32(17) / 100m;
                                 this.dgvTEdit.Rows[0].Cells[15].Value = d.ToString("F2");
                                 this.dgvTEdit.Rows[0].Cells[16].Value = npgsqlDataReader.GetInt32(18).ToString();
-                                d = (decimal)npgsqlDataReader.GetInt32(19) / 100m;
+                                d = npgsqlDataReader.GetInt32(19) / 100m;
                                 this.dgvTEdit.Rows[0].Cells[13].Value = d.ToString("F2");
                             }
                         }
@@ -972,10 +972,10 @@ namespace WelviTia
                     else
                     {
                         this.dgvTEdit.Rows[0].Cells[14].Value = "Cash";
-                        d = (decimal)npgsqlDataReader.GetInt32(17) / 100m;
+                        d = npgsqlDataReader.GetInt32(17) / 100m;
                         this.dgvTEdit.Rows[0].Cells[15].Value = d.ToString("F2");
                         this.dgvTEdit.Rows[0].Cells[16].Value = npgsqlDataReader.GetInt32(18).ToString();
-                        d = (decimal)npgsqlDataReader.GetInt32(19) / 100m;
+                        d = npgsqlDataReader.GetInt32(19) / 100m;
                         this.dgvTEdit.Rows[0].Cells[13].Value = d.ToString("F2");
                     }
                 }
