@@ -1200,15 +1200,15 @@ namespace WelviTia {
                 int i1 = Convert.ToInt32(Math.Floor(BetAmount));
                 BetAmount -= i1;
                 //Emerald: skipping
-                int iAqua = Convert.ToInt32(Math.Floor(BetAmount / .25m));
-                BetAmount -= iAqua * .25m;
+                int iQuarter = Convert.ToInt32(Math.Floor(BetAmount / .25m));
+                BetAmount -= iQuarter * .25m;
                 //Teal: skipping
-                int iNavy = Convert.ToInt32(Math.Floor(BetAmount / .10m));
-                BetAmount -= iNavy * .10m;
+                int iDime = Convert.ToInt32(Math.Floor(BetAmount / .10m));
+                BetAmount -= iDime * .10m;
                 //Blue: skipping
-                int iPurple = Convert.ToInt32(Math.Floor(BetAmount / .05m));
-                BetAmount -= iPurple * .05m;
-                int iMaroon = Convert.ToInt32(Math.Floor(BetAmount / .01m));
+                int iNickel = Convert.ToInt32(Math.Floor(BetAmount / .05m));
+                BetAmount -= iNickel * .05m;
+                int iPenny = Convert.ToInt32(Math.Floor(BetAmount / .01m));
                 //Pink: skipping
 
                 int iX = 0;
@@ -1372,7 +1372,7 @@ namespace WelviTia {
                         iX += 13;
                     }
                 }
-                for (int i = 0; i < iAqua; i++) { //Sea Foam ("Aqua")
+                for (int i = 0; i < iQuarter; i++) { //Sea Foam ("Aqua")
                     gSnaps.FillEllipse(Brushes.Green, iX, iY, 12, 5);
                     gSnaps.DrawEllipse(new Pen(Color.Black), iX, iY, 12, 5);
                     iY -= 2;
@@ -1385,7 +1385,7 @@ namespace WelviTia {
                         iX += 13;
                     }
                 }
-                for (int i = 0; i < iNavy; i++) { //"Navy"
+                for (int i = 0; i < iDime; i++) { //"Navy"
                     gSnaps.FillEllipse(Brushes.Blue, iX, iY, 12, 5);
                     gSnaps.DrawEllipse(new Pen(Color.Black), iX, iY, 12, 5);
                     iY -= 2;
@@ -1398,7 +1398,7 @@ namespace WelviTia {
                         iX += 13;
                     }
                 }
-                for (int i = 0; i < iPurple; i++) { //Blue
+                for (int i = 0; i < iNickel; i++) { //Blue
                     gSnaps.FillEllipse(Brushes.Red, iX, iY, 12, 5);
                     gSnaps.DrawEllipse(new Pen(Color.Black), iX, iY, 12, 5);
                     iY -= 2;
@@ -1411,7 +1411,7 @@ namespace WelviTia {
                         iX += 13;
                     }
                 }
-                for (int i = 0; i < iMaroon; i++) { //"Maroon"
+                for (int i = 0; i < iPenny; i++) { //"Maroon"
                     gSnaps.FillEllipse(Brushes.Gray, iX, iY, 12, 5);
                     gSnaps.DrawEllipse(new Pen(Color.Black), iX, iY, 12, 5);
                     iY -= 2;
@@ -1471,15 +1471,15 @@ namespace WelviTia {
                 int i1 = Convert.ToInt32(Math.Floor(BetAmount));
                 BetAmount -= i1;
                 //Emerald: skipping
-                int iAqua = Convert.ToInt32(Math.Floor(BetAmount / .25m));
-                BetAmount -= iAqua * .25m;
+                int iQuarter = Convert.ToInt32(Math.Floor(BetAmount / .25m));
+                BetAmount -= iQuarter * .25m;
                 //Teal: skipping
-                int iNavy = Convert.ToInt32(Math.Floor(BetAmount / .10m));
-                BetAmount -= iNavy * .10m;
+                int iDime = Convert.ToInt32(Math.Floor(BetAmount / .10m));
+                BetAmount -= iDime * .10m;
                 //Blue: skipping
-                int iPurple = Convert.ToInt32(Math.Floor(BetAmount / .05m));
-                BetAmount -= iPurple * .05m;
-                int iMaroon = Convert.ToInt32(Math.Floor(BetAmount / .01m));
+                int iNickel = Convert.ToInt32(Math.Floor(BetAmount / .05m));
+                BetAmount -= iNickel * .05m;
+                int iPenny = Convert.ToInt32(Math.Floor(BetAmount / .01m));
                 //Pink: skipping
 
                 int iX = 0;
@@ -1640,7 +1640,7 @@ namespace WelviTia {
                         iX += 13;
                     }
                 }
-                for (int i = 0; i < iAqua; i++) { //Sea Foam ("Aqua")
+                for (int i = 0; i < iQuarter; i++) { //Sea Foam ("Aqua")
                     gSnaps.FillEllipse(Brushes.Green, iX, iY, 12, 5);
                     gSnaps.DrawEllipse(new Pen(Color.Black), iX, iY, 12, 5);
                     iY -= 2;
@@ -1653,7 +1653,7 @@ namespace WelviTia {
                         iX += 13;
                     }
                 }
-                for (int i = 0; i < iNavy; i++) { //"Navy"
+                for (int i = 0; i < iDime; i++) { //"Navy"
                     gSnaps.FillEllipse(Brushes.Blue, iX, iY, 12, 5);
                     gSnaps.DrawEllipse(new Pen(Color.Black), iX, iY, 12, 5);
                     iY -= 2;
@@ -1666,7 +1666,7 @@ namespace WelviTia {
                         iX += 13;
                     }
                 }
-                for (int i = 0; i < iPurple; i++) { //Blue
+                for (int i = 0; i < iNickel; i++) { //Blue
                     gSnaps.FillEllipse(Brushes.Red, iX, iY, 12, 5);
                     gSnaps.DrawEllipse(new Pen(Color.Black), iX, iY, 12, 5);
                     iY -= 2;
@@ -1679,7 +1679,7 @@ namespace WelviTia {
                         iX += 13;
                     }
                 }
-                for (int i = 0; i < iMaroon; i++) { //"Maroon"
+                for (int i = 0; i < iPenny; i++) { //"Maroon"
                     gSnaps.FillEllipse(Brushes.Gray, iX, iY, 12, 5);
                     gSnaps.DrawEllipse(new Pen(Color.Black), iX, iY, 12, 5);
                     iY -= 2;
