@@ -381,8 +381,7 @@ namespace WelviTia {
                 for (int i = 0; i < ReplayHand.Blinds.Count; i++) {
                     int iSeat = ReplayHand.Blinds[i].iNum;
                     string name = ReplayHand.Players[iSeat].name;
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     opl.Player[iSeat].StackSize = opl.Player[iSeat].StackSize - ReplayHand.Blinds[i].amount;
                     opl.Player[iSeat].BetSize = opl.Player[iSeat].BetSize + ReplayHand.Blinds[i].amount;
                     // A b_type outside these five still moves the money but leaves both texts
@@ -417,8 +416,7 @@ namespace WelviTia {
                 for (int i = 0; i < ReplayHand.Preflop.Count; i++) {
                     int iSeat = ReplayHand.Preflop[i].p_num;
                     string name = ReplayHand.Players[iSeat].name;
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     switch (ReplayHand.Preflop[i].action) {
                         // A call amount is the extra money put in, so it is added to what the seat
                         // already has in front.
@@ -486,8 +484,7 @@ namespace WelviTia {
 
                 //Canned hand code
                 if ((ReplayHand.Flop.cards != "") && (ReplayHand.Flop.cards != null)) {
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     string[] flop = ReplayHand.Flop.cards.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                     opl.FlopCard1 = flop[0];
                     opl.FlopCard2 = flop[1];
@@ -501,8 +498,7 @@ namespace WelviTia {
                     HandAction.Add(opl);
                 } else {
                     //Probably too abnormal, assume showdown and call it a day
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     opl.ActionLine = "*** SHOW DOWN ***";
                     for (int i = 0; i < 10; i++) {
                         opl.PotSize = opl.PotSize + opl.Player[i].BetSize;
@@ -515,8 +511,7 @@ namespace WelviTia {
                 for (int i = 0; i < ReplayHand.PostFlop.Count; i++) {
                     int iSeat = ReplayHand.PostFlop[i].p_num;
                     string name = ReplayHand.Players[iSeat].name;
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     switch (ReplayHand.PostFlop[i].action) {
                         case "c":
                             opl.Player[iSeat].ActionText = "Calls";
@@ -583,8 +578,7 @@ namespace WelviTia {
                 // the whole turn field, so it has to hold exactly one card code for the image
                 // lookup to match.
                 if ((ReplayHand.Turn.cards != "") && (ReplayHand.Turn.cards != null)) {
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     opl.TurnCard = ReplayHand.Turn.cards;
                     opl.ActionLine = "*** TURN *** [" + ReplayHand.Turn.cards + "]";
                     for (int i = 0; i < 10; i++) {
@@ -595,8 +589,7 @@ namespace WelviTia {
                     HandAction.Add(opl);
                 } else {
                     //Probably too abnormal, assume showdown and call it a day
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     opl.ActionLine = "*** SHOW DOWN ***";
                     for (int i = 0; i < 10; i++) {
                         opl.PotSize = opl.PotSize + opl.Player[i].BetSize;
@@ -610,8 +603,7 @@ namespace WelviTia {
                 for (int i = 0; i < ReplayHand.PostTurn.Count; i++) {
                     int iSeat = ReplayHand.PostTurn[i].p_num;
                     string name = ReplayHand.Players[iSeat].name;
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     switch (ReplayHand.PostTurn[i].action) {
                         case "c":
                             opl.Player[iSeat].ActionText = "Calls";
@@ -673,8 +665,7 @@ namespace WelviTia {
 
                 // The same sweep and snapshot for the river, recorded as RiverStack.
                 if ((ReplayHand.River.cards != "") && (ReplayHand.River.cards != null)) {
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     opl.RiverCard = ReplayHand.River.cards;
                     opl.ActionLine = "*** RIVER *** [" + ReplayHand.River.cards + "]";
                     for (int i = 0; i < 10; i++) {
@@ -685,8 +676,7 @@ namespace WelviTia {
                     HandAction.Add(opl);
                 } else {
                     //Probably too abnormal, assume showdown and call it a day
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     opl.ActionLine = "*** SHOW DOWN ***";
                     for (int i = 0; i < 10; i++) {
                         opl.PotSize = opl.PotSize + opl.Player[i].BetSize;
@@ -700,8 +690,7 @@ namespace WelviTia {
                 for (int i = 0; i < ReplayHand.PostRiver.Count; i++) {
                     int iSeat = ReplayHand.PostRiver[i].p_num;
                     string name = ReplayHand.Players[iSeat].name;
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     switch (ReplayHand.PostRiver[i].action) {
                         case "c":
                             opl.Player[iSeat].ActionText = "Calls";
@@ -761,8 +750,7 @@ namespace WelviTia {
                     HandAction.Add(opl);
                 }
                 // Final sweep before the winnings, so the pot holds everything that was bet.
-                oReplayLine lastrec = opl;
-                opl = new oReplayLine(lastrec);
+                opl = new oReplayLine(opl);
                 opl.ActionLine = "*** SHOW DOWN ***";
                 for (int i = 0; i < 10; i++) {
                     opl.PotSize += opl.Player[i].BetSize;
@@ -775,8 +763,7 @@ namespace WelviTia {
                 for (int i = 0; i < ReplayHand.PostShowdown.Count; i++) {
                     int iseat = ReplayHand.PostShowdown[i].p_num;
                     string name = ReplayHand.Players[iseat].name;
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     string cards = ReplayHand.Players[iseat].cards;
                     switch (ReplayHand.PostShowdown[i].action) {
                         // A win takes the amount out of the pot and adds it to the stack. BetSize
