@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using NS = Npgsql;
+using Npgsql;
 
 using SSLibrary;
 
@@ -67,10 +67,10 @@ namespace WelviTia
 
         private void fclsStreetCardsHero_Load(object sender, EventArgs e)
         {
-            NS.NpgsqlConnection conn = new NS.NpgsqlConnection(vLogin.GetLogin(false));
+            NpgsqlConnection conn = new NpgsqlConnection(vLogin.GetLogin(false));
             String sQuery;
-            NS.NpgsqlCommand sqlCmd;
-            NS.NpgsqlDataReader sqlRdr;
+            NpgsqlCommand sqlCmd;
+            NpgsqlDataReader sqlRdr;
 
             // Each flop row adds three cards, so the flop total is three times the number of
             // qualifying hands. The flop1card<>'' filter drops hands with no recorded flop before
@@ -81,7 +81,7 @@ namespace WelviTia
                    + "   JOIN hand_stats USING (hand_id) "
                    + "   WHERE site_network=@network AND flop1card<>'' AND hand_game='HE' AND saw_flop=1::bit";
 
-            sqlCmd = new NS.NpgsqlCommand(sQuery, conn);
+            sqlCmd = new NpgsqlCommand(sQuery, conn);
             // The network comes from the hidden txtNetwork box, so the caller must set its Text
             // before the form loads; an empty box matches only rows whose network is empty.
             sqlCmd.Parameters.AddWithValue("@network", this.txtNetwork.Text);
@@ -120,7 +120,7 @@ namespace WelviTia
                        + "   JOIN hand_stats USING (hand_id) "
                        + "   WHERE site_network=@network AND turncard<>'' AND hand_game='HE' AND saw_turn=1::bit";
 
-                sqlCmd = new NS.NpgsqlCommand(sQuery, conn);
+                sqlCmd = new NpgsqlCommand(sQuery, conn);
                 sqlCmd.Parameters.AddWithValue("@network", this.txtNetwork.Text);
                 conn.Open();
                 sqlRdr = sqlCmd.ExecuteReader();
@@ -139,7 +139,7 @@ namespace WelviTia
                        + "   JOIN hand_stats USING (hand_id) "
                        + "   WHERE site_network=@network AND rivercard<>'' AND hand_game='HE' AND saw_river=1::bit";
 
-                sqlCmd = new NS.NpgsqlCommand(sQuery, conn);
+                sqlCmd = new NpgsqlCommand(sQuery, conn);
                 sqlCmd.Parameters.AddWithValue("@network", this.txtNetwork.Text);
                 conn.Open();
                 sqlRdr = sqlCmd.ExecuteReader();
