@@ -179,64 +179,64 @@ namespace WelviTia
 
             for (int i = 0; i < 13; i++)
             {
-                Decimal dPerc;
-                Decimal dPerc2;
+                Decimal dBarValue;
+                Decimal dPercent;
 
                 // The share is scaled to hundredths of a percent so it matches the bar's 0..1200
                 // range, which covers 0% to 12%. Example: 150 of 1000 flop cards gives 1500, shown
                 // as "15.00%" but drawn as a full bar. An empty total yields 0 instead of dividing
                 // by zero.
-                dPerc = (dTotalFlop == 0) ? 0 : (this.dicFlop[this.Cards[i]] / dTotalFlop) * 10000;
+                dBarValue = (dTotalFlop == 0) ? 0 : (this.dicFlop[this.Cards[i]] / dTotalFlop) * 10000;
                 // Taken before the clamp, so the label and tooltip show the true percentage even
                 // when the bar is capped.
-                dPerc2 = (dPerc / 100);
-                if (dPerc > 1200)
+                dPercent = (dBarValue / 100);
+                if (dBarValue > 1200)
                 {
-                    dPerc = 1200;
+                    dBarValue = 1200;
                 }
                 // Increment adds to the bar's current value rather than setting it, so this relies
                 // on each bar starting at zero and the handler running once per form instance. The
                 // bars' Maximum is 1200, which the clamp above keeps the argument within.
-                this.pbFlops[i].Increment(int.Parse(dPerc.ToString("F0")));
+                this.pbFlops[i].Increment(int.Parse(dBarValue.ToString("F0")));
                 // A new ToolTip is created for each bar. Its title is the rank followed by "s",
                 // for example "Ks".
                 this.ttFlops[i] = new ToolTip();
                 this.ttFlops[i].SetToolTip(
                     this.pbFlops[i],
-                    (this.dicFlop[this.Cards[i]]).ToString("F0") + " out of " + dTotalFlop.ToString("F0") + " flop cards (" + dPerc2.ToString("F2") + "%)"
+                    (this.dicFlop[this.Cards[i]]).ToString("F0") + " out of " + dTotalFlop.ToString("F0") + " flop cards (" + dPercent.ToString("F2") + "%)"
                 );
                 this.ttFlops[i].ToolTipTitle = this.Cards[i] + "s";
-                this.lblFlops[i].Text = dPerc2.ToString("F2") + "%";
+                this.lblFlops[i].Text = dPercent.ToString("F2") + "%";
 
-                dPerc = (dTotalTurn == 0) ? 0 : (this.dicTurn[this.Cards[i]] / dTotalTurn) * 10000;
-                dPerc2 = (dPerc / 100);
-                if (dPerc > 1200)
+                dBarValue = (dTotalTurn == 0) ? 0 : (this.dicTurn[this.Cards[i]] / dTotalTurn) * 10000;
+                dPercent = (dBarValue / 100);
+                if (dBarValue > 1200)
                 {
-                    dPerc = 1200;
+                    dBarValue = 1200;
                 }
-                this.pbTurns[i].Increment(int.Parse(dPerc.ToString("F0")));
+                this.pbTurns[i].Increment(int.Parse(dBarValue.ToString("F0")));
                 this.ttTurns[i] = new ToolTip();
                 this.ttTurns[i].SetToolTip(
                     this.pbTurns[i],
-                    (this.dicTurn[this.Cards[i]]).ToString("F0") + " out of " + dTotalTurn.ToString("F0") + " turn cards (" + dPerc2.ToString("F2") + "%)"
+                    (this.dicTurn[this.Cards[i]]).ToString("F0") + " out of " + dTotalTurn.ToString("F0") + " turn cards (" + dPercent.ToString("F2") + "%)"
                 );
                 this.ttTurns[i].ToolTipTitle = this.Cards[i] + "s";
-                this.lblTurns[i].Text = dPerc2.ToString("F2") + "%";
+                this.lblTurns[i].Text = dPercent.ToString("F2") + "%";
 
-                dPerc = (dTotalRiver == 0) ? 0 : (this.dicRiver[this.Cards[i]] / dTotalRiver) * 10000;
-                dPerc2 = (dPerc / 100);
-                if (dPerc > 1200)
+                dBarValue = (dTotalRiver == 0) ? 0 : (this.dicRiver[this.Cards[i]] / dTotalRiver) * 10000;
+                dPercent = (dBarValue / 100);
+                if (dBarValue > 1200)
                 {
-                    dPerc = 1200;
+                    dBarValue = 1200;
                 }
-                this.pbRivers[i].Increment(int.Parse(dPerc.ToString("F0")));
+                this.pbRivers[i].Increment(int.Parse(dBarValue.ToString("F0")));
                 this.ttRivers[i] = new ToolTip();
                 this.ttRivers[i].SetToolTip(
                     this.pbRivers[i],
-                   this.dicRiver[this.Cards[i]].ToString("F0") + " out of " + dTotalRiver.ToString("F0") + " river cards (" + dPerc2.ToString("F2") + "%)"
+                   this.dicRiver[this.Cards[i]].ToString("F0") + " out of " + dTotalRiver.ToString("F0") + " river cards (" + dPercent.ToString("F2") + "%)"
                 );
                 this.ttRivers[i].ToolTipTitle = this.Cards[i] + "s";
-                this.lblRivers[i].Text = dPerc2.ToString("F2") + "%";
+                this.lblRivers[i].Text = dPercent.ToString("F2") + "%";
 
             }
 
