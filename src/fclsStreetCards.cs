@@ -27,7 +27,7 @@ namespace WelviTia
         Label[] lblRivers;
         ProgressBar[] pbRivers;
         ToolTip[] ttRivers = new ToolTip[13];
-        decimal dTotalFlop = (decimal)0, dTotalTurn = (decimal)0, dTotalRiver = (decimal)0;
+        decimal dTotalFlop = 0m, dTotalTurn = 0m, dTotalRiver = 0m;
 
         public fclsStreetCards()
         {
@@ -41,9 +41,9 @@ namespace WelviTia
             // indexer can increment without checking first.
             for (int i = 0; i < 13; i++)
             {
-                dicFlop.Add(Cards[i], (decimal)0);
-                dicTurn.Add(Cards[i], (decimal)0);
-                dicRiver.Add(Cards[i], (decimal)0);
+                dicFlop.Add(Cards[i], 0m);
+                dicTurn.Add(Cards[i], 0m);
+                dicRiver.Add(Cards[i], 0m);
             }
 
             lblFlops = new Label[13] { lblFlop2, lblFlop3, lblFlop4, lblFlop5, lblFlop6, lblFlop7, lblFlop8, lblFlop9, lblFlopT, lblFlopJ, lblFlopQ, lblFlopK, lblFlopA };
