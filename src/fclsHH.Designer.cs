@@ -120,7 +120,7 @@ namespace WelviTia
             this.btnDelNote.TabIndex = 2;
             this.btnDelNote.Text = "Delete Notes";
             this.btnDelNote.UseVisualStyleBackColor = true;
-            this.btnDelNote.Click += new System.EventHandler(this.dtnDelNote_Click);
+            this.btnDelNote.Click += new System.EventHandler(this.btnDelNote_Click);
             // 
             // btnExit
             // 

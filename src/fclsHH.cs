@@ -48,7 +48,7 @@ namespace WelviTia
             return;
         }
 
-        private void dtnDelNote_Click(object sender, EventArgs e)
+        private void btnDelNote_Click(object sender, EventArgs e)
         {
             string strSQL;
             // Clearing stores an empty string rather than NULL.

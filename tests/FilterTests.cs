@@ -428,7 +428,7 @@ namespace WelviTia.Tests
                     Assert.Equal("raise the turn", note());
 
                     f.txtHHNote.Text = "x";
-                    Call(f, "dtnDelNote_Click");
+                    Call(f, "btnDelNote_Click");
                     Assert.Equal("", note());
                     Assert.Equal("", f.txtHHNote.Text);
                 }
