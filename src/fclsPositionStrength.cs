@@ -22,9 +22,9 @@ namespace WelviTia
 		private ToolTip[] ttStrength;
 		private System.Windows.Forms.ProgressBar[] pbStrength;
 		private System.Windows.Forms.TextBox[] txtStrength;
-		private System.Windows.Forms.Label lblLeft7;
-		private System.Windows.Forms.Label lblLeft6;
-		private System.Windows.Forms.Label lblLeft5;
+		private System.Windows.Forms.Label lblLeftEP;
+		private System.Windows.Forms.Label lblLeftMP;
+		private System.Windows.Forms.Label lblLeftCO;
 		private System.Windows.Forms.Label lblLeftBTN;
 		private System.Windows.Forms.Label lblLeftSB;
 		private System.Windows.Forms.ProgressBar pbEP;
@@ -159,9 +159,9 @@ namespace WelviTia
 			this.tlpHSP = new System.Windows.Forms.TableLayoutPanel();
 			this.pnlHeader = new System.Windows.Forms.Panel();
 			this.lblHeader = new System.Windows.Forms.Label();
-			this.lblLeft7 = new System.Windows.Forms.Label();
-			this.lblLeft6 = new System.Windows.Forms.Label();
-			this.lblLeft5 = new System.Windows.Forms.Label();
+			this.lblLeftEP = new System.Windows.Forms.Label();
+			this.lblLeftMP = new System.Windows.Forms.Label();
+			this.lblLeftCO = new System.Windows.Forms.Label();
 			this.pbEP = new System.Windows.Forms.ProgressBar();
 			this.pbMP = new System.Windows.Forms.ProgressBar();
 			this.pbCO = new System.Windows.Forms.ProgressBar();
@@ -190,9 +190,9 @@ namespace WelviTia
 			this.tlpHSP.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
 			this.tlpHSP.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 70F));
 			this.tlpHSP.Controls.Add(this.pnlHeader, 0, 0);
-			this.tlpHSP.Controls.Add(this.lblLeft7, 0, 1);
-			this.tlpHSP.Controls.Add(this.lblLeft6, 0, 2);
-			this.tlpHSP.Controls.Add(this.lblLeft5, 0, 3);
+			this.tlpHSP.Controls.Add(this.lblLeftEP, 0, 1);
+			this.tlpHSP.Controls.Add(this.lblLeftMP, 0, 2);
+			this.tlpHSP.Controls.Add(this.lblLeftCO, 0, 3);
 			this.tlpHSP.Controls.Add(this.pbEP, 1, 1);
 			this.tlpHSP.Controls.Add(this.pbMP, 1, 2);
 			this.tlpHSP.Controls.Add(this.pbCO, 1, 3);
@@ -248,35 +248,35 @@ namespace WelviTia
 			this.lblHeader.Text = "Total # of Hands:";
 			this.lblHeader.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
-			// lblLeft7
+			// lblLeftEP
 			// 
-			this.lblLeft7.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.lblLeft7.Location = new System.Drawing.Point(3, 27);
-			this.lblLeft7.Name = "lblLeft7";
-			this.lblLeft7.Size = new System.Drawing.Size(44, 27);
-			this.lblLeft7.TabIndex = 1;
-			this.lblLeft7.Text = "EP";
-			this.lblLeft7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.lblLeftEP.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lblLeftEP.Location = new System.Drawing.Point(3, 27);
+			this.lblLeftEP.Name = "lblLeftEP";
+			this.lblLeftEP.Size = new System.Drawing.Size(44, 27);
+			this.lblLeftEP.TabIndex = 1;
+			this.lblLeftEP.Text = "EP";
+			this.lblLeftEP.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
-			// lblLeft6
+			// lblLeftMP
 			// 
-			this.lblLeft6.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.lblLeft6.Location = new System.Drawing.Point(3, 54);
-			this.lblLeft6.Name = "lblLeft6";
-			this.lblLeft6.Size = new System.Drawing.Size(44, 27);
-			this.lblLeft6.TabIndex = 1;
-			this.lblLeft6.Text = "MP";
-			this.lblLeft6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.lblLeftMP.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lblLeftMP.Location = new System.Drawing.Point(3, 54);
+			this.lblLeftMP.Name = "lblLeftMP";
+			this.lblLeftMP.Size = new System.Drawing.Size(44, 27);
+			this.lblLeftMP.TabIndex = 1;
+			this.lblLeftMP.Text = "MP";
+			this.lblLeftMP.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
-			// lblLeft5
+			// lblLeftCO
 			// 
-			this.lblLeft5.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.lblLeft5.Location = new System.Drawing.Point(3, 81);
-			this.lblLeft5.Name = "lblLeft5";
-			this.lblLeft5.Size = new System.Drawing.Size(44, 27);
-			this.lblLeft5.TabIndex = 1;
-			this.lblLeft5.Text = "CO";
-			this.lblLeft5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.lblLeftCO.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lblLeftCO.Location = new System.Drawing.Point(3, 81);
+			this.lblLeftCO.Name = "lblLeftCO";
+			this.lblLeftCO.Size = new System.Drawing.Size(44, 27);
+			this.lblLeftCO.TabIndex = 1;
+			this.lblLeftCO.Text = "CO";
+			this.lblLeftCO.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// pbEP
 			// 
