@@ -363,30 +363,30 @@ namespace WelviTia
                     // open.
                     this.dgvTEdit.Rows[0].Cells[14].Value = "Cash";
                 }
-                oTourney oTourney = new oTourney();
+                oTourney cTourney = new oTourney();
                 // The site row is looked up by the combo box text; the index check above only
                 // ensures something was chosen.
                 vFolders directory = vFolders.GetDirectory(this.cbxSite.Text);
-                oTourney.site_id = directory.SID;
-                oTourney.tourney_start = this.dtpStart.Value;
-                oTourney.tourney_end = this.dtpEnd.Value;
+                cTourney.site_id = directory.SID;
+                cTourney.tourney_start = this.dtpStart.Value;
+                cTourney.tourney_end = this.dtpEnd.Value;
                 try
                 {
                     // A blank description has a null cell value, so ToString throws and the catch
                     // stores an empty string. Single quotes are doubled on the way in.
-                    oTourney.tourney_description = this.dgvTEdit.Rows[0].Cells[0].Value.ToString().Replace("'", "''");
+                    cTourney.tourney_description = this.dgvTEdit.Rows[0].Cells[0].Value.ToString().Replace("'", "''");
                 }
                 catch
                 {
-                    oTourney.tourney_description = "";
+                    cTourney.tourney_description = "";
                 }
                 try
                 {
-                    oTourney.gamenum = this.dgvTEdit.Rows[0].Cells[1].Value.ToString();
+                    cTourney.gamenum = this.dgvTEdit.Rows[0].Cells[1].Value.ToString();
                 }
                 catch
                 {
-                    oTourney.gamenum = "";
+                    cTourney.gamenum = "";
                 }
                 // Game, format and buy-in type are non-null here because the checks above ensured
                 // it.
@@ -399,17 +399,17 @@ namespace WelviTia
                         {
                             if (strGame == "Omaha Hi/Lo")
                             {
-                                oTourney.tourney_game = "O8";
+                                cTourney.tourney_game = "O8";
                             }
                         }
                         else
                         {
-                            oTourney.tourney_game = "OH";
+                            cTourney.tourney_game = "OH";
                         }
                     }
                     else
                     {
-                        oTourney.tourney_game = "HE";
+                        cTourney.tourney_game = "HE";
                     }
                 }
                 string strFormat = this.dgvTEdit.Rows[0].Cells[3].Value.ToString();
@@ -425,17 +425,17 @@ namespace WelviTia
                                 {
                                     if (strFormat == "Double-Up")
                                     {
-                                        oTourney.tourney_format = "Double-Up";
+                                        cTourney.tourney_format = "Double-Up";
                                     }
                                 }
                                 else
                                 {
-                                    oTourney.tourney_format = "Bounty";
+                                    cTourney.tourney_format = "Bounty";
                                 }
                             }
                             else
                             {
-                                oTourney.tourney_format = "Rebuy";
+                                cTourney.tourney_format = "Rebuy";
                             }
                         }
                         else
@@ -443,12 +443,12 @@ namespace WelviTia
                             // The grid labels and the stored codes differ for some formats
                             // ("Shootout" is saved as "Shoot-Out"); the load path maps them back,
                             // so both tables must change together.
-                            oTourney.tourney_format = "Shoot-Out";
+                            cTourney.tourney_format = "Shoot-Out";
                         }
                     }
                     else
                     {
-                        oTourney.tourney_format = "Freeze-Out";
+                        cTourney.tourney_format = "Freeze-Out";
                     }
                 }
                 string strBiStyle = this.dgvTEdit.Rows[0].Cells[4].Value.ToString();
@@ -456,22 +456,22 @@ namespace WelviTia
                 {
                     if (strBiStyle == "Cash")
                     {
-                        oTourney.bi_style = "Cash";
+                        cTourney.bi_style = "Cash";
                         try
                         {
                             // Cash amounts are typed in currency units and stored as whole cents:
                             // "12.345" becomes 1234.5 and "F0" rounds it to "1235" (away from zero
                             // on a midpoint), so 1234.5 is stored as 1235 cents.
                             decimal d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[5].Value.ToString()) * 100m;
-                            oTourney.buyin = int.Parse(d.ToString("F0"));
+                            cTourney.buyin = int.Parse(d.ToString("F0"));
                             d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[6].Value.ToString()) * 100m;
-                            oTourney.vig = int.Parse(d.ToString("F0"));
+                            cTourney.vig = int.Parse(d.ToString("F0"));
                         }
                         catch
                         {
                             // If buy-in or rake fails to parse, both are reset to zero.
-                            oTourney.buyin = 0;
-                            oTourney.vig = 0;
+                            cTourney.buyin = 0;
+                            cTourney.vig = 0;
                         }
                         try
                         {
@@ -479,235 +479,235 @@ namespace WelviTia
                             // (a freezeout) leaves buy-in and rake alone; a blank rebuy count
                             // still zeroes the cost too.
                             decimal d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[7].Value.ToString()) * 100m;
-                            oTourney.rebuy_cost = int.Parse(d.ToString("F0"));
-                            oTourney.rebuys_bought = int.Parse(this.dgvTEdit.Rows[0].Cells[8].Value.ToString());
+                            cTourney.rebuy_cost = int.Parse(d.ToString("F0"));
+                            cTourney.rebuys_bought = int.Parse(this.dgvTEdit.Rows[0].Cells[8].Value.ToString());
                         }
                         catch
                         {
-                            oTourney.rebuy_cost = 0;
-                            oTourney.rebuys_bought = 0;
+                            cTourney.rebuy_cost = 0;
+                            cTourney.rebuys_bought = 0;
                         }
                         try
                         {
                             decimal d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[9].Value.ToString()) * 100m;
-                            oTourney.addon_cost = int.Parse(d.ToString("F0"));
+                            cTourney.addon_cost = int.Parse(d.ToString("F0"));
                             // The check-box cell holds a bool, or null until it is first
                             // clicked; Convert.ToString gives "True", "False" or "", hence the
                             // case-insensitive compare.
                             if (string.Equals(Convert.ToString(this.dgvTEdit.Rows[0].Cells[10].Value), "true", StringComparison.OrdinalIgnoreCase))
                             {
-                                oTourney.addon_bought = 1;
+                                cTourney.addon_bought = 1;
                             }
                             else
                             {
-                                oTourney.addon_bought = 0;
+                                cTourney.addon_bought = 0;
                             }
                         }
                         catch
                         {
-                            oTourney.addon_cost = 0;
-                            oTourney.addon_bought = 0;
+                            cTourney.addon_cost = 0;
+                            cTourney.addon_bought = 0;
                         }
                     }
                     else if (strBiStyle == "Gold Chips/FPPs" || strBiStyle == "Gold Cards")
                     {
                         if (this.dgvTEdit.Rows[0].Cells[4].Value.ToString() == "Gold Cards")
                         {
-                            oTourney.bi_style = "Card";
+                            cTourney.bi_style = "Card";
                         }
                         else
                         {
-                            oTourney.bi_style = "Chip";
+                            cTourney.bi_style = "Chip";
                         }
                         try
                         {
                             // Gold chip, gold card and chip-satellite amounts are whole numbers
                             // with no cents scaling; a decimal entry such as "10.5" fails
                             // int.Parse and stores zero.
-                            oTourney.buyin = int.Parse(this.dgvTEdit.Rows[0].Cells[5].Value.ToString());
+                            cTourney.buyin = int.Parse(this.dgvTEdit.Rows[0].Cells[5].Value.ToString());
                             // Rake is always zero for gold chip and gold card buy-ins, even though
                             // the grid may show a loaded value.
-                            oTourney.vig = 0;
+                            cTourney.vig = 0;
                         }
                         catch
                         {
-                            oTourney.buyin = 0;
-                            oTourney.vig = 0;
+                            cTourney.buyin = 0;
+                            cTourney.vig = 0;
                         }
                         try
                         {
-                            oTourney.rebuy_cost = int.Parse(this.dgvTEdit.Rows[0].Cells[7].Value.ToString());
-                            oTourney.rebuys_bought = int.Parse(this.dgvTEdit.Rows[0].Cells[8].Value.ToString());
+                            cTourney.rebuy_cost = int.Parse(this.dgvTEdit.Rows[0].Cells[7].Value.ToString());
+                            cTourney.rebuys_bought = int.Parse(this.dgvTEdit.Rows[0].Cells[8].Value.ToString());
                         }
                         catch
                         {
-                            oTourney.rebuy_cost = 0;
-                            oTourney.rebuys_bought = 0;
+                            cTourney.rebuy_cost = 0;
+                            cTourney.rebuys_bought = 0;
                         }
                         try
                         {
-                            oTourney.addon_cost = int.Parse(this.dgvTEdit.Rows[0].Cells[9].Value.ToString());
+                            cTourney.addon_cost = int.Parse(this.dgvTEdit.Rows[0].Cells[9].Value.ToString());
                             if (string.Equals(Convert.ToString(this.dgvTEdit.Rows[0].Cells[10].Value), "true", StringComparison.OrdinalIgnoreCase))
                             {
-                                oTourney.addon_bought = 1;
+                                cTourney.addon_bought = 1;
                             }
                             else
                             {
-                                oTourney.addon_bought = 0;
+                                cTourney.addon_bought = 0;
                             }
                         }
                         catch
                         {
-                            oTourney.addon_cost = 0;
-                            oTourney.addon_bought = 0;
+                            cTourney.addon_cost = 0;
+                            cTourney.addon_bought = 0;
                         }
                     }
                     else if (strBiStyle == "Cash Satellite Ticket")
                     {
-                        oTourney.bi_style = "CSat";
+                        cTourney.bi_style = "CSat";
                         try
                         {
                             decimal d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[5].Value.ToString()) * 100m;
-                            oTourney.buyin = int.Parse(d.ToString("F0"));
+                            cTourney.buyin = int.Parse(d.ToString("F0"));
                             d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[6].Value.ToString()) * 100m;
-                            oTourney.vig = int.Parse(d.ToString("F0"));
+                            cTourney.vig = int.Parse(d.ToString("F0"));
                         }
                         catch
                         {
-                            oTourney.buyin = 0;
-                            oTourney.vig = 0;
+                            cTourney.buyin = 0;
+                            cTourney.vig = 0;
                         }
                         // Satellite-ticket and freeroll entries never store rebuy or add-on
                         // amounts, whatever is typed in those cells.
-                        oTourney.rebuy_cost = 0;
-                        oTourney.rebuys_bought = 0;
-                        oTourney.addon_cost = 0;
-                        oTourney.addon_bought = 0;
+                        cTourney.rebuy_cost = 0;
+                        cTourney.rebuys_bought = 0;
+                        cTourney.addon_cost = 0;
+                        cTourney.addon_bought = 0;
                     }
                     else if (strBiStyle == "Gold Chip/FPP Satellite Ticket")
                     {
-                        oTourney.bi_style = "GSat";
+                        cTourney.bi_style = "GSat";
                         try
                         {
-                            oTourney.buyin = int.Parse(this.dgvTEdit.Rows[0].Cells[5].Value.ToString());
-                            oTourney.vig = int.Parse(this.dgvTEdit.Rows[0].Cells[6].Value.ToString());
+                            cTourney.buyin = int.Parse(this.dgvTEdit.Rows[0].Cells[5].Value.ToString());
+                            cTourney.vig = int.Parse(this.dgvTEdit.Rows[0].Cells[6].Value.ToString());
                         }
                         catch
                         {
-                            oTourney.buyin = 0;
-                            oTourney.vig = 0;
+                            cTourney.buyin = 0;
+                            cTourney.vig = 0;
                         }
-                        oTourney.rebuy_cost = 0;
-                        oTourney.rebuys_bought = 0;
-                        oTourney.addon_cost = 0;
-                        oTourney.addon_bought = 0;
+                        cTourney.rebuy_cost = 0;
+                        cTourney.rebuys_bought = 0;
+                        cTourney.addon_cost = 0;
+                        cTourney.addon_bought = 0;
                     }
                     else if (strBiStyle == "Freeroll")
                     {
-                        oTourney.bi_style = "Free";
-                        oTourney.buyin = 0;
-                        oTourney.vig = 0;
-                        oTourney.rebuy_cost = 0;
-                        oTourney.rebuys_bought = 0;
-                        oTourney.addon_cost = 0;
-                        oTourney.addon_bought = 0;
+                        cTourney.bi_style = "Free";
+                        cTourney.buyin = 0;
+                        cTourney.vig = 0;
+                        cTourney.rebuy_cost = 0;
+                        cTourney.rebuys_bought = 0;
+                        cTourney.addon_cost = 0;
+                        cTourney.addon_bought = 0;
                     }
                 }
                 try
                 {
                     // Blank or non-numeric player count and place are stored as zero rather than
                     // rejected.
-                    oTourney.num_players = int.Parse(this.dgvTEdit.Rows[0].Cells[11].Value.ToString());
+                    cTourney.num_players = int.Parse(this.dgvTEdit.Rows[0].Cells[11].Value.ToString());
                 }
                 catch
                 {
-                    oTourney.num_players = 0;
+                    cTourney.num_players = 0;
                 }
                 try
                 {
-                    oTourney.place = int.Parse(this.dgvTEdit.Rows[0].Cells[12].Value.ToString());
+                    cTourney.place = int.Parse(this.dgvTEdit.Rows[0].Cells[12].Value.ToString());
                 }
                 catch
                 {
-                    oTourney.place = 0;
+                    cTourney.place = 0;
                 }
                 string strWinStyle = this.dgvTEdit.Rows[0].Cells[14].Value.ToString();
                 if (strWinStyle != null)
                 {
                     if (strWinStyle == "Cash")
                     {
-                        oTourney.win_style = "Cash";
+                        cTourney.win_style = "Cash";
                         try
                         {
                             decimal d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[13].Value.ToString()) * 100m;
-                            oTourney.amount_won = int.Parse(d.ToString("F0"));
+                            cTourney.amount_won = int.Parse(d.ToString("F0"));
                         }
                         catch
                         {
-                            oTourney.amount_won = 0;
+                            cTourney.amount_won = 0;
                         }
                         try
                         {
                             decimal d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[15].Value.ToString()) * 100m;
-                            oTourney.bounty_value = int.Parse(d.ToString("F0"));
-                            oTourney.bountys_won = int.Parse(this.dgvTEdit.Rows[0].Cells[16].Value.ToString());
+                            cTourney.bounty_value = int.Parse(d.ToString("F0"));
+                            cTourney.bountys_won = int.Parse(this.dgvTEdit.Rows[0].Cells[16].Value.ToString());
                         }
                         catch
                         {
-                            oTourney.bounty_value = 0;
-                            oTourney.bountys_won = 0;
+                            cTourney.bounty_value = 0;
+                            cTourney.bountys_won = 0;
                         }
                     }
                     else if (strWinStyle == "Gold Chips/FPPs")
                     {
-                        oTourney.win_style = "Chip";
+                        cTourney.win_style = "Chip";
                         try
                         {
-                            oTourney.amount_won = int.Parse(this.dgvTEdit.Rows[0].Cells[13].Value.ToString());
+                            cTourney.amount_won = int.Parse(this.dgvTEdit.Rows[0].Cells[13].Value.ToString());
                         }
                         catch
                         {
-                            oTourney.amount_won = 0;
+                            cTourney.amount_won = 0;
                         }
                         try
                         {
-                            oTourney.bounty_value = int.Parse(this.dgvTEdit.Rows[0].Cells[15].Value.ToString());
-                            oTourney.bountys_won = int.Parse(this.dgvTEdit.Rows[0].Cells[16].Value.ToString());
+                            cTourney.bounty_value = int.Parse(this.dgvTEdit.Rows[0].Cells[15].Value.ToString());
+                            cTourney.bountys_won = int.Parse(this.dgvTEdit.Rows[0].Cells[16].Value.ToString());
                         }
                         catch
                         {
-                            oTourney.bounty_value = 0;
-                            oTourney.bountys_won = 0;
+                            cTourney.bounty_value = 0;
+                            cTourney.bountys_won = 0;
                         }
                     }
                     else if (strWinStyle == "Satellite Cash")
                     {
-                        oTourney.win_style = "CSat";
+                        cTourney.win_style = "CSat";
                         try
                         {
                             decimal d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[13].Value.ToString()) * 100m;
-                            oTourney.amount_won = int.Parse(d.ToString("F0"));
+                            cTourney.amount_won = int.Parse(d.ToString("F0"));
                         }
                         catch
                         {
-                            oTourney.amount_won = 0;
+                            cTourney.amount_won = 0;
                         }
-                        oTourney.bounty_value = 0;
-                        oTourney.bountys_won = 0;
+                        cTourney.bounty_value = 0;
+                        cTourney.bountys_won = 0;
                     }
                     else if (strWinStyle == "Satellite Gold Chips/FPPs")
                     {
-                        oTourney.win_style = "GSat";
+                        cTourney.win_style = "GSat";
                         try
                         {
-                            oTourney.amount_won = int.Parse(this.dgvTEdit.Rows[0].Cells[13].Value.ToString());
+                            cTourney.amount_won = int.Parse(this.dgvTEdit.Rows[0].Cells[13].Value.ToString());
                         }
                         catch
                         {
-                            oTourney.amount_won = 0;
+                            cTourney.amount_won = 0;
                         }
-                        oTourney.bounty_value = 0;
-                        oTourney.bountys_won = 0;
+                        cTourney.bounty_value = 0;
+                        cTourney.bountys_won = 0;
                     }
                 }
                 NpgsqlConnection npgsqlConnection = new NpgsqlConnection(vLogin.GetLogin(false));
@@ -717,11 +717,11 @@ namespace WelviTia
                 // form.
                 if (this.cbNew.Checked)
                 {
-                    npgsqlCommand = oTourney.GetInsert();
+                    npgsqlCommand = cTourney.GetInsert();
                 }
                 else
                 {
-                    npgsqlCommand = oTourney.UpdateTourney(this.txtTID.Text);
+                    npgsqlCommand = cTourney.UpdateTourney(this.txtTID.Text);
                 }
                 // The command is built without a connection, so it must be attached here before it
                 // can run.
