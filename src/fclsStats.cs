@@ -114,11 +114,11 @@ namespace WelviTia {
             // A value of zero or less covers both "nothing selected" (-1) and "already at the
             // top".
             if (lbxDGen.SelectedIndex <= 0) return;
-            object tempIndex = lbxDGen.SelectedItem;
-            // The selected item is saved in tempIndex first because this assignment overwrites its
+            object tempItem = lbxDGen.SelectedItem;
+            // The selected item is saved in tempItem first because this assignment overwrites its
             // slot; the two writes then swap it with the item above.
             lbxDGen.Items[lbxDGen.SelectedIndex] = lbxDGen.Items[lbxDGen.SelectedIndex-1];
-            lbxDGen.Items[lbxDGen.SelectedIndex-1] = tempIndex;
+            lbxDGen.Items[lbxDGen.SelectedIndex-1] = tempItem;
             // The swap leaves the selection on its old index, so it is moved up to follow the
             // item. Pressing Up again keeps moving the same stat.
             lbxDGen.SelectedIndex--;
@@ -128,25 +128,25 @@ namespace WelviTia {
             // This returns when nothing is selected or the item is already last, so index + 1
             // stays in range.
             if (lbxDGen.SelectedIndex < 0 || lbxDGen.SelectedIndex == lbxDGen.Items.Count - 1) return;
-            object tempIndex = lbxDGen.SelectedItem;
+            object tempItem = lbxDGen.SelectedItem;
             lbxDGen.Items[lbxDGen.SelectedIndex] = lbxDGen.Items[lbxDGen.SelectedIndex + 1];
-            lbxDGen.Items[lbxDGen.SelectedIndex + 1] = tempIndex;
+            lbxDGen.Items[lbxDGen.SelectedIndex + 1] = tempItem;
             lbxDGen.SelectedIndex++;
         }
 
         private void btnHandUp_Click(object sender, EventArgs e) {
             if (lbxDHand.SelectedIndex <= 0) return;
-            object tempIndex = lbxDHand.SelectedItem;
+            object tempItem = lbxDHand.SelectedItem;
             lbxDHand.Items[lbxDHand.SelectedIndex] = lbxDHand.Items[lbxDHand.SelectedIndex - 1];
-            lbxDHand.Items[lbxDHand.SelectedIndex - 1] = tempIndex;
+            lbxDHand.Items[lbxDHand.SelectedIndex - 1] = tempItem;
             lbxDHand.SelectedIndex--;
         }
 
         private void btnHandDown_Click(object sender, EventArgs e) {
             if (lbxDHand.SelectedIndex < 0 || lbxDHand.SelectedIndex == lbxDHand.Items.Count - 1) return;
-            object tempIndex = lbxDHand.SelectedItem;
+            object tempItem = lbxDHand.SelectedItem;
             lbxDHand.Items[lbxDHand.SelectedIndex] = lbxDHand.Items[lbxDHand.SelectedIndex + 1];
-            lbxDHand.Items[lbxDHand.SelectedIndex + 1] = tempIndex;
+            lbxDHand.Items[lbxDHand.SelectedIndex + 1] = tempItem;
             lbxDHand.SelectedIndex++;
         }
     }
