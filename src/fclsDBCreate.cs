@@ -184,9 +184,9 @@ namespace WelviTia
                 npsCommand.ExecuteNonQuery();
                 npsSQLConnection.Close();
             }
-            catch (System.Exception e2)
+            catch (System.Exception ex)
             {
-                MessageBox.Show("Error creating database." + Environment.NewLine + e2.Message);
+                MessageBox.Show("Error creating database." + Environment.NewLine + ex.Message);
                 npsCommand.Dispose();
                 npsSQLConnection.Dispose();
                 return;
