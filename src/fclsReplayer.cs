@@ -918,222 +918,222 @@ namespace WelviTia {
             int iY = 0;
             switch (strCard) {
                 case "Ah":
-                    iX = 0 * 24;
-                    iY = 0 * 30;
+                    iX = 0 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "Kh":
-                    iX = 1 * 24;
-                    iY = 0 * 30;
+                    iX = 1 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "Qh":
-                    iX = 2 * 24;
-                    iY = 0 * 30;
+                    iX = 2 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "Jh":
-                    iX = 3 * 24;
-                    iY = 0 * 30;
+                    iX = 3 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "Th":
-                    iX = 4 * 24;
-                    iY = 0 * 30;
+                    iX = 4 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "9h":
-                    iX = 5 * 24;
-                    iY = 0 * 30;
+                    iX = 5 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "8h":
-                    iX = 6 * 24;
-                    iY = 0 * 30;
+                    iX = 6 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "7h":
-                    iX = 7 * 24;
-                    iY = 0 * 30;
+                    iX = 7 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "6h":
-                    iX = 8 * 24;
-                    iY = 0 * 30;
+                    iX = 8 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "5h":
-                    iX = 9 * 24;
-                    iY = 0 * 30;
+                    iX = 9 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "4h":
-                    iX = 0 * 24;
-                    iY = 1 * 30;
+                    iX = 0 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "3h":
-                    iX = 1 * 24;
-                    iY = 1 * 30;
+                    iX = 1 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "2h":
-                    iX = 2 * 24;
-                    iY = 1 * 30;
+                    iX = 2 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "Ac":
-                    iX = 3 * 24;
-                    iY = 1 * 30;
+                    iX = 3 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "Kc":
-                    iX = 4 * 24;
-                    iY = 1 * 30;
+                    iX = 4 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "Qc":
-                    iX = 5 * 24;
-                    iY = 1 * 30;
+                    iX = 5 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "Jc":
-                    iX = 6 * 24;
-                    iY = 1 * 30;
+                    iX = 6 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "Tc":
-                    iX = 7 * 24;
-                    iY = 1 * 30;
+                    iX = 7 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "9c":
-                    iX = 8 * 24;
-                    iY = 1 * 30;
+                    iX = 8 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "8c":
-                    iX = 9 * 24;
-                    iY = 1 * 30;
+                    iX = 9 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "7c":
-                    iX = 0 * 24;
-                    iY = 2 * 30;
+                    iX = 0 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "6c":
-                    iX = 1 * 24;
-                    iY = 2 * 30;
+                    iX = 1 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "5c":
-                    iX = 2 * 24;
-                    iY = 2 * 30;
+                    iX = 2 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "4c":
-                    iX = 3 * 24;
-                    iY = 2 * 30;
+                    iX = 3 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "3c":
-                    iX = 4 * 24;
-                    iY = 2 * 30;
+                    iX = 4 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "2c":
-                    iX = 5 * 24;
-                    iY = 2 * 30;
+                    iX = 5 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "Ad":
-                    iX = 6 * 24;
-                    iY = 2 * 30;
+                    iX = 6 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "Kd":
-                    iX = 7 * 24;
-                    iY = 2 * 30;
+                    iX = 7 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "Qd":
-                    iX = 8 * 24;
-                    iY = 2 * 30;
+                    iX = 8 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "Jd":
-                    iX = 9 * 24;
-                    iY = 2 * 30;
+                    iX = 9 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "Td":
-                    iX = 0 * 24;
-                    iY = 3 * 30;
+                    iX = 0 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "9d":
-                    iX = 1 * 24;
-                    iY = 3 * 30;
+                    iX = 1 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "8d":
-                    iX = 2 * 24;
-                    iY = 3 * 30;
+                    iX = 2 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "7d":
-                    iX = 3 * 24;
-                    iY = 3 * 30;
+                    iX = 3 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "6d":
-                    iX = 4 * 24;
-                    iY = 3 * 30;
+                    iX = 4 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "5d":
-                    iX = 5 * 24;
-                    iY = 3 * 30;
+                    iX = 5 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "4d":
-                    iX = 6 * 24;
-                    iY = 3 * 30;
+                    iX = 6 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "3d":
-                    iX = 7 * 24;
-                    iY = 3 * 30;
+                    iX = 7 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "2d":
-                    iX = 8 * 24;
-                    iY = 3 * 30;
+                    iX = 8 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "As":
-                    iX = 9 * 24;
-                    iY = 3 * 30;
+                    iX = 9 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "Ks":
-                    iX = 0 * 24;
-                    iY = 4 * 30;
+                    iX = 0 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "Qs":
-                    iX = 1 * 24;
-                    iY = 4 * 30;
+                    iX = 1 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "Js":
-                    iX = 2 * 24;
-                    iY = 4 * 30;
+                    iX = 2 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "Ts":
-                    iX = 3 * 24;
-                    iY = 4 * 30;
+                    iX = 3 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "9s":
-                    iX = 4 * 24;
-                    iY = 4 * 30;
+                    iX = 4 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "8s":
-                    iX = 5 * 24;
-                    iY = 4 * 30;
+                    iX = 5 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "7s":
-                    iX = 6 * 24;
-                    iY = 4 * 30;
+                    iX = 6 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "6s":
-                    iX = 7 * 24;
-                    iY = 4 * 30;
+                    iX = 7 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "5s":
-                    iX = 8 * 24;
-                    iY = 4 * 30;
+                    iX = 8 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "4s":
-                    iX = 9 * 24;
-                    iY = 4 * 30;
+                    iX = 9 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "3s":
-                    iX = 0 * 24;
-                    iY = 5 * 30;
+                    iX = 0 * CardWidth;
+                    iY = 5 * CardHeight;
                     break;
                 case "2s":
-                    iX = 1 * 24;
-                    iY = 5 * 30;
+                    iX = 1 * CardWidth;
+                    iY = 5 * CardHeight;
                     break;
                 case "Back":
-                    iX = 2 * 24;
-                    iY = 5 * 30;
+                    iX = 2 * CardWidth;
+                    iY = 5 * CardHeight;
                     break;
                 // Any code not listed, including "" for folded seats, gets the cell at column 9,
                 // row 5.
                 default:
-                    iX = 9 * 24;
-                    iY = 5 * 30;
+                    iX = 9 * CardWidth;
+                    iY = 5 * CardHeight;
                     break;
             }
             using (TextureBrush tb = new TextureBrush(this.ilCards.Images[0],
