@@ -381,8 +381,7 @@ namespace WelviTia {
                 for (int i = 0; i < ReplayHand.Blinds.Count; i++) {
                     int iSeat = ReplayHand.Blinds[i].iNum;
                     string name = ReplayHand.Players[iSeat].name;
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     opl.Player[iSeat].StackSize = opl.Player[iSeat].StackSize - ReplayHand.Blinds[i].amount;
                     opl.Player[iSeat].BetSize = opl.Player[iSeat].BetSize + ReplayHand.Blinds[i].amount;
                     // A b_type outside these five still moves the money but leaves both texts
@@ -417,8 +416,7 @@ namespace WelviTia {
                 for (int i = 0; i < ReplayHand.Preflop.Count; i++) {
                     int iSeat = ReplayHand.Preflop[i].p_num;
                     string name = ReplayHand.Players[iSeat].name;
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     switch (ReplayHand.Preflop[i].action) {
                         // A call amount is the extra money put in, so it is added to what the seat
                         // already has in front.
@@ -486,8 +484,7 @@ namespace WelviTia {
 
                 //Canned hand code
                 if ((ReplayHand.Flop.cards != "") && (ReplayHand.Flop.cards != null)) {
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     string[] flop = ReplayHand.Flop.cards.Split(",".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
                     opl.FlopCard1 = flop[0];
                     opl.FlopCard2 = flop[1];
@@ -501,8 +498,7 @@ namespace WelviTia {
                     HandAction.Add(opl);
                 } else {
                     //Probably too abnormal, assume showdown and call it a day
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     opl.ActionLine = "*** SHOW DOWN ***";
                     for (int i = 0; i < 10; i++) {
                         opl.PotSize = opl.PotSize + opl.Player[i].BetSize;
@@ -515,8 +511,7 @@ namespace WelviTia {
                 for (int i = 0; i < ReplayHand.PostFlop.Count; i++) {
                     int iSeat = ReplayHand.PostFlop[i].p_num;
                     string name = ReplayHand.Players[iSeat].name;
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     switch (ReplayHand.PostFlop[i].action) {
                         case "c":
                             opl.Player[iSeat].ActionText = "Calls";
@@ -583,8 +578,7 @@ namespace WelviTia {
                 // the whole turn field, so it has to hold exactly one card code for the image
                 // lookup to match.
                 if ((ReplayHand.Turn.cards != "") && (ReplayHand.Turn.cards != null)) {
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     opl.TurnCard = ReplayHand.Turn.cards;
                     opl.ActionLine = "*** TURN *** [" + ReplayHand.Turn.cards + "]";
                     for (int i = 0; i < 10; i++) {
@@ -595,8 +589,7 @@ namespace WelviTia {
                     HandAction.Add(opl);
                 } else {
                     //Probably too abnormal, assume showdown and call it a day
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     opl.ActionLine = "*** SHOW DOWN ***";
                     for (int i = 0; i < 10; i++) {
                         opl.PotSize = opl.PotSize + opl.Player[i].BetSize;
@@ -610,8 +603,7 @@ namespace WelviTia {
                 for (int i = 0; i < ReplayHand.PostTurn.Count; i++) {
                     int iSeat = ReplayHand.PostTurn[i].p_num;
                     string name = ReplayHand.Players[iSeat].name;
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     switch (ReplayHand.PostTurn[i].action) {
                         case "c":
                             opl.Player[iSeat].ActionText = "Calls";
@@ -673,8 +665,7 @@ namespace WelviTia {
 
                 // The same sweep and snapshot for the river, recorded as RiverStack.
                 if ((ReplayHand.River.cards != "") && (ReplayHand.River.cards != null)) {
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     opl.RiverCard = ReplayHand.River.cards;
                     opl.ActionLine = "*** RIVER *** [" + ReplayHand.River.cards + "]";
                     for (int i = 0; i < 10; i++) {
@@ -685,8 +676,7 @@ namespace WelviTia {
                     HandAction.Add(opl);
                 } else {
                     //Probably too abnormal, assume showdown and call it a day
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     opl.ActionLine = "*** SHOW DOWN ***";
                     for (int i = 0; i < 10; i++) {
                         opl.PotSize = opl.PotSize + opl.Player[i].BetSize;
@@ -700,8 +690,7 @@ namespace WelviTia {
                 for (int i = 0; i < ReplayHand.PostRiver.Count; i++) {
                     int iSeat = ReplayHand.PostRiver[i].p_num;
                     string name = ReplayHand.Players[iSeat].name;
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     switch (ReplayHand.PostRiver[i].action) {
                         case "c":
                             opl.Player[iSeat].ActionText = "Calls";
@@ -761,8 +750,7 @@ namespace WelviTia {
                     HandAction.Add(opl);
                 }
                 // Final sweep before the winnings, so the pot holds everything that was bet.
-                oReplayLine lastrec = opl;
-                opl = new oReplayLine(lastrec);
+                opl = new oReplayLine(opl);
                 opl.ActionLine = "*** SHOW DOWN ***";
                 for (int i = 0; i < 10; i++) {
                     opl.PotSize += opl.Player[i].BetSize;
@@ -775,8 +763,7 @@ namespace WelviTia {
                 for (int i = 0; i < ReplayHand.PostShowdown.Count; i++) {
                     int iseat = ReplayHand.PostShowdown[i].p_num;
                     string name = ReplayHand.Players[iseat].name;
-                    oReplayLine lastpl = opl;
-                    opl = new oReplayLine(lastpl);
+                    opl = new oReplayLine(opl);
                     string cards = ReplayHand.Players[iseat].cards;
                     switch (ReplayHand.PostShowdown[i].action) {
                         // A win takes the amount out of the pot and adds it to the stack. BetSize
@@ -931,222 +918,222 @@ namespace WelviTia {
             int iY = 0;
             switch (strCard) {
                 case "Ah":
-                    iX = 0 * 24;
-                    iY = 0 * 30;
+                    iX = 0 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "Kh":
-                    iX = 1 * 24;
-                    iY = 0 * 30;
+                    iX = 1 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "Qh":
-                    iX = 2 * 24;
-                    iY = 0 * 30;
+                    iX = 2 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "Jh":
-                    iX = 3 * 24;
-                    iY = 0 * 30;
+                    iX = 3 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "Th":
-                    iX = 4 * 24;
-                    iY = 0 * 30;
+                    iX = 4 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "9h":
-                    iX = 5 * 24;
-                    iY = 0 * 30;
+                    iX = 5 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "8h":
-                    iX = 6 * 24;
-                    iY = 0 * 30;
+                    iX = 6 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "7h":
-                    iX = 7 * 24;
-                    iY = 0 * 30;
+                    iX = 7 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "6h":
-                    iX = 8 * 24;
-                    iY = 0 * 30;
+                    iX = 8 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "5h":
-                    iX = 9 * 24;
-                    iY = 0 * 30;
+                    iX = 9 * CardWidth;
+                    iY = 0 * CardHeight;
                     break;
                 case "4h":
-                    iX = 0 * 24;
-                    iY = 1 * 30;
+                    iX = 0 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "3h":
-                    iX = 1 * 24;
-                    iY = 1 * 30;
+                    iX = 1 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "2h":
-                    iX = 2 * 24;
-                    iY = 1 * 30;
+                    iX = 2 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "Ac":
-                    iX = 3 * 24;
-                    iY = 1 * 30;
+                    iX = 3 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "Kc":
-                    iX = 4 * 24;
-                    iY = 1 * 30;
+                    iX = 4 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "Qc":
-                    iX = 5 * 24;
-                    iY = 1 * 30;
+                    iX = 5 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "Jc":
-                    iX = 6 * 24;
-                    iY = 1 * 30;
+                    iX = 6 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "Tc":
-                    iX = 7 * 24;
-                    iY = 1 * 30;
+                    iX = 7 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "9c":
-                    iX = 8 * 24;
-                    iY = 1 * 30;
+                    iX = 8 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "8c":
-                    iX = 9 * 24;
-                    iY = 1 * 30;
+                    iX = 9 * CardWidth;
+                    iY = 1 * CardHeight;
                     break;
                 case "7c":
-                    iX = 0 * 24;
-                    iY = 2 * 30;
+                    iX = 0 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "6c":
-                    iX = 1 * 24;
-                    iY = 2 * 30;
+                    iX = 1 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "5c":
-                    iX = 2 * 24;
-                    iY = 2 * 30;
+                    iX = 2 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "4c":
-                    iX = 3 * 24;
-                    iY = 2 * 30;
+                    iX = 3 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "3c":
-                    iX = 4 * 24;
-                    iY = 2 * 30;
+                    iX = 4 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "2c":
-                    iX = 5 * 24;
-                    iY = 2 * 30;
+                    iX = 5 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "Ad":
-                    iX = 6 * 24;
-                    iY = 2 * 30;
+                    iX = 6 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "Kd":
-                    iX = 7 * 24;
-                    iY = 2 * 30;
+                    iX = 7 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "Qd":
-                    iX = 8 * 24;
-                    iY = 2 * 30;
+                    iX = 8 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "Jd":
-                    iX = 9 * 24;
-                    iY = 2 * 30;
+                    iX = 9 * CardWidth;
+                    iY = 2 * CardHeight;
                     break;
                 case "Td":
-                    iX = 0 * 24;
-                    iY = 3 * 30;
+                    iX = 0 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "9d":
-                    iX = 1 * 24;
-                    iY = 3 * 30;
+                    iX = 1 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "8d":
-                    iX = 2 * 24;
-                    iY = 3 * 30;
+                    iX = 2 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "7d":
-                    iX = 3 * 24;
-                    iY = 3 * 30;
+                    iX = 3 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "6d":
-                    iX = 4 * 24;
-                    iY = 3 * 30;
+                    iX = 4 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "5d":
-                    iX = 5 * 24;
-                    iY = 3 * 30;
+                    iX = 5 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "4d":
-                    iX = 6 * 24;
-                    iY = 3 * 30;
+                    iX = 6 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "3d":
-                    iX = 7 * 24;
-                    iY = 3 * 30;
+                    iX = 7 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "2d":
-                    iX = 8 * 24;
-                    iY = 3 * 30;
+                    iX = 8 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "As":
-                    iX = 9 * 24;
-                    iY = 3 * 30;
+                    iX = 9 * CardWidth;
+                    iY = 3 * CardHeight;
                     break;
                 case "Ks":
-                    iX = 0 * 24;
-                    iY = 4 * 30;
+                    iX = 0 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "Qs":
-                    iX = 1 * 24;
-                    iY = 4 * 30;
+                    iX = 1 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "Js":
-                    iX = 2 * 24;
-                    iY = 4 * 30;
+                    iX = 2 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "Ts":
-                    iX = 3 * 24;
-                    iY = 4 * 30;
+                    iX = 3 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "9s":
-                    iX = 4 * 24;
-                    iY = 4 * 30;
+                    iX = 4 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "8s":
-                    iX = 5 * 24;
-                    iY = 4 * 30;
+                    iX = 5 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "7s":
-                    iX = 6 * 24;
-                    iY = 4 * 30;
+                    iX = 6 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "6s":
-                    iX = 7 * 24;
-                    iY = 4 * 30;
+                    iX = 7 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "5s":
-                    iX = 8 * 24;
-                    iY = 4 * 30;
+                    iX = 8 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "4s":
-                    iX = 9 * 24;
-                    iY = 4 * 30;
+                    iX = 9 * CardWidth;
+                    iY = 4 * CardHeight;
                     break;
                 case "3s":
-                    iX = 0 * 24;
-                    iY = 5 * 30;
+                    iX = 0 * CardWidth;
+                    iY = 5 * CardHeight;
                     break;
                 case "2s":
-                    iX = 1 * 24;
-                    iY = 5 * 30;
+                    iX = 1 * CardWidth;
+                    iY = 5 * CardHeight;
                     break;
                 case "Back":
-                    iX = 2 * 24;
-                    iY = 5 * 30;
+                    iX = 2 * CardWidth;
+                    iY = 5 * CardHeight;
                     break;
                 // Any code not listed, including "" for folded seats, gets the cell at column 9,
                 // row 5.
                 default:
-                    iX = 9 * 24;
-                    iY = 5 * 30;
+                    iX = 9 * CardWidth;
+                    iY = 5 * CardHeight;
                     break;
             }
             using (TextureBrush tb = new TextureBrush(this.ilCards.Images[0],
@@ -1200,15 +1187,15 @@ namespace WelviTia {
                 int i1 = Convert.ToInt32(Math.Floor(BetAmount));
                 BetAmount -= i1;
                 //Emerald: skipping
-                int iAqua = Convert.ToInt32(Math.Floor(BetAmount / .25m));
-                BetAmount -= iAqua * .25m;
+                int iQuarter = Convert.ToInt32(Math.Floor(BetAmount / .25m));
+                BetAmount -= iQuarter * .25m;
                 //Teal: skipping
-                int iNavy = Convert.ToInt32(Math.Floor(BetAmount / .10m));
-                BetAmount -= iNavy * .10m;
+                int iDime = Convert.ToInt32(Math.Floor(BetAmount / .10m));
+                BetAmount -= iDime * .10m;
                 //Blue: skipping
-                int iPurple = Convert.ToInt32(Math.Floor(BetAmount / .05m));
-                BetAmount -= iPurple * .05m;
-                int iMaroon = Convert.ToInt32(Math.Floor(BetAmount / .01m));
+                int iNickel = Convert.ToInt32(Math.Floor(BetAmount / .05m));
+                BetAmount -= iNickel * .05m;
+                int iPenny = Convert.ToInt32(Math.Floor(BetAmount / .01m));
                 //Pink: skipping
 
                 int iX = 0;
@@ -1372,7 +1359,7 @@ namespace WelviTia {
                         iX += 13;
                     }
                 }
-                for (int i = 0; i < iAqua; i++) { //Sea Foam ("Aqua")
+                for (int i = 0; i < iQuarter; i++) { //Sea Foam ("Aqua")
                     gSnaps.FillEllipse(Brushes.Green, iX, iY, 12, 5);
                     gSnaps.DrawEllipse(new Pen(Color.Black), iX, iY, 12, 5);
                     iY -= 2;
@@ -1385,7 +1372,7 @@ namespace WelviTia {
                         iX += 13;
                     }
                 }
-                for (int i = 0; i < iNavy; i++) { //"Navy"
+                for (int i = 0; i < iDime; i++) { //"Navy"
                     gSnaps.FillEllipse(Brushes.Blue, iX, iY, 12, 5);
                     gSnaps.DrawEllipse(new Pen(Color.Black), iX, iY, 12, 5);
                     iY -= 2;
@@ -1398,7 +1385,7 @@ namespace WelviTia {
                         iX += 13;
                     }
                 }
-                for (int i = 0; i < iPurple; i++) { //Blue
+                for (int i = 0; i < iNickel; i++) { //Blue
                     gSnaps.FillEllipse(Brushes.Red, iX, iY, 12, 5);
                     gSnaps.DrawEllipse(new Pen(Color.Black), iX, iY, 12, 5);
                     iY -= 2;
@@ -1411,7 +1398,7 @@ namespace WelviTia {
                         iX += 13;
                     }
                 }
-                for (int i = 0; i < iMaroon; i++) { //"Maroon"
+                for (int i = 0; i < iPenny; i++) { //"Maroon"
                     gSnaps.FillEllipse(Brushes.Gray, iX, iY, 12, 5);
                     gSnaps.DrawEllipse(new Pen(Color.Black), iX, iY, 12, 5);
                     iY -= 2;
@@ -1471,15 +1458,15 @@ namespace WelviTia {
                 int i1 = Convert.ToInt32(Math.Floor(BetAmount));
                 BetAmount -= i1;
                 //Emerald: skipping
-                int iAqua = Convert.ToInt32(Math.Floor(BetAmount / .25m));
-                BetAmount -= iAqua * .25m;
+                int iQuarter = Convert.ToInt32(Math.Floor(BetAmount / .25m));
+                BetAmount -= iQuarter * .25m;
                 //Teal: skipping
-                int iNavy = Convert.ToInt32(Math.Floor(BetAmount / .10m));
-                BetAmount -= iNavy * .10m;
+                int iDime = Convert.ToInt32(Math.Floor(BetAmount / .10m));
+                BetAmount -= iDime * .10m;
                 //Blue: skipping
-                int iPurple = Convert.ToInt32(Math.Floor(BetAmount / .05m));
-                BetAmount -= iPurple * .05m;
-                int iMaroon = Convert.ToInt32(Math.Floor(BetAmount / .01m));
+                int iNickel = Convert.ToInt32(Math.Floor(BetAmount / .05m));
+                BetAmount -= iNickel * .05m;
+                int iPenny = Convert.ToInt32(Math.Floor(BetAmount / .01m));
                 //Pink: skipping
 
                 int iX = 0;
@@ -1640,7 +1627,7 @@ namespace WelviTia {
                         iX += 13;
                     }
                 }
-                for (int i = 0; i < iAqua; i++) { //Sea Foam ("Aqua")
+                for (int i = 0; i < iQuarter; i++) { //Sea Foam ("Aqua")
                     gSnaps.FillEllipse(Brushes.Green, iX, iY, 12, 5);
                     gSnaps.DrawEllipse(new Pen(Color.Black), iX, iY, 12, 5);
                     iY -= 2;
@@ -1653,7 +1640,7 @@ namespace WelviTia {
                         iX += 13;
                     }
                 }
-                for (int i = 0; i < iNavy; i++) { //"Navy"
+                for (int i = 0; i < iDime; i++) { //"Navy"
                     gSnaps.FillEllipse(Brushes.Blue, iX, iY, 12, 5);
                     gSnaps.DrawEllipse(new Pen(Color.Black), iX, iY, 12, 5);
                     iY -= 2;
@@ -1666,7 +1653,7 @@ namespace WelviTia {
                         iX += 13;
                     }
                 }
-                for (int i = 0; i < iPurple; i++) { //Blue
+                for (int i = 0; i < iNickel; i++) { //Blue
                     gSnaps.FillEllipse(Brushes.Red, iX, iY, 12, 5);
                     gSnaps.DrawEllipse(new Pen(Color.Black), iX, iY, 12, 5);
                     iY -= 2;
@@ -1679,7 +1666,7 @@ namespace WelviTia {
                         iX += 13;
                     }
                 }
-                for (int i = 0; i < iMaroon; i++) { //"Maroon"
+                for (int i = 0; i < iPenny; i++) { //"Maroon"
                     gSnaps.FillEllipse(Brushes.Gray, iX, iY, 12, 5);
                     gSnaps.DrawEllipse(new Pen(Color.Black), iX, iY, 12, 5);
                     iY -= 2;

@@ -81,7 +81,7 @@ namespace WelviTia
 
         private void InitializeComponent()
         {
-            ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(fclsTEdit));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(fclsTEdit));
             this.dgvTEdit = new DataGridView();
             this.Desc = new DataGridViewTextBoxColumn();
             this.gamenum = new DataGridViewTextBoxColumn();
@@ -307,7 +307,7 @@ namespace WelviTia
             base.Controls.Add(this.dtpEnd);
             base.Controls.Add(this.dtpStart);
             base.Controls.Add(this.dgvTEdit);
-            base.Icon = (Icon) componentResourceManager.GetObject("$this.Icon");
+            base.Icon = (Icon) resources.GetObject("$this.Icon");
             base.MaximizeBox = false;
             base.MaximumSize = new Size(800, 190);
             base.MinimizeBox = false;
@@ -363,79 +363,79 @@ namespace WelviTia
                     // open.
                     this.dgvTEdit.Rows[0].Cells[14].Value = "Cash";
                 }
-                oTourney oTourney = new oTourney();
+                oTourney cTourney = new oTourney();
                 // The site row is looked up by the combo box text; the index check above only
                 // ensures something was chosen.
                 vFolders directory = vFolders.GetDirectory(this.cbxSite.Text);
-                oTourney.site_id = directory.SID;
-                oTourney.tourney_start = this.dtpStart.Value;
-                oTourney.tourney_end = this.dtpEnd.Value;
+                cTourney.site_id = directory.SID;
+                cTourney.tourney_start = this.dtpStart.Value;
+                cTourney.tourney_end = this.dtpEnd.Value;
                 try
                 {
                     // A blank description has a null cell value, so ToString throws and the catch
                     // stores an empty string. Single quotes are doubled on the way in.
-                    oTourney.tourney_description = this.dgvTEdit.Rows[0].Cells[0].Value.ToString().Replace("'", "''");
+                    cTourney.tourney_description = this.dgvTEdit.Rows[0].Cells[0].Value.ToString().Replace("'", "''");
                 }
                 catch
                 {
-                    oTourney.tourney_description = "";
+                    cTourney.tourney_description = "";
                 }
                 try
                 {
-                    oTourney.gamenum = this.dgvTEdit.Rows[0].Cells[1].Value.ToString();
+                    cTourney.gamenum = this.dgvTEdit.Rows[0].Cells[1].Value.ToString();
                 }
                 catch
                 {
-                    oTourney.gamenum = "";
+                    cTourney.gamenum = "";
                 }
                 // Game, format and buy-in type are non-null here because the checks above ensured
                 // it.
-                string text = this.dgvTEdit.Rows[0].Cells[2].Value.ToString();
-                if (text != null)
+                string strGame = this.dgvTEdit.Rows[0].Cells[2].Value.ToString();
+                if (strGame != null)
                 {
-                    if (!(text == "Hold'em"))
+                    if (!(strGame == "Hold'em"))
                     {
-                        if (!(text == "Omaha"))
+                        if (!(strGame == "Omaha"))
                         {
-                            if (text == "Omaha Hi/Lo")
+                            if (strGame == "Omaha Hi/Lo")
                             {
-                                oTourney.tourney_game = "O8";
+                                cTourney.tourney_game = "O8";
                             }
                         }
                         else
                         {
-                            oTourney.tourney_game = "OH";
+                            cTourney.tourney_game = "OH";
                         }
                     }
                     else
                     {
-                        oTourney.tourney_game = "HE";
+                        cTourney.tourney_game = "HE";
                     }
                 }
-                string text2 = this.dgvTEdit.Rows[0].Cells[3].Value.ToString();
-                if (text2 != null)
+                string strFormat = this.dgvTEdit.Rows[0].Cells[3].Value.ToString();
+                if (strFormat != null)
                 {
-                    if (!(text2 == "Freezeout"))
+                    if (!(strFormat == "Freezeout"))
                     {
-                        if (!(text2 == "Shootout"))
+                        if (!(strFormat == "Shootout"))
                         {
-                            if (!(text2 == "Rebuy"))
+                            if (!(strFormat == "Rebuy"))
                             {
-                                if (!(text2 == "Bounty"))
+                                if (!(strFormat == "Bounty"))
                                 {
-                                    if (text2 == "Double-Up")
+                                    if (strFormat == "Double-Up")
                                     {
-                                        oTourney.tourney_format = "Double-Up";
+                                        cTourney.tourney_format = "Double-Up";
                                     }
                                 }
                                 else
                                 {
-                                    oTourney.tourney_format = "Bounty";
+                                    cTourney.tourney_format = "Bounty";
                                 }
                             }
                             else
                             {
-                                oTourney.tourney_format = "Rebuy";
+                                cTourney.tourney_format = "Rebuy";
                             }
                         }
                         else
@@ -443,35 +443,35 @@ namespace WelviTia
                             // The grid labels and the stored codes differ for some formats
                             // ("Shootout" is saved as "Shoot-Out"); the load path maps them back,
                             // so both tables must change together.
-                            oTourney.tourney_format = "Shoot-Out";
+                            cTourney.tourney_format = "Shoot-Out";
                         }
                     }
                     else
                     {
-                        oTourney.tourney_format = "Freeze-Out";
+                        cTourney.tourney_format = "Freeze-Out";
                     }
                 }
-                string text3 = this.dgvTEdit.Rows[0].Cells[4].Value.ToString();
-                if (text3 != null)
+                string strBiStyle = this.dgvTEdit.Rows[0].Cells[4].Value.ToString();
+                if (strBiStyle != null)
                 {
-                    if (text3 == "Cash")
+                    if (strBiStyle == "Cash")
                     {
-                        oTourney.bi_style = "Cash";
+                        cTourney.bi_style = "Cash";
                         try
                         {
                             // Cash amounts are typed in currency units and stored as whole cents:
                             // "12.345" becomes 1234.5 and "F0" rounds it to "1235" (away from zero
                             // on a midpoint), so 1234.5 is stored as 1235 cents.
                             decimal d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[5].Value.ToString()) * 100m;
-                            oTourney.buyin = int.Parse(d.ToString("F0"));
+                            cTourney.buyin = int.Parse(d.ToString("F0"));
                             d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[6].Value.ToString()) * 100m;
-                            oTourney.vig = int.Parse(d.ToString("F0"));
+                            cTourney.vig = int.Parse(d.ToString("F0"));
                         }
                         catch
                         {
                             // If buy-in or rake fails to parse, both are reset to zero.
-                            oTourney.buyin = 0;
-                            oTourney.vig = 0;
+                            cTourney.buyin = 0;
+                            cTourney.vig = 0;
                         }
                         try
                         {
@@ -479,235 +479,235 @@ namespace WelviTia
                             // (a freezeout) leaves buy-in and rake alone; a blank rebuy count
                             // still zeroes the cost too.
                             decimal d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[7].Value.ToString()) * 100m;
-                            oTourney.rebuy_cost = int.Parse(d.ToString("F0"));
-                            oTourney.rebuys_bought = int.Parse(this.dgvTEdit.Rows[0].Cells[8].Value.ToString());
+                            cTourney.rebuy_cost = int.Parse(d.ToString("F0"));
+                            cTourney.rebuys_bought = int.Parse(this.dgvTEdit.Rows[0].Cells[8].Value.ToString());
                         }
                         catch
                         {
-                            oTourney.rebuy_cost = 0;
-                            oTourney.rebuys_bought = 0;
+                            cTourney.rebuy_cost = 0;
+                            cTourney.rebuys_bought = 0;
                         }
                         try
                         {
                             decimal d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[9].Value.ToString()) * 100m;
-                            oTourney.addon_cost = int.Parse(d.ToString("F0"));
+                            cTourney.addon_cost = int.Parse(d.ToString("F0"));
                             // The check-box cell holds a bool, or null until it is first
                             // clicked; Convert.ToString gives "True", "False" or "", hence the
                             // case-insensitive compare.
                             if (string.Equals(Convert.ToString(this.dgvTEdit.Rows[0].Cells[10].Value), "true", StringComparison.OrdinalIgnoreCase))
                             {
-                                oTourney.addon_bought = 1;
+                                cTourney.addon_bought = 1;
                             }
                             else
                             {
-                                oTourney.addon_bought = 0;
+                                cTourney.addon_bought = 0;
                             }
                         }
                         catch
                         {
-                            oTourney.addon_cost = 0;
-                            oTourney.addon_bought = 0;
+                            cTourney.addon_cost = 0;
+                            cTourney.addon_bought = 0;
                         }
                     }
-                    else if (text3 == "Gold Chips/FPPs" || text3 == "Gold Cards")
+                    else if (strBiStyle == "Gold Chips/FPPs" || strBiStyle == "Gold Cards")
                     {
                         if (this.dgvTEdit.Rows[0].Cells[4].Value.ToString() == "Gold Cards")
                         {
-                            oTourney.bi_style = "Card";
+                            cTourney.bi_style = "Card";
                         }
                         else
                         {
-                            oTourney.bi_style = "Chip";
+                            cTourney.bi_style = "Chip";
                         }
                         try
                         {
                             // Gold chip, gold card and chip-satellite amounts are whole numbers
                             // with no cents scaling; a decimal entry such as "10.5" fails
                             // int.Parse and stores zero.
-                            oTourney.buyin = int.Parse(this.dgvTEdit.Rows[0].Cells[5].Value.ToString());
+                            cTourney.buyin = int.Parse(this.dgvTEdit.Rows[0].Cells[5].Value.ToString());
                             // Rake is always zero for gold chip and gold card buy-ins, even though
                             // the grid may show a loaded value.
-                            oTourney.vig = 0;
+                            cTourney.vig = 0;
                         }
                         catch
                         {
-                            oTourney.buyin = 0;
-                            oTourney.vig = 0;
+                            cTourney.buyin = 0;
+                            cTourney.vig = 0;
                         }
                         try
                         {
-                            oTourney.rebuy_cost = int.Parse(this.dgvTEdit.Rows[0].Cells[7].Value.ToString());
-                            oTourney.rebuys_bought = int.Parse(this.dgvTEdit.Rows[0].Cells[8].Value.ToString());
+                            cTourney.rebuy_cost = int.Parse(this.dgvTEdit.Rows[0].Cells[7].Value.ToString());
+                            cTourney.rebuys_bought = int.Parse(this.dgvTEdit.Rows[0].Cells[8].Value.ToString());
                         }
                         catch
                         {
-                            oTourney.rebuy_cost = 0;
-                            oTourney.rebuys_bought = 0;
+                            cTourney.rebuy_cost = 0;
+                            cTourney.rebuys_bought = 0;
                         }
                         try
                         {
-                            oTourney.addon_cost = int.Parse(this.dgvTEdit.Rows[0].Cells[9].Value.ToString());
+                            cTourney.addon_cost = int.Parse(this.dgvTEdit.Rows[0].Cells[9].Value.ToString());
                             if (string.Equals(Convert.ToString(this.dgvTEdit.Rows[0].Cells[10].Value), "true", StringComparison.OrdinalIgnoreCase))
                             {
-                                oTourney.addon_bought = 1;
+                                cTourney.addon_bought = 1;
                             }
                             else
                             {
-                                oTourney.addon_bought = 0;
+                                cTourney.addon_bought = 0;
                             }
                         }
                         catch
                         {
-                            oTourney.addon_cost = 0;
-                            oTourney.addon_bought = 0;
+                            cTourney.addon_cost = 0;
+                            cTourney.addon_bought = 0;
                         }
                     }
-                    else if (text3 == "Cash Satellite Ticket")
+                    else if (strBiStyle == "Cash Satellite Ticket")
                     {
-                        oTourney.bi_style = "CSat";
+                        cTourney.bi_style = "CSat";
                         try
                         {
                             decimal d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[5].Value.ToString()) * 100m;
-                            oTourney.buyin = int.Parse(d.ToString("F0"));
+                            cTourney.buyin = int.Parse(d.ToString("F0"));
                             d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[6].Value.ToString()) * 100m;
-                            oTourney.vig = int.Parse(d.ToString("F0"));
+                            cTourney.vig = int.Parse(d.ToString("F0"));
                         }
                         catch
                         {
-                            oTourney.buyin = 0;
-                            oTourney.vig = 0;
+                            cTourney.buyin = 0;
+                            cTourney.vig = 0;
                         }
                         // Satellite-ticket and freeroll entries never store rebuy or add-on
                         // amounts, whatever is typed in those cells.
-                        oTourney.rebuy_cost = 0;
-                        oTourney.rebuys_bought = 0;
-                        oTourney.addon_cost = 0;
-                        oTourney.addon_bought = 0;
+                        cTourney.rebuy_cost = 0;
+                        cTourney.rebuys_bought = 0;
+                        cTourney.addon_cost = 0;
+                        cTourney.addon_bought = 0;
                     }
-                    else if (text3 == "Gold Chip/FPP Satellite Ticket")
+                    else if (strBiStyle == "Gold Chip/FPP Satellite Ticket")
                     {
-                        oTourney.bi_style = "GSat";
+                        cTourney.bi_style = "GSat";
                         try
                         {
-                            oTourney.buyin = int.Parse(this.dgvTEdit.Rows[0].Cells[5].Value.ToString());
-                            oTourney.vig = int.Parse(this.dgvTEdit.Rows[0].Cells[6].Value.ToString());
+                            cTourney.buyin = int.Parse(this.dgvTEdit.Rows[0].Cells[5].Value.ToString());
+                            cTourney.vig = int.Parse(this.dgvTEdit.Rows[0].Cells[6].Value.ToString());
                         }
                         catch
                         {
-                            oTourney.buyin = 0;
-                            oTourney.vig = 0;
+                            cTourney.buyin = 0;
+                            cTourney.vig = 0;
                         }
-                        oTourney.rebuy_cost = 0;
-                        oTourney.rebuys_bought = 0;
-                        oTourney.addon_cost = 0;
-                        oTourney.addon_bought = 0;
+                        cTourney.rebuy_cost = 0;
+                        cTourney.rebuys_bought = 0;
+                        cTourney.addon_cost = 0;
+                        cTourney.addon_bought = 0;
                     }
-                    else if (text3 == "Freeroll")
+                    else if (strBiStyle == "Freeroll")
                     {
-                        oTourney.bi_style = "Free";
-                        oTourney.buyin = 0;
-                        oTourney.vig = 0;
-                        oTourney.rebuy_cost = 0;
-                        oTourney.rebuys_bought = 0;
-                        oTourney.addon_cost = 0;
-                        oTourney.addon_bought = 0;
+                        cTourney.bi_style = "Free";
+                        cTourney.buyin = 0;
+                        cTourney.vig = 0;
+                        cTourney.rebuy_cost = 0;
+                        cTourney.rebuys_bought = 0;
+                        cTourney.addon_cost = 0;
+                        cTourney.addon_bought = 0;
                     }
                 }
                 try
                 {
                     // Blank or non-numeric player count and place are stored as zero rather than
                     // rejected.
-                    oTourney.num_players = int.Parse(this.dgvTEdit.Rows[0].Cells[11].Value.ToString());
+                    cTourney.num_players = int.Parse(this.dgvTEdit.Rows[0].Cells[11].Value.ToString());
                 }
                 catch
                 {
-                    oTourney.num_players = 0;
+                    cTourney.num_players = 0;
                 }
                 try
                 {
-                    oTourney.place = int.Parse(this.dgvTEdit.Rows[0].Cells[12].Value.ToString());
+                    cTourney.place = int.Parse(this.dgvTEdit.Rows[0].Cells[12].Value.ToString());
                 }
                 catch
                 {
-                    oTourney.place = 0;
+                    cTourney.place = 0;
                 }
-                string text4 = this.dgvTEdit.Rows[0].Cells[14].Value.ToString();
-                if (text4 != null)
+                string strWinStyle = this.dgvTEdit.Rows[0].Cells[14].Value.ToString();
+                if (strWinStyle != null)
                 {
-                    if (text4 == "Cash")
+                    if (strWinStyle == "Cash")
                     {
-                        oTourney.win_style = "Cash";
+                        cTourney.win_style = "Cash";
                         try
                         {
                             decimal d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[13].Value.ToString()) * 100m;
-                            oTourney.amount_won = int.Parse(d.ToString("F0"));
+                            cTourney.amount_won = int.Parse(d.ToString("F0"));
                         }
                         catch
                         {
-                            oTourney.amount_won = 0;
+                            cTourney.amount_won = 0;
                         }
                         try
                         {
                             decimal d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[15].Value.ToString()) * 100m;
-                            oTourney.bounty_value = int.Parse(d.ToString("F0"));
-                            oTourney.bountys_won = int.Parse(this.dgvTEdit.Rows[0].Cells[16].Value.ToString());
+                            cTourney.bounty_value = int.Parse(d.ToString("F0"));
+                            cTourney.bountys_won = int.Parse(this.dgvTEdit.Rows[0].Cells[16].Value.ToString());
                         }
                         catch
                         {
-                            oTourney.bounty_value = 0;
-                            oTourney.bountys_won = 0;
+                            cTourney.bounty_value = 0;
+                            cTourney.bountys_won = 0;
                         }
                     }
-                    else if (text4 == "Gold Chips/FPPs")
+                    else if (strWinStyle == "Gold Chips/FPPs")
                     {
-                        oTourney.win_style = "Chip";
+                        cTourney.win_style = "Chip";
                         try
                         {
-                            oTourney.amount_won = int.Parse(this.dgvTEdit.Rows[0].Cells[13].Value.ToString());
+                            cTourney.amount_won = int.Parse(this.dgvTEdit.Rows[0].Cells[13].Value.ToString());
                         }
                         catch
                         {
-                            oTourney.amount_won = 0;
+                            cTourney.amount_won = 0;
                         }
                         try
                         {
-                            oTourney.bounty_value = int.Parse(this.dgvTEdit.Rows[0].Cells[15].Value.ToString());
-                            oTourney.bountys_won = int.Parse(this.dgvTEdit.Rows[0].Cells[16].Value.ToString());
+                            cTourney.bounty_value = int.Parse(this.dgvTEdit.Rows[0].Cells[15].Value.ToString());
+                            cTourney.bountys_won = int.Parse(this.dgvTEdit.Rows[0].Cells[16].Value.ToString());
                         }
                         catch
                         {
-                            oTourney.bounty_value = 0;
-                            oTourney.bountys_won = 0;
+                            cTourney.bounty_value = 0;
+                            cTourney.bountys_won = 0;
                         }
                     }
-                    else if (text4 == "Satellite Cash")
+                    else if (strWinStyle == "Satellite Cash")
                     {
-                        oTourney.win_style = "CSat";
+                        cTourney.win_style = "CSat";
                         try
                         {
                             decimal d = decimal.Parse(this.dgvTEdit.Rows[0].Cells[13].Value.ToString()) * 100m;
-                            oTourney.amount_won = int.Parse(d.ToString("F0"));
+                            cTourney.amount_won = int.Parse(d.ToString("F0"));
                         }
                         catch
                         {
-                            oTourney.amount_won = 0;
+                            cTourney.amount_won = 0;
                         }
-                        oTourney.bounty_value = 0;
-                        oTourney.bountys_won = 0;
+                        cTourney.bounty_value = 0;
+                        cTourney.bountys_won = 0;
                     }
-                    else if (text4 == "Satellite Gold Chips/FPPs")
+                    else if (strWinStyle == "Satellite Gold Chips/FPPs")
                     {
-                        oTourney.win_style = "GSat";
+                        cTourney.win_style = "GSat";
                         try
                         {
-                            oTourney.amount_won = int.Parse(this.dgvTEdit.Rows[0].Cells[13].Value.ToString());
+                            cTourney.amount_won = int.Parse(this.dgvTEdit.Rows[0].Cells[13].Value.ToString());
                         }
                         catch
                         {
-                            oTourney.amount_won = 0;
+                            cTourney.amount_won = 0;
                         }
-                        oTourney.bounty_value = 0;
-                        oTourney.bountys_won = 0;
+                        cTourney.bounty_value = 0;
+                        cTourney.bountys_won = 0;
                     }
                 }
                 NpgsqlConnection npgsqlConnection = new NpgsqlConnection(vLogin.GetLogin(false));
@@ -717,11 +717,11 @@ namespace WelviTia
                 // form.
                 if (this.cbNew.Checked)
                 {
-                    npgsqlCommand = oTourney.GetInsert();
+                    npgsqlCommand = cTourney.GetInsert();
                 }
                 else
                 {
-                    npgsqlCommand = oTourney.UpdateTourney(this.txtTID.Text);
+                    npgsqlCommand = cTourney.UpdateTourney(this.txtTID.Text);
                 }
                 // The command is built without a connection, so it must be attached here before it
                 // can run.
@@ -774,14 +774,14 @@ namespace WelviTia
                 this.cbxSite.Text = npgsqlDataReader.GetString(0);
                 this.dgvTEdit.Rows[0].Cells[0].Value = npgsqlDataReader.GetString(1);
                 this.dgvTEdit.Rows[0].Cells[1].Value = npgsqlDataReader.GetString(2);
-                string text = npgsqlDataReader.GetString(3);
-                if (text != null)
+                string strGame = npgsqlDataReader.GetString(3);
+                if (strGame != null)
                 {
-                    if (!(text == "HE"))
+                    if (!(strGame == "HE"))
                     {
-                        if (!(text == "OH"))
+                        if (!(strGame == "OH"))
                         {
-                            if (text == "O8")
+                            if (strGame == "O8")
                             {
                                 this.dgvTEdit.Rows[0].Cells[2].Value = "Omaha Hi/Lo";
                             }
@@ -796,18 +796,18 @@ namespace WelviTia
                         this.dgvTEdit.Rows[0].Cells[2].Value = "Hold'em";
                     }
                 }
-                string text2 = npgsqlDataReader.GetString(4);
-                if (text2 != null)
+                string strFormat = npgsqlDataReader.GetString(4);
+                if (strFormat != null)
                 {
-                    if (!(text2 == "Freeze-Out"))
+                    if (!(strFormat == "Freeze-Out"))
                     {
-                        if (!(text2 == "Shoot-Out"))
+                        if (!(strFormat == "Shoot-Out"))
                         {
-                            if (!(text2 == "Rebuy"))
+                            if (!(strFormat == "Rebuy"))
                             {
-                                if (!(text2 == "Bounty"))
+                                if (!(strFormat == "Bounty"))
                                 {
-                                    if (text2 == "Double-Up")
+                                    if (strFormat == "Double-Up")
                                     {
                                         this.dgvTEdit.Rows[0].Cells[3].Value = "Double-Up";
                                     }
@@ -835,20 +835,20 @@ namespace WelviTia
                 // A stored time outside the picker's allowed range makes this assignment throw.
                 this.dtpStart.Value = npgsqlDataReader.GetDateTime(5);
                 this.dtpEnd.Value = npgsqlDataReader.GetDateTime(6);
-                string text3 = npgsqlDataReader.GetString(7);
-                if (text3 != null)
+                string strBiStyle = npgsqlDataReader.GetString(7);
+                if (strBiStyle != null)
                 {
-                    if (!(text3 == "Cash"))
+                    if (!(strBiStyle == "Cash"))
                     {
-                        if (!(text3 == "Chip"))
+                        if (!(strBiStyle == "Chip"))
                         {
-                            if (!(text3 == "Card"))
+                            if (!(strBiStyle == "Card"))
                             {
-                                if (!(text3 == "CSat"))
+                                if (!(strBiStyle == "CSat"))
                                 {
-                                    if (!(text3 == "GSat"))
+                                    if (!(strBiStyle == "GSat"))
                                     {
-                                        if (text3 == "Free")
+                                        if (strBiStyle == "Free")
                                         {
                                             // A freeroll shows zero for every cost cell so the
                                             // grid matches what submit will store.
@@ -876,8 +876,8 @@ namespace WelviTia
                                     // Stored cents are shown as currency with two decimals, for
                                     // example 1235 becomes "12.35", which the submit path turns
                                     // back into 1235.
-                                    this.dgvTEdit.Rows[0].Cells[5].Value = ((decimal)npgsqlDataReader.GetInt32(8) / 100m).ToString("F2");
-                                    this.dgvTEdit.Rows[0].Cells[6].Value = ((decimal)npgsqlDataReader.GetInt32(9) / 100m).ToString("F2");
+                                    this.dgvTEdit.Rows[0].Cells[5].Value = (npgsqlDataReader.GetInt32(8) / 100m).ToString("F2");
+                                    this.dgvTEdit.Rows[0].Cells[6].Value = (npgsqlDataReader.GetInt32(9) / 100m).ToString("F2");
                                     this.dgvTEdit.Rows[0].Cells[7].Value = "0";
                                     this.dgvTEdit.Rows[0].Cells[8].Value = "0";
                                     this.dgvTEdit.Rows[0].Cells[9].Value = "0";
@@ -906,14 +906,14 @@ namespace WelviTia
                     else
                     {
                         this.dgvTEdit.Rows[0].Cells[4].Value = "Cash";
-                        this.dgvTEdit.Rows[0].Cells[5].Value = ((decimal)npgsqlDataReader.GetInt32(8) / 100m).ToString("F2");
-                        this.dgvTEdit.Rows[0].Cells[6].Value = ((decimal)npgsqlDataReader.GetInt32(9) / 100m).ToString("F2");
+                        this.dgvTEdit.Rows[0].Cells[5].Value = (npgsqlDataReader.GetInt32(8) / 100m).ToString("F2");
+                        this.dgvTEdit.Rows[0].Cells[6].Value = (npgsqlDataReader.GetInt32(9) / 100m).ToString("F2");
                         // Rebuy and add-on costs are cents for cash buy-ins and are shown in
                         // currency, while rebuy counts stay whole numbers.
-                        d = (decimal)npgsqlDataReader.GetInt32(10) / 100m;
+                        d = npgsqlDataReader.GetInt32(10) / 100m;
                         this.dgvTEdit.Rows[0].Cells[7].Value = d.ToString("F2");
                         this.dgvTEdit.Rows[0].Cells[8].Value = npgsqlDataReader.GetInt32(11).ToString();
-                        d = (decimal)npgsqlDataReader.GetInt32(12) / 100m;
+                        d = npgsqlDataReader.GetInt32(12) / 100m;
                         this.dgvTEdit.Rows[0].Cells[9].Value = d.ToString("F2");
                     }
                 }
@@ -929,16 +929,16 @@ namespace WelviTia
                 }
                 this.dgvTEdit.Rows[0].Cells[11].Value = npgsqlDataReader.GetInt32(14).ToString();
                 this.dgvTEdit.Rows[0].Cells[12].Value = npgsqlDataReader.GetInt32(15).ToString();
-                string text4 = npgsqlDataReader.GetString(16);
-                if (text4 != null)
+                string strWinStyle = npgsqlDataReader.GetString(16);
+                if (strWinStyle != null)
                 {
-                    if (!(text4 == "Cash"))
+                    if (!(strWinStyle == "Cash"))
                     {
-                        if (!(text4 == "Chip"))
+                        if (!(strWinStyle == "Chip"))
                         {
-                            if (!(text4 == "CSat"))
+                            if (!(strWinStyle == "CSat"))
                             {
-                                if (text4 == "GSat")
+                                if (strWinStyle == "GSat")
                                 {
                                     this.dgvTEdit.Rows[0].Cells[14].Value = "Satellite Gold Chips/FPPs";
                                     this.dgvTEdit.Rows[0].Cells[15].Value = npgsqlDataReader.GetInt32(17).ToString();
@@ -954,10 +954,10 @@ namespace WelviTia
                                 // A satellite-cash win shows its bounty in currency like a cash
                                 // win, but the submit path always saves bounties as zero for
                                 // satellite win styles.
-                                d = (decimal)npgsqlDataReader.GetInt32(17) / 100m;
+                                d = npgsqlDataReader.GetInt32(17) / 100m;
                                 this.dgvTEdit.Rows[0].Cells[15].Value = d.ToString("F2");
                                 this.dgvTEdit.Rows[0].Cells[16].Value = npgsqlDataReader.GetInt32(18).ToString();
-                                d = (decimal)npgsqlDataReader.GetInt32(19) / 100m;
+                                d = npgsqlDataReader.GetInt32(19) / 100m;
                                 this.dgvTEdit.Rows[0].Cells[13].Value = d.ToString("F2");
                             }
                         }
@@ -972,10 +972,10 @@ namespace WelviTia
                     else
                     {
                         this.dgvTEdit.Rows[0].Cells[14].Value = "Cash";
-                        d = (decimal)npgsqlDataReader.GetInt32(17) / 100m;
+                        d = npgsqlDataReader.GetInt32(17) / 100m;
                         this.dgvTEdit.Rows[0].Cells[15].Value = d.ToString("F2");
                         this.dgvTEdit.Rows[0].Cells[16].Value = npgsqlDataReader.GetInt32(18).ToString();
-                        d = (decimal)npgsqlDataReader.GetInt32(19) / 100m;
+                        d = npgsqlDataReader.GetInt32(19) / 100m;
                         this.dgvTEdit.Rows[0].Cells[13].Value = d.ToString("F2");
                     }
                 }
