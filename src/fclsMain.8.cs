@@ -630,7 +630,7 @@ namespace WelviTia
 						case "PSN":
 							try
 							{
-								TempOHand=clsPSExtract.mConvertPokerStars3(this.txtRawHH.Text,dt.Rows[0][1].ToString());
+								TempOHand=clsPSExtract.mConvertPokerStars(this.txtRawHH.Text,dt.Rows[0][1].ToString());
 							}
 							catch (Exception ConvertingException)
 							{

@@ -155,7 +155,7 @@ namespace WelviTia.Tests
         public void ReConvertingAHandsRawTextGivesTheSameHand()
         {
             oHand h = clsPSExtract.mExtractPSHands(StarsData("tourney.txt"), "Stars").Single();
-            oHand again = clsPSExtract.mConvertPokerStars3(h.raw_hand, "Stars");
+            oHand again = clsPSExtract.mConvertPokerStars(h.raw_hand, "Stars");
             Assert.Equal(h.ConvertedHandHistory(), again.ConvertedHandHistory());
         }
 
@@ -173,7 +173,7 @@ namespace WelviTia.Tests
         {
             string raw = clsPSExtract.mExtractPSHands(StarsData("cash6max.txt"), "Stars")[0].raw_hand;
             Assert.Contains(from, raw);
-            Exception e = Assert.ThrowsAny<Exception>(() => clsPSExtract.mConvertPokerStars3(raw.Replace(from, to), "Stars"));
+            Exception e = Assert.ThrowsAny<Exception>(() => clsPSExtract.mConvertPokerStars(raw.Replace(from, to), "Stars"));
             Assert.Contains(reason, e.Message);
         }
 
