@@ -495,15 +495,15 @@ namespace SSLibrary
             p.Flag(p.Stats, "saw_flop", blnFlop && heroIn[0]);
             p.Flag(p.Stats, "saw_turn", blnTurn && heroIn[1]);
             p.Flag(p.Stats, "saw_river", blnRiver && heroIn[2]);
-            int iIn2 = 0;
+            int iLeft = 0;
             for (int i = 0; i < 10; i++)
             {
                 if (dealt[i] && !folded[i])
                 {
-                    iIn2++;
+                    iLeft++;
                 }
             }
-            bool blnShowdown = !folded[hero] && iIn2 >= 2;
+            bool blnShowdown = !folded[hero] && iLeft >= 2;
             p.Flag(p.Stats, "wtsd", blnShowdown);
             string sVillain = "";
             for (int i = 0; i < 10 && blnShowdown; i++)
