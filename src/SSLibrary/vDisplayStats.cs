@@ -83,7 +83,7 @@ namespace SSLibrary
             return "round(sum(" + String.Join("+", a) + ")::numeric/nullif(sum(" + String.Join("+", c) + "),0), 2)";
         }
 
-        // The graph's street-EV result of one hand, in dollars (src fclsMain.7 GetGraphQuery).
+        // The graph's street-EV result of one hand, in dollars, as fclsMain.GetGraphQuery computes it.
         private const string sStreetEV = "case donk_set when 0::bit then netwin::text::real/100::real else (case (wtsd=1::bit AND hand_game='HE') when true then (case pf_contrib>0 when true then ((flop_pot::text::real/100::real)*(pf_equity::text::real/1000::real)-pf_contrib::text::real/100::real) else 0::real end + case f_contrib>0 when true then((turn_pot::text::real-flop_pot::text::real)/100::real*(f_equity::text::real/1000::real)-f_contrib::text::real/100::real) else 0::real end + case t_contrib>0 when true then((river_pot::text::real-turn_pot::text::real)/100::real*(t_equity::text::real/1000::real)-t_contrib::text::real/100::real) else 0::real end + case r_contrib>0 when true then((total_pot::text::real-river_pot::text::real)/100::real*(case netwin>((pf_contrib+f_contrib+t_contrib+r_contrib)*(-1)) when true then 1::real else 0::real end)-r_contrib/100::real) else 0::real end) else netwin::text::real/100::real end)::text::real end";
 
         // Rakeback of one hand in dollars: MGN by contribution, the others dealt.
